@@ -1234,7 +1234,7 @@ namespace TVGet
 			//パス修正ルーチン
 			while(!File.Exists(strDataPath))
 			{
-				// Repeats until an existing file is chosen.
+				// Repeats until an existing file is chosen; cancelling closes the program.
 				openFileDialog1.InitialDirectory = System.Environment.CurrentDirectory;
 				openFileDialog1.Filter = "データベースファイル (*.mdb)|*.mdb";
 				if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -1244,6 +1244,7 @@ namespace TVGet
 				else
 				{
 					Close();
+					return;
 				}
 			}
 			#endregion
@@ -1640,7 +1641,7 @@ namespace TVGet
 			CH_GENRE,			//7
 			URL,					//8
 			EXTEND,				//9
-			DOWNLOADER,		//10
+			DOWNLOADER = 11,	//11 (10 is empty)
 			MAX
 		};
 		/// <summary>
@@ -1859,7 +1860,7 @@ namespace TVGet
 			logPath =  System.Environment.CurrentDirectory;
 			logPath+="\\DownLoad.log";
 			string fPath =  System.Environment.CurrentDirectory;
-			fPath+="\\Downloader\\";
+			fPath+="\\Downloader\\Download\\";
 			// DirectoryInfoオブジェクトの作成
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(fPath);
 			// 指定したディレクトリ内のすべてのファイルとディレクトリの取得
@@ -2372,7 +2373,7 @@ namespace TVGet
 				treeView1.SelectedNode.Text = strChageName;
 				SaveTreeView();
 				//ビューを再表示
-				userControlFilterSplit1.TreeView = strChageName;
+				userControlFilterSplit1.TreeView = treeView1.SelectedNode.FullPath;
 				#region ////画面表示の復元//////
 				this.progressBar1.Value=0;
 				//リフレッシュしないと表示されない
@@ -2437,7 +2438,7 @@ namespace TVGet
 		private void menuItem_DelKeyWord_Click(object sender, System.EventArgs e)
 		{
 			cSearchText.DelLineData(treeView1.SelectedNode.FullPath);
-			treeView1.SelectedNode.Nodes.Remove(treeView1.SelectedNode);
+			treeView1.SelectedNode.Remove();
 			SaveTreeView();
 		}
 		/// <summary>
@@ -4248,6 +4249,7 @@ namespace TVGet
 					}
 					else if(strName.IndexOf(strTask[n2,3]) != -1 && strTask[n2,1].IndexOf(dtStart.ToString("yyyy/MM/dd")) != -1)
 					{
+						dtRun = dtStart;
 						intCheck = 9;
 					}
 					if(intCheck == 9)
@@ -4316,7 +4318,7 @@ namespace TVGet
 						{
 							intResult = intCheck;
 						}
-						if(intResult >= 9)
+						if(intCheck >= 9)
 						{
 							alUnused.Remove(n2);
 						}

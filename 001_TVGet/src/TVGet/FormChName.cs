@@ -11,7 +11,7 @@ namespace TVGet
 	/// <summary>
 	/// Form_ChName の概要の説明です。
 	/// </summary>
-	public class FormChName : Form
+	public class FormChName : System.Windows.Forms.Form
 	{
 		
 		/// <summary>

@@ -546,10 +546,10 @@ namespace TVGet
 			{
 				int j;
 
-				// The field name is turned into its code, and exclude adds 100 to it.
+				// The field name is turned into its code, and exclude sets the bit 0x01.
 				j = cSearch.NameObject(comboBox1.Text);
 				if( radioButton2.Checked )
-					j+=100;
+					j+=1;
 
 				bool b =  cSearch.SetKeyWord_Words( intWordPos , i , j.ToString() , textBox_Words.Text);
 

@@ -1477,10 +1477,9 @@ namespace TVGet
 			ArrayList al = new ArrayList();
 			foreach (System.Windows.Forms.ListViewItem item in this.listView_ViewCH.Items)
 			{
-				// Stores the station name column, not the key string that the load step put in the
-				// third subitem. Items moved by the add, delete or reorder buttons carry only two
-				// columns, so index 2 would not exist for them.
-				al.Add(item.SubItems[1].Text);
+				// Stores the key string that the load step put in the third subitem; the add,
+				// delete and reorder buttons carry it along.
+				al.Add(item.SubItems[2].Text);
 			}
 			_xml.Program_View_CH = al;
 
@@ -1534,12 +1533,12 @@ namespace TVGet
 			{
 				int i = this.listView_AllCH.SelectedItems.Count;
 				// Walks the selection from the end so that removing an item does not shift the
-				// positions of the selected items still to be visited. The moved items lose their
-				// third subitem.
+				// positions of the selected items still to be visited.
 				for (int ii = i - 1; ii >= 0; ii--)
 				{
 					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(this.listView_AllCH.SelectedItems[ii].SubItems[0].Text);
 					item.SubItems.Add(this.listView_AllCH.SelectedItems[ii].SubItems[1].Text);
+					item.SubItems.Add(this.listView_AllCH.SelectedItems[ii].SubItems[2].Text);
 					this.listView_ViewCH.Items.Add(item);
 					this.listView_AllCH.SelectedItems[ii].Remove();
 				}
@@ -1555,6 +1554,7 @@ namespace TVGet
 				{
 					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(this.listView_ViewCH.SelectedItems[ii].SubItems[0].Text);
 					item.SubItems.Add(this.listView_ViewCH.SelectedItems[ii].SubItems[1].Text);
+					item.SubItems.Add(this.listView_ViewCH.SelectedItems[ii].SubItems[2].Text);
 					this.listView_AllCH.Items.Add(item);
 					this.listView_ViewCH.SelectedItems[ii].Remove();
 				}
@@ -1575,6 +1575,7 @@ namespace TVGet
 					if (index <= 0) break;
 					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(this.listView_ViewCH.Items[index].SubItems[0].Text);
 					item.SubItems.Add(this.listView_ViewCH.Items[index].SubItems[1].Text);
+					item.SubItems.Add(this.listView_ViewCH.Items[index].SubItems[2].Text);
 					// The item is removed and a new copy is inserted, which drops its selection.
 					// Setting Selected on the copy puts it back in SelectedItems at the same
 					// position, so the next pass over the selection still finds the correct
@@ -1599,6 +1600,7 @@ namespace TVGet
 					if (index >= this.listView_ViewCH.Items.Count - 1) break;
 					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(this.listView_ViewCH.Items[index].SubItems[0].Text);
 					item.SubItems.Add(this.listView_ViewCH.Items[index].SubItems[1].Text);
+					item.SubItems.Add(this.listView_ViewCH.Items[index].SubItems[2].Text);
 					this.listView_ViewCH.Items[index].Remove();
 					this.listView_ViewCH.Items.Insert(index + 1, item);
 					this.listView_ViewCH.Items[index + 1].Selected = true;

@@ -527,11 +527,10 @@ namespace TVGet.Form
                 toolStripComboBoxWord.Items.Add(WORD_TEXT);
                 toolStripComboBoxWord.Items.AddRange(sS);
                 // Only one item is dropped per search, so the list stays at 20 once it reaches 21.
-                // The item removed is index 19, not the last one, so the item at index 20
-                // survives.
+                // The item removed is the last one, the oldest.
                 if (toolStripComboBoxWord.Items.Count > 20)
                 {
-                    toolStripComboBoxWord.Items.RemoveAt(19);
+                    toolStripComboBoxWord.Items.RemoveAt(20);
                 }
                 toolStripComboBoxWord.Text = WORD_TEXT;
                 toolStripComboBoxWord.SelectedIndexChanged += toolStripComboBoxWord_SelectedIndexChanged;

@@ -196,7 +196,7 @@ namespace ObreNix.Net.HTTP
             for (int i = _XML.Program_SelectTime_Before; i > 0; i--)
             {
                 DateTime tmpTime = startTime.AddHours(_XML.Program_View_Hour * i * (-1));
-                tw.WriteLine("<td align=\"center\" valign=\"middle\"><a href=\"Program?date=" + tmpTime.ToString("yyyyMMddHHmm") + "\"</a>" + tmpTime.ToString("MM/dd(ddd) HH:mm") + "</td>");
+                tw.WriteLine("<td align=\"center\" valign=\"middle\"><a href=\"Program?date=" + tmpTime.ToString("yyyyMMddHHmm") + "\">" + tmpTime.ToString("MM/dd(ddd) HH:mm") + "</a></td>");
             }
 
             tw.WriteLine("<td align=\"center\" valign=\"middle\">" + startTime.ToString("MM/dd(ddd) HH:mm") + "</td>");
@@ -204,7 +204,7 @@ namespace ObreNix.Net.HTTP
             for (int i = 1; i < _XML.Program_SelectTime_After; i++)
             {
                 DateTime tmpTime = startTime.AddHours(_XML.Program_View_Hour * i);
-                tw.WriteLine("<td align=\"center\" valign=\"middle\"><a href=\"Program?date=" + tmpTime.ToString("yyyyMMddHHmm") + "\"</a>" + tmpTime.ToString("MM/dd(ddd) HH:mm") + "</td>");
+                tw.WriteLine("<td align=\"center\" valign=\"middle\"><a href=\"Program?date=" + tmpTime.ToString("yyyyMMddHHmm") + "\">" + tmpTime.ToString("MM/dd(ddd) HH:mm") + "</a></td>");
             }
 
 
@@ -237,7 +237,7 @@ namespace ObreNix.Net.HTTP
 
                 if (_ChStr[i].URL != "")
                 {
-                    tw.WriteLine("<a href=\"" + _ChStr[i].URL + "\"</a>");
+                    tw.WriteLine("<a href=\"" + _ChStr[i].URL + "\">");
                 }
 
                 if (_ChStr[i].CH != "")
@@ -247,7 +247,7 @@ namespace ObreNix.Net.HTTP
 
                 tw.WriteLine(_ChStr[i].Name);
 
-                tw.WriteLine("</th>");
+                tw.WriteLine(_ChStr[i].URL != "" ? "</a></th>" : "</th>");
             }
 
             tw.WriteLine("</tr>");
@@ -510,7 +510,7 @@ namespace ObreNix.Net.HTTP
                     tw.WriteLine("<head>");
                     tw.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=UTF-8\" />");
                     tw.WriteLine("<title>番組詳細表示</title>");
-                    tw.WriteLine("</header>");
+                    tw.WriteLine("</head>");
                     tw.WriteLine("<body>");
                     
                     if (uri.ID == 0 || index == -1)
@@ -533,7 +533,7 @@ namespace ObreNix.Net.HTTP
                         tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>番組名</td><td>" + rData[7] + "　</td></tr>");
                         tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>番組内容</td><td>" + rData[8] + "　</td></tr>");
                         tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>ジャンル</td><td>" + rData[9] + "　</td></tr>");
-                        tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>重要度</td><td><img src=\"" + rData[1] + ".jpg\" alt=\"重要度\"</td></tr>");
+                        tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>重要度</td><td><img src=\"" + rData[1] + ".jpg\" alt=\"重要度\"></td></tr>");
                         tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>iEPG</td><td><a href=\"iepg.tvpi?id=" + rData[0] + "\"><img src=\"iepg.jpg\" alt=\"iEPG予約\" width=32 height=12/></a></td></tr>");
                         tw.WriteLine("<tr><td align=\"center\" valign=\"middle\" nowrap>録画予約</td><td><a href=\"Rec?id=" + rData[0] + "\"><img src=\"rec.jpg\" alt=\"録画予約\" width=32 height=12/></a></td></tr>");
                         tw.WriteLine("</table>");
@@ -622,7 +622,7 @@ namespace ObreNix.Net.HTTP
                     {
                         if (uri.IMPORT == i)
                         {
-                            moji[i] = "selected";
+                            moji[i] = " selected";
                         }
                         else
                         {
@@ -635,12 +635,12 @@ namespace ObreNix.Net.HTTP
                     tw.WriteLine("<head>");
                     tw.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=UTF-8\" />");
                     tw.WriteLine("<title>リスト</title>");
-                    tw.WriteLine("</header>");
+                    tw.WriteLine("</head>");
 
                     tw.WriteLine("<body>");
 
                     //リスト表示する対称
-                    tw.WriteLine("<form method=\"GET\" action=\"List?\"\">");
+                    tw.WriteLine("<form method=\"GET\" action=\"List?\">");
                     tw.WriteLine("<p>表示の変更");
                     tw.WriteLine("<select name=\"import\">");
                     tw.WriteLine("<option value=\"9\"" + moji[9] + ">録画(PC1)");
@@ -653,7 +653,7 @@ namespace ObreNix.Net.HTTP
                     tw.WriteLine("<option value=\"2\"" + moji[2] + ">重要度2");
                     tw.WriteLine("<option value=\"1\"" + moji[1] + ">重要度1");
                     tw.WriteLine("<option value=\"0\"" + moji[0] + ">なし");
-                    tw.WriteLine("</p>");
+                    tw.WriteLine("</select></p>");
                     tw.WriteLine("<p><input type=\"submit\" value=\"更新\"></p>");
                     tw.WriteLine("</form>");
 
@@ -730,7 +730,7 @@ namespace ObreNix.Net.HTTP
 
             if (File.Exists(name))
             {
-                response.SendFile(name, "jpeg");
+                response.SendFile(name, "image/jpeg");
             }
         }
 
@@ -772,7 +772,7 @@ namespace ObreNix.Net.HTTP
                         //iEPG情報送出
                         if (File.Exists(_iEPG.Path))
                         {
-                            response.SendFile(_iEPG.Path, "tvpi");
+                            response.SendFile(_iEPG.Path, "application/x-tv-program-info");
                         }
                     }
                 }

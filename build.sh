@@ -1,0 +1,9 @@
+#!/bin/bash
+# 全体のビルドと試験: out/TVGet にインストール時の並び（TVGet.exe と Downloader/）を作り、
+# tests の xunit を mono と Xvfb で走らせる。  bash build.sh
+set -e
+cd "$(dirname "$0")"
+dotnet build tests/Tests.csproj -nologo -v q
+cd tests/bin
+export MONO_IOMAP=all LANG=ja_JP.UTF-8
+xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -parallel none -noshadow
