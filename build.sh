@@ -6,4 +6,9 @@ cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -nologo -v q
 cd tests/bin
 export MONO_IOMAP=all LANG=ja_JP.UTF-8
-xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -parallel none -noshadow
+set +e
+xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -parallel none -noshadow | tee xunit.log
+rc=${PIPESTATUS[0]}
+# 合計の行を「N passed, N failed」の形でも出す
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' xunit.log | tail -1 | awk '{print $1-$2-$3 " passed, " $2+$3 " failed"}'
+exit $rc

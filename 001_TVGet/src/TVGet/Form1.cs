@@ -910,7 +910,7 @@ namespace TVGet
 			this.menuStrip1.Location = new System.Drawing.Point(3, 0);
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.Size = new System.Drawing.Size(368, 24);
-			this.menuStrip1.Stretch = false;
+			this.menuStrip1.Stretch = true;
 			this.menuStrip1.TabIndex = 1;
 			this.menuStrip1.Text = "menuStrip1";
 			// 
@@ -4392,7 +4392,7 @@ namespace TVGet
 						}
 						string[] strItem = StringInitialize(20);
 						strItem[1] = "0";
-						strItem[5] = dtNext.ToString(cIniData.DateFormat);
+						strItem[5] = dtNext.ToString("yyyy/MM/dd HH:mm");
 						// The reported end is next run plus the task length minus the diff, the
 						// same rule used for matching.
 						strItem[6] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");

@@ -38,6 +38,8 @@ namespace TVGet
 			InitializeComponent();
             strData = s;
             intReport = i;
+            // タスクバーのボタンはハンドルを作る前に決める（Load で変えると Mono は窓を作り直し、閉じても古い窓が残る）
+            ShowInTaskbar = intReport != 0;
 		}
 
 		/// <summary>
@@ -327,7 +329,6 @@ namespace TVGet
                 textBox_Report.Text = intReport.ToString();
                 textBox_Report.Visible = true;
                 label_Report3.Visible = true;
-                ShowInTaskbar = true;
             }
         }
 

@@ -124,6 +124,8 @@ namespace TVGet.Form {
             this.ProgramDataGridView.Size = new System.Drawing.Size(528, 492);
             this.ProgramDataGridView.TabIndex = 0;
             this.ProgramDataGridView.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ProgramDataGridView_ColumnHeaderMouseClick);
+            this.ProgramDataGridView.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.ProgramDataGridView_ColumnWidthChanged);
+            this.ProgramDataGridView.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.ProgramDataGridView_ColumnDisplayIndexChanged);
             this.ProgramDataGridView.DoubleClick += new System.EventHandler(this.ProgramDataGridView_DoubleClick);
             this.ProgramDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.ProgramDataGridView_CellFormatting);
             this.ProgramDataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ProgramDataGridView_KeyDown);

@@ -385,7 +385,9 @@ namespace TVGet.Form
         void SetControlFilter()
         {
             toolStripComboBoxKey.Text = KEY_TEXT;
+            toolStripComboBoxWord.SelectedIndexChanged -= toolStripComboBoxWord_SelectedIndexChanged;
             toolStripComboBoxWord.Text = WORD_TEXT;
+            toolStripComboBoxWord.SelectedIndexChanged += toolStripComboBoxWord_SelectedIndexChanged;
 
             toolStripButtonOldSearch.Checked = OLD;
             toolStripButtonSearch.Checked = SEARCH;
