@@ -145,8 +145,11 @@ namespace Tests
             }
         }
 
-        /// <summary>設定1 が REC-PC（差 3 分、幅 10 分、重要度 9）で、REC-PC のタスクが tasks の時の 録画状況 › 設定1</summary>
-        static string[] CheckRecording(string tasks, Action<TVGet.Form1> reservations)
+        /// <summary>
+        /// 設定1 が REC-PC（差 3 分、幅 10 分、重要度 9）で、REC-PC のタスクが tasks の時の 録画状況 › 設定1。
+        /// 題名が「タイムスケジュール確認   REC-PC」+ report の報告の各行の欄 c1|c2 を返す
+        /// </summary>
+        static string[] CheckRecording(string tasks, Action<TVGet.Form1> reservations, string report = "", int c1 = 17, int c2 = 14)
         {
             string file = Path.Combine(Path.GetTempPath(), "schtasks-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(file, tasks);
@@ -163,9 +166,9 @@ namespace Tests
                 TVGet.Form1 f = TVGetApp.Start();
                 reservations(f);
                 TVGetApp.Click(Grid(f), "ToolStripMenuItem_Rec_1");
-                TVGet.FormRepeatCheck frc = Application.OpenForms.OfType<TVGet.FormRepeatCheck>().Single();
-                Assert.Equal("タイムスケジュール確認   REC-PC", frc.Text);
-                return Grid(frc).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[17].Value + "|" + r.Cells[14].Value).ToArray();
+                Assert.True(f.Visible);
+                TVGet.FormRepeatCheck frc = Application.OpenForms.OfType<TVGet.FormRepeatCheck>().Single(m => m.Text == "タイムスケジュール確認   REC-PC" + report);
+                return Grid(frc).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c1].Value + "|" + r.Cells[c2].Value).ToArray();
             }
             finally
             {
@@ -197,6 +200,21 @@ namespace Tests
             string[] rows = CheckRecording("REC-PC\tドラマ予約\t" + d + " 20:57:00\tC:\\TV\\cap.exe /line\tドラマ\t1 回のみ\t20:57:00\t\n",
                 f => Add(f, 9, day.AddHours(18), 60, "ドラマ"));
             Assert.Equal(new[] { "Yellow|開始時刻違う  終了時刻違う  \r\n  " + d + " 20:57～20:56  ドラマ\r\n  外部入力   1 回のみ  \r\n" }, rows);
+        }
+
+        /// <summary>
+        /// 番組に全部合うタスクの後で一部だけ合う（題名だけの）タスクは使われていない: 無駄な予約に次回の実行時刻で載り、
+        /// その日付は一覧の日付の欄に読み戻せる
+        /// </summary>
+        [Fact]
+        public void RecordingCheckListsThePartlyMatchedTaskAsUnused()
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            string d = day.ToString("yyyy/MM/dd");
+            string[] rows = CheckRecording("REC-PC\tドラマ予約\t" + d + " 20:57:00\tC:\\TV\\cap.exe /line\tドラマ\t1 回のみ\t20:57:00\t\n"
+                + "REC-PC\t再放送予約\t" + d + " 18:00:00\tC:\\TV\\cap.exe /line\t再放送\t1 回のみ\t18:00:00\t\n",
+                f => Add(f, 9, day.AddHours(21), 5, "ドラマ再放送"), "  無駄な予約", 5, 7);
+            Assert.Equal(new[] { d + " 18:00|再放送" }, rows);
         }
     }
 }
