@@ -72,6 +72,11 @@ namespace ObreNix.Net.HTTP
                 {
                     client = this._listener.Accept();
                 }
+                catch (ThreadAbortException)
+                {
+                    //プログラムの終了による中断は知らせない
+                    break;
+                }
                 catch (Exception ex)
                 {
                     //停止による例外は知らせない
