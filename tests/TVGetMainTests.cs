@@ -149,8 +149,10 @@ namespace Tests
 		{
 			Reset();
 			Form1 f = Start();
-			Add(f, 4, Day.AddHours(21), "見本局", "未定", "前の内容");
-			string t = Day.AddHours(21).ToString("yyyy/MM/dd HH:mm"), e = Day.AddHours(22).ToString("yyyy/MM/dd HH:mm"), e2 = Day.AddHours(23).ToString("yyyy/MM/dd HH:mm");
+			// 知っている行はもう始まっている番組（始まった番組も新しい行にはしない）
+			DateTime begun = DateTime.Today.AddHours(DateTime.Now.Hour).AddHours(-1);
+			Add(f, 4, begun, "見本局", "未定", "前の内容");
+			string t = begun.ToString("yyyy/MM/dd HH:mm"), e = Day.AddHours(22).ToString("yyyy/MM/dd HH:mm"), e2 = Day.AddHours(23).ToString("yyyy/MM/dd HH:mm");
 			File.WriteAllLines(Path.Combine(Bin, "Downloader", "DL_DATA.txt"), new[]
 			{
 				t + "," + e + ",見本局,011,ニュース9,,ニュース,地上波デジタル,http://ch/1,1,,TVKINGDAM_DIGITAL",

@@ -1689,9 +1689,9 @@ namespace TVGet
 			#endregion
 
 			#region //検索用SQL文の作成
-			// Only rows starting from now on are in the view, so a line for a past slot is never
-			// found and is added as a new row.
-			string filter = "(放送開始日時 >= '"+DateTime.Now.ToString("yyyy/MM/dd HH:mm")+"')";
+			// All rows are in the view, so a line for a slot already started is found and updated
+			// like any other known start time and channel.
+			string filter = "";
 			string sort = "放送開始日時,放送局名 ASC";
 			_dataViewEX.Start(filter,sort);
 			#endregion
