@@ -163,14 +163,14 @@ namespace Tests
 			}
 		}
 
-		// フォルダ追加とその下のキーワード、名前の変更（検索結果と Keyword.txt も書き換え、絞り込みはフルパス）、キーワード削除、フォルダ削除
+		// フォルダ追加とその下のキーワード、名前の変更（検索結果と Keyword.txt も書き換え、絞り込みはフルパス、上のフォルダの名前は変えない）、キーワード削除、フォルダ削除
 		[Fact]
 		public void FolderRenameAndDelete()
 		{
 			using (Form1 f = Boot(false, Line(Day.AddHours(20), "NHK", "相棒")))
 			{
 				TreeNode kw = Keyword(f, "相棒"), folder = kw.Parent;
-				Add(f, folder, "menuItem_AddKeyWord", "刑事");
+				Add(f, folder, "menuItem_AddKeyWord", "ドラマ");
 				Answer<FormEasyEditKeyword>(d => { d.listBox.Items[0] = "相棒"; d.DialogResult = DialogResult.OK; });
 				TreeMenu(f, kw, "menuTreeEasyEditKeyword");
 				TreeMenu(f, kw, "menuItem_Reserch");
@@ -180,7 +180,11 @@ namespace Tests
 				Assert.Contains("キーワード\\ドラマ\\相棒S,0,12,相棒", KeywordFile);
 				Assert.Contains("'%キーワード\\ドラマ\\相棒S%'", Bar(f).Filter);
 				TreeMenu(f, kw, "menuItem_DelKeyWord");
-				Assert.Equal(new[] { "刑事" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				// フォルダと同じ名前のキーワードを変えても、フォルダの名前は変わらない
+				Name("連ドラ");
+				TreeMenu(f, folder.Nodes[0], "menuItem_ChengeName");
+				Assert.Equal(new[] { "連ドラ" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Contains("キーワード\\ドラマ\\連ドラ,", KeywordFile);
 				Assert.DoesNotContain("相棒", KeywordFile);
 				TreeMenu(f, folder, "menuItem_DelFolder");
 				Assert.Equal("", KeywordFile);

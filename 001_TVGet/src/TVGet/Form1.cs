@@ -2353,9 +2353,9 @@ namespace TVGet
 					// path and leaves the filter. This holds only while the new text does not
 					// still contain the old full path.
 					string str = _dataViewEX.Data(0,11);
-					// Replace changes every occurrence of the old short name in the whole 検索結果
-					// text.
-					_dataViewEX.Edit(0,11,str.Replace(strViewName,strChageName));
+					// The old full path is replaced by the new one, so a parent folder whose name
+					// holds the old name keeps it.
+					_dataViewEX.Edit(0,11,str.Replace(KeyWord,KeyWord.Substring(0,KeyWord.Length-strViewName.Length)+strChageName));
 					progressBar1.Value+=1;
 					Application.DoEvents();
 				}

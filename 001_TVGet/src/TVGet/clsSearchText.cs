@@ -284,9 +284,8 @@ namespace TVGet
             {
                 if (strKeyWords[l][0].IndexOf(sName) > -1)
                 {
-                    // Replaces every occurrence of strOld in the name, not only the part that
-                    // matched sName.
-                    strKeyWords[l][0] = strKeyWords[l][0].Replace(strOld,strNew);
+                    // Only the part that matched sName is renamed.
+                    strKeyWords[l][0] = strKeyWords[l][0].Replace(sName,sName.Substring(0,sName.Length-strOld.Length)+strNew);
                     SetLineData(l);
                 }
             }
