@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -93,17 +92,7 @@ namespace Tests
         static string NewDb()
         {
             string dir = NewDir();
-            string sql = Path.Combine(Application.StartupPath, "..", "..", "001_TVGet", "TVProgram.sql");
-            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "TVProgram.mdb");
-            psi.WorkingDirectory = dir;
-            psi.UseShellExecute = false;
-            psi.RedirectStandardInput = true;
-            using (Process p = Process.Start(psi))
-            {
-                p.StandardInput.Write(File.ReadAllText(sql));
-                p.StandardInput.Close();
-                p.WaitForExit();
-            }
+            TVGetApp.NewMdb(dir);
             return dir + "\\TVProgram.mdb";
         }
 

@@ -5,7 +5,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -49,10 +48,7 @@ namespace Tests
         {
             string file = Path.Combine(Dir, "listing_test.txt");
             File.WriteAllLines(file, lines, new UTF8Encoding(false));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = TVGetApp.FreePort();
             server = new ListingServer(file, port);
             server.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);

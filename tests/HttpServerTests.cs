@@ -35,10 +35,7 @@ namespace Tests
             xml.Program_PrintStart_Time = 1;
             xml.Program_View_Hour = 6;
             xml.Program_SelectTime_After = 2;
-            TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            port = TVGetApp.FreePort();
             httpd = Activator.CreateInstance(Control, new TVGet.Form.Class.clsDataView(new DataView(ds.SerchProgram), xml), xml);
             Call("Start", port);
         }

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -102,10 +100,7 @@ namespace Tests
 				"200001\t1\t21:00\t60\tnews\t選挙特番\t開票速報",
 				"500101\t0\t12:00\t30\tnews\tCS昼のニュース\t今日の話題",
 			}, new UTF8Encoding(false));
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
+			int port = FreePort();
 			ListingServer server = new ListingServer(listing, port);
 			server.Start();
 			string proxy = Environment.GetEnvironmentVariable("http_proxy");

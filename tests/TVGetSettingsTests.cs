@@ -31,14 +31,6 @@ namespace Tests
 			DateTime s = DateTime.Today.AddHours(DateTime.Now.Hour + hours);
 			return s.ToString("yyyy/MM/dd HH:mm") + "," + s.AddHours(1).ToString("yyyy/MM/dd HH:mm") + "," + ch + ",1," + title + ",内容,ニュース,地上波,,0,,TVKINGDAM_DIGITAL";
 		}
-		static int FreePort()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
 		static string Get(int port, string path)
 		{
 			return new WebClient { Proxy = null, Encoding = System.Text.Encoding.UTF8 }.DownloadString("http://127.0.0.1:" + port + path);
@@ -127,7 +119,7 @@ namespace Tests
 			new XML_Control { Setting_Program_View = true }.Save();
 			Form1 f = TVGetApp.Start();
 			Import(f, Line(1, "NHK", "連続劇"), Line(1, "ETV", "科学の窓"));
-			int port = FreePort();
+			int port = TVGetApp.FreePort();
 			TVGetApp.Answer<FormTVViewSeting>(d =>
 			{
 				C<ListView>(d, "listView_AllCH").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "ETV").Selected = true;
@@ -152,7 +144,7 @@ namespace Tests
 		public void ServerMenuStartsAndStopsOnConfiguredPort()
 		{
 			TVGetApp.Reset();
-			int port = FreePort();
+			int port = TVGetApp.FreePort();
 			new XML_Control { Setting_Program_View = true, Program_Port = port }.Save();
 			Form1 f = TVGetApp.Start();
 			Import(f, Line(1, "NHK", "連続劇"));

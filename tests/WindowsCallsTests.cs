@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -111,10 +109,7 @@ namespace Tests
         {
             string log = Path.Combine(Path.GetTempPath(), "xdg-open-" + Guid.NewGuid().ToString("N") + ".log");
             string path = Environment.GetEnvironmentVariable("PATH");
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = TVGetApp.FreePort();
             Reset(x => { x.Setting_Program_View = true; x.Program_Port = port; });
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
             Environment.SetEnvironmentVariable("PATH", Stub("xdg-open") + ":" + path);
