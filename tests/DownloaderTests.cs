@@ -190,7 +190,7 @@ namespace Tests
         {
             Listing(CSChannels.Concat(new[]
             {
-                "500101\t0\t06:00\t30\tnews\t朝のニュース\t国内",
+                "500101\t0\t06:00\t30\tdocumentary\t朝のニュース\t国内",
                 "500202\t0\t12:00\t120\tsports\tサッカー\t中継",
                 "500303\t0\t21:00\t120\tmovie\t映画\t吹替版",
                 "500303\t1\t21:00\t120\tmovie\t明日の映画\t読まない日",
@@ -198,7 +198,7 @@ namespace Tests
             Run(CS);
             string[] expected =
             {
-                D(0, "06:00") + "," + D(0, "06:30") + ",CSニュース,101,朝のニュース,国内,ニュース,CS,http://cs/500101,0,,TVKINGDAM_CS",
+                D(0, "06:00") + "," + D(0, "06:30") + ",CSニュース,101,朝のニュース,国内,ドキュメンタリー／教養,CS,http://cs/500101,0,,TVKINGDAM_CS",
                 D(0, "12:00") + "," + D(0, "14:00") + ",CSスポーツ,202,サッカー,中継,スポーツ,CS,http://cs/500202,0,,TVKINGDAM_CS",
                 D(0, "21:00") + "," + D(0, "23:00") + ",CSシネマ,303,映画,吹替版,映画,CS,http://cs/500303,0,,TVKINGDAM_CS",
             };

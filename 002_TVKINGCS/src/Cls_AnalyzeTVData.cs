@@ -315,7 +315,7 @@ namespace TVKING_CS
                         break;
                     // The key is matched exactly as spelled here, so it must match the class name
                     // in the page.
-                    case "documentaly":
+                    case "documentary":
                         work = "ドキュメンタリー／教養";
                         break;
                     case "drama":
