@@ -113,7 +113,8 @@ namespace Tests
             }
             Assert.DoesNotContain("Detail?id=5\"", html);
             Assert.DoesNotContain("Detail?id=6\"", html);
-            Assert.Contains("データ無し", html);
+            // 番組の無い時間は局ごとに「データ無し」で埋める: ETV の始まり、NHK と ETV の最後の番組の後
+            Assert.Equal(3, html.Split(new[] { "データ無し" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<a href=\"Program?date=" + hour.AddHours(6).ToString("yyyyMMddHHmm") + "\">", html);
             Assert.Contains("</head>", html);
         }

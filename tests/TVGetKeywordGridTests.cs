@@ -186,13 +186,15 @@ namespace Tests
 				Assert.Equal(new[] { "連ドラ" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
 				Assert.Contains("キーワード\\ドラマ\\連ドラ,", KeywordFile);
 				Assert.DoesNotContain("相棒", KeywordFile);
+				// フォルダの削除はそのパスとその下だけを消す（名前が前で重なる隣のフォルダは残る）
+				Add(f, Add(f, Tree(f).Nodes[0], "menuItem_Addfolder", "ドラマ特集"), "menuItem_AddKeyWord", "刑事");
 				TreeMenu(f, folder, "menuItem_DelFolder");
-				Assert.Equal("", KeywordFile);
+				Assert.Equal("キーワード\\ドラマ特集\\刑事,0,12,", KeywordFile.Trim());
 				f.Close();
 			}
 			using (Form1 f = Start())
 			{
-				Assert.Equal(0, Tree(f).Nodes[0].Nodes.Count);
+				Assert.Equal(new[] { "ドラマ特集" }, Tree(f).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 			}
 		}
 
@@ -286,7 +288,8 @@ namespace Tests
 		public void GridReserveHighlight()
 		{
 			using (Form1 f = Boot(true, Line(Day.AddHours(20), "スター", "映画A", "", "CS"), Line(Day.AddHours(20).AddMinutes(30), "スター", "映画B", "", "CS"),
-				Line(Day.AddHours(21), "ムービー", "映画C", "", "CS"), Line(Day.AddHours(22), "スター", "映画D", "", "CS"), Line(Day.AddHours(20), "NHK", "ニュース")))
+				Line(Day.AddHours(21), "ムービー", "映画C", "", "CS"), Line(Day.AddHours(22), "スター", "映画D", "", "CS"), Line(Day.AddHours(20), "NHK", "ニュース"),
+				Line(DateTime.Now.AddMinutes(-10), "シネマ", "放送中", "", "CS")))
 			{
 				Click(All(f), "ToolStripMenuItem_ReserveHighlight");
 				FormRepeatCheck frc = Application.OpenForms.OfType<FormRepeatCheck>().Single(x => x.Text == "検索 予約用ハイライト");
@@ -359,6 +362,22 @@ namespace Tests
 				Assert.Equal(new[] { "ニュース" }, Titles(All(f)));
 				ToolStripComboBox word = Combo(f, "toolStripComboBoxWord");
 				Assert.Equal("放送局名/TBS/TBS", Combo(f, "toolStripComboBoxKey").Text + "/" + word.Text + "/" + string.Join(",", word.Items.Cast<string>()));
+			}
+		}
+
+		// 行フィルターにならない語は検索をやめて一覧を見せ、ビューを放す（画面は止まらない）
+		[Fact]
+		public void FilterBarInvalidWordShowsTheListWithoutTheSearch()
+		{
+			using (Form1 f = Boot(false, Line(Day.AddHours(20), "NHK", "相棒")))
+			{
+				All(f);
+				Combo(f, "toolStripComboBoxKey").Text = "番組名";
+				Combo(f, "toolStripComboBoxWord").Text = "Star*City";
+				Click(Bar(f), "toolStripButtonSearch");
+				Assert.Equal(new[] { "相棒" }, Titles(Grid(f)));
+				Assert.False(Field<ToolStripButton>(Bar(f), "toolStripButtonSearch").Checked);
+				Assert.True(Field<TVGet.Form.Class.clsDataView>(f, "_dataViewEX").CanUse);
 			}
 		}
 

@@ -74,6 +74,7 @@ namespace Tests
 			Assert.Equal(new System.Drawing.Size(900, 600), f.Size);
 			Assert.Equal(250, g.Columns[7].Width);
 			Assert.Equal(SortOrder.Descending, g.SortOrder);
+			Assert.Equal(7, g.SortedColumn.Index);
 			Assert.Equal("キーワード\\ドラマ", Tree(f).SelectedNode.FullPath);
 			Assert.True(Bar(f).Old);
 			// ツリーの選択と「過去も含める」で、済んだ番組も出る
@@ -111,6 +112,7 @@ namespace Tests
 				Form1 f = Start();
 				Add(f, 0, Day.AddHours(21), "見本総合テレビ", "未定", "");
 				Add(f, 0, DateTime.Now.AddHours(-3), "見本総合テレビ", "選挙の振り返り", "");
+				Tree(f).SelectedNode = Tree(f).Nodes[1];
 				ToolStripMenuItem dl = Field<ToolStripMenuItem>(f, "ToolStripMenuItem_DownLoad");
 				Click(f, "ToolStripMenuItem_DownLoad");
 				Assert.False(dl.Enabled);
@@ -122,9 +124,11 @@ namespace Tests
 				Assert.Equal("5/キーワード\\ニュース,/開票速報/TVKINGDAM_DIGITAL", news[1] + "/" + news[11] + "/" + news[8] + "/" + news[16]);
 				Assert.Equal("0/", Row(f, "選挙の振り返り")[1] + "/" + Row(f, "選挙の振り返り")[11]);
 				Assert.Equal("CSニュース/TVKINGDAM_CS", Row(f, "CS昼のニュース")[15] + "/" + Row(f, "CS昼のニュース")[16]);
-				// ツリーは「キーワード」を選んだまま: グリッドはキーワードに当たった番組
-				Assert.Equal(new object[] { "選挙特番" }, Grid(f).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value).ToArray());
+				// ツリーは「全番組」を選んだまま（次の起動でも）: グリッドはこれからの番組
+				Assert.Equal("全番組", Tree(f).SelectedNode.FullPath);
+				Assert.Contains("選挙特番", Grid(f).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value));
 				f = Restart(f);
+				Assert.Equal("全番組", Tree(f).SelectedNode.FullPath);
 				Assert.Equal("5/キーワード\\ニュース,", Row(f, "選挙特番")[1] + "/" + Row(f, "選挙特番")[11]);
 				f.Close();
 				f.Dispose();
@@ -153,7 +157,10 @@ namespace Tests
 				t + "," + e + ",見本局,011,ニュース9,,ニュース,地上波デジタル,http://ch/1,1,,TVKINGDAM_DIGITAL",
 				e + "," + e2 + ",見本局,011,映画,"+ new string('あ', 300) + ",映画,地上波デジタル,http://ch/2,,,TVKINGDAM_DIGITAL",
 			});
+			Tree(f).SelectedNode = Tree(f).Nodes[1];
 			Click(f, "ToolStripMenuItem_Readdldata");
+			// グリッドは読み込んだ行をすぐに見せる
+			Assert.Equal("ニュース9,映画", string.Join(",", Grid(f).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value.ToString()).OrderBy(x => x, StringComparer.Ordinal)));
 			f = Restart(f);
 			Assert.Equal(2, f.dataset_Serch1.SerchProgram.Rows.Count);
 			DataRow known = Row(f, "ニュース9"), added = Row(f, "映画");

@@ -199,7 +199,7 @@ namespace Tests
 
         /// <summary>
         /// 番組に全部合うタスクの後で一部だけ合う（題名だけの）タスクは使われていない: 無駄な予約に次回の実行時刻で載り、
-        /// その日付は一覧の日付の欄に読み戻せる
+        /// その日付は一覧の日付の欄に読み戻せる。予約が無い時は無駄な予約を出さない
         /// </summary>
         [Fact]
         public void RecordingCheckListsThePartlyMatchedTaskAsUnused()
@@ -210,6 +210,8 @@ namespace Tests
                 + "REC-PC\t再放送予約\t" + d + " 18:00:00\tC:\\TV\\cap.exe /line\t再放送\t1 回のみ\t18:00:00\t\n",
                 f => Add(f, 9, day.AddHours(21), 5, "ドラマ再放送"), "  無駄な予約", 5, 7);
             Assert.Equal(new[] { d + " 18:00|再放送" }, rows);
+            // 予約が一つも無ければ、報告は空で出て、無駄な予約は出さない
+            Assert.Empty(CheckRecording("REC-PC\t再放送予約\t" + d + " 18:00:00\tC:\\TV\\cap.exe /line\t再放送\t1 回のみ\t18:00:00\t\n", f => { }));
         }
     }
 }

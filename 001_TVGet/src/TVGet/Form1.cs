@@ -1462,13 +1462,18 @@ namespace TVGet
 		private TreeNode SearchNode(TreeNode tn,string strData,int intCount,char Split)
 		{
 			// Walks the path one segment per call. intCount is the index of the segment already
-			// matched, and the start node is taken as segment 0 without a check.
+			// matched. A start node that is not segment 0 hands on to the next top node.
 			TreeNode tnParents = tn;
 			// The separator must equal the tree's path separator (a backslash here) for FullPath
 			// to compare equal.
 			string[] strPath = strData.Split(Split);
 			try
 			{
+				//次のトップノードから探す
+				if(intCount == 0 && tn.Text != strPath[0] && tn.NextNode != null)
+				{
+					return SearchNode(tn.NextNode,strData,0,Split);
+				}
 				//見つかったか？
 				if(tn.FullPath == strData)
 				{
@@ -1656,7 +1661,7 @@ namespace TVGet
 				System.Windows.Forms.Application.DoEvents();
 			}
 			// Waits for running view work to finish by pumping messages, then takes the flag
-			// itself so timer ticks and refreshes stay out until the end.
+			// itself so timer ticks and refreshes stay out until the data is stored.
 			boolChangeDataView = true;
 
 			#region //データベースのヘッダ
@@ -1846,9 +1851,9 @@ namespace TVGet
 			this.Enabled=true;
 			statusBarPanel4.Text="";
 			this.progressBar1.Value=0;
+			boolChangeDataView = false;
 			this.RefreshDateGridView();
 			#endregion
-			boolChangeDataView = false;
 		}
 		/// <summary>
 		/// ログを取る(ht*)
@@ -4002,7 +4007,7 @@ namespace TVGet
 				if("CS" == strData[12] && strBeforeCh != strData[4])
 				{
 					string strStart = strData[5];
-					if(strStart.CompareTo(DateTime.Now.ToString(cIniData.DateFormat)) > 0)
+					if(strStart.CompareTo(DateTime.Now.ToString("yyyy/MM/dd HH:mm")) > 0)
 					{
 						strBeforeCh = strData[4];
 						if(strData[2] != "")
@@ -4361,11 +4366,11 @@ namespace TVGet
 			ReportFormShow(alReport,"タイムスケジュール確認   " + Task.strName,"",true);
 
 			#region //予約に使われていないタスク
-			if(alUnused.Count > 0)
+			if(alUnused.Count > 0 && intCount > 0)
 			{
 				_dataViewEX.Start(filter,sort);
-				// This takes the end of the last reservation in the same filter, so it needs at
-				// least one reservation.
+				// This takes the end of the last reservation in the same filter; with no
+				// reservation no unused task is listed.
 				string strLast = _dataViewEX.Data(intCount-1,6);
 				_dataViewEX.End();
 				DateTime dtLast = DateTime.Parse(strLast);

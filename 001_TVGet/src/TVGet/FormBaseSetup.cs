@@ -43,9 +43,7 @@ namespace TVGet
 		private System.Windows.Forms.NumericUpDown numericUpDown_AutoPopDelay;
 		private System.Windows.Forms.NumericUpDown numericUpDown_InitialDelay;
 		private System.Windows.Forms.NumericUpDown numericUpDown_ReshowDelay;
-		private System.Windows.Forms.TextBox textBox_Format_DateTime;
 		private System.Windows.Forms.TextBox textBox_Bulletin_Sound;
-		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
@@ -120,9 +118,7 @@ namespace TVGet
 			this.numericUpDown_AutoPopDelay = new System.Windows.Forms.NumericUpDown();
 			this.numericUpDown_InitialDelay = new System.Windows.Forms.NumericUpDown();
 			this.numericUpDown_ReshowDelay = new System.Windows.Forms.NumericUpDown();
-			this.textBox_Format_DateTime = new System.Windows.Forms.TextBox();
 			this.textBox_Bulletin_Sound = new System.Windows.Forms.TextBox();
-			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
@@ -153,8 +149,6 @@ namespace TVGet
 			this.groupBox1.Controls.Add(this.checkBox_Mine);
 			this.groupBox1.Controls.Add(this.checkBox_Search_Old);
 			this.groupBox1.Controls.Add(this.checkBox_iEPG_Lump);
-			this.groupBox1.Controls.Add(this.label1);
-			this.groupBox1.Controls.Add(this.textBox_Format_DateTime);
 			this.groupBox1.Location = new System.Drawing.Point(12, 8);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(400, 128);
@@ -193,21 +187,6 @@ namespace TVGet
 			this.checkBox_iEPG_Lump.Size = new System.Drawing.Size(360, 16);
 			this.checkBox_iEPG_Lump.TabIndex = 3;
 			this.checkBox_iEPG_Lump.Text = "iEPGをまとめて作る";
-			// 
-			// label1
-			// 
-			this.label1.Location = new System.Drawing.Point(12, 105);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(80, 16);
-			this.label1.TabIndex = 4;
-			this.label1.Text = "日時の書式";
-			// 
-			// textBox_Format_DateTime
-			// 
-			this.textBox_Format_DateTime.Location = new System.Drawing.Point(96, 102);
-			this.textBox_Format_DateTime.Name = "textBox_Format_DateTime";
-			this.textBox_Format_DateTime.Size = new System.Drawing.Size(160, 19);
-			this.textBox_Format_DateTime.TabIndex = 5;
 			// 
 			// groupBox2
 			// 
@@ -592,7 +571,6 @@ namespace TVGet
 			checkBox_Mine.Checked = _XML.Setting_Mine;
 			checkBox_Search_Old.Checked = _XML.Setting_Search_Old;
 			checkBox_iEPG_Lump.Checked = _XML.Setting_iEPG_Lump;
-			textBox_Format_DateTime.Text = _XML.Setting_Format_DateTime;
 
 			checkBox_DB_Auto_Del.Checked = _XML.Setting_DB_Auto_Del;
 			numericUpDown_Del_Day.Value = _XML.Setting_DB_Auto_Del_Day;
@@ -627,7 +605,6 @@ namespace TVGet
 			_XML.Setting_Mine = checkBox_Mine.Checked;
 			_XML.Setting_Search_Old = checkBox_Search_Old.Checked;
 			_XML.Setting_iEPG_Lump = checkBox_iEPG_Lump.Checked;
-			_XML.Setting_Format_DateTime = textBox_Format_DateTime.Text;
 
 			_XML.Setting_DB_Auto_Del = checkBox_DB_Auto_Del.Checked;
 			_XML.Setting_DB_Auto_Del_Day = (int)numericUpDown_Del_Day.Value;

@@ -215,9 +215,8 @@ namespace TVGet
 
             for (int l = 0; l < intLineCount; l++)
             {
-                // Substring match: every line whose name contains sKeyWordName is dropped, and an
-                // empty name drops them all.
-                if (strKeyWords[l][0].IndexOf(sKeyWordName) == -1)
+                // The path itself and the lines under it (path + \) are dropped.
+                if (strKeyWords[l][0] != sKeyWordName && !strKeyWords[l][0].StartsWith(sKeyWordName + "\\"))
                 {
                     sw.WriteLine(strLineData[l]);
                 }
@@ -442,7 +441,7 @@ namespace TVGet
         {
             for (int l = 0; l < intLineCount; l++)
             {
-                // Exact match, unlike ProgramPos and DelLineData, which match substrings.
+                // Exact match, unlike ProgramPos, which matches substrings.
                 if (strKeyWords[l][0] == strPath)
                 {
                     return l;

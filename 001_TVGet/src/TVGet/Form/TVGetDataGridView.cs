@@ -53,9 +53,10 @@ namespace TVGet.Form{
             Filter = fi;
             _formMain = fm;
             _Mode_DataViewSource = md;
-            // Form_Grid_Order is read through _XML before the null check on the next lines, so
-            // _XML must already be non-null here.
+            // Form_Grid_Order and Form_Grid_Sort_Key are read through _XML before the null check
+            // on the next lines, so _XML must already be non-null here.
             _SortOrder = _formMain._XML.Form_Grid_Order;
+            _Sort = _formMain._XML.Form_Grid_Sort_Key;
             ProgramDataGridView.ColumnHeadersHeight = _formMain._XML.Form_Column_Hight;
             // The extra menu items are only shown when Setting_Mine is on. Otherwise they stay
             // hidden as set in the designer.
@@ -194,10 +195,17 @@ namespace TVGet.Form{
             _formMain = f;
             if (!_Mode_DataViewSource) return;
             // The filtered table is copied out between Start and End, and the grid is bound to a
-            // new DataView over that copy.
+            // new DataView over that copy. The view is released also when the filter throws.
             d.Start(_rowfilter, "");
-            DataTable t = d.ToTable();
-            d.End();
+            DataTable t;
+            try
+            {
+                t = d.ToTable();
+            }
+            finally
+            {
+                d.End();
+            }
             DataGridViewSource = new DataView(t);
             ProgramDataGridView.DataSource = DataGridViewSource;
             for (int i = 0; i < 20; i++)

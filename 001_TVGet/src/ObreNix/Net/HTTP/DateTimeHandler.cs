@@ -160,6 +160,12 @@ namespace ObreNix.Net.HTTP
                         //抽出したデータの終了日時
                         tmpTime = (DateTime)_Row[6];
                     }
+
+                    //最後の番組の終了から指定期間の終了までをデータ無しで埋める
+                    if (tmpTime.CompareTo(endTime) < 0)
+                    {
+                        _Table = Create_Time_Table_Nothing(tmpTime, endTime, listCH.Name, i, _Table);
+                    }
                 }
                 else
                 {
