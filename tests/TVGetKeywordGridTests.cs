@@ -84,11 +84,6 @@ namespace Tests
 			foreach (DataGridViewRow r in g.ProgramDataGridView.Rows) r.Selected = titles.Contains(r.Cells[7].Value.ToString());
 		}
 
-		static string[] Titles(TVGetDataGridView g)
-		{
-			return g.ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value.ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray();
-		}
-
 		// 開いているレポート（FormRepeatCheck）の行の番組名。見たら閉じる
 		static string[] Report(string title)
 		{

@@ -126,7 +126,7 @@ namespace Tests
 				Assert.Equal("CSニュース/TVKINGDAM_CS", Row(f, "CS昼のニュース")[15] + "/" + Row(f, "CS昼のニュース")[16]);
 				// ツリーは「全番組」を選んだまま（次の起動でも）: グリッドはこれからの番組
 				Assert.Equal("全番組", Tree(f).SelectedNode.FullPath);
-				Assert.Contains("選挙特番", Grid(f).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value));
+				Assert.Contains("選挙特番", Titles(Grid(f)));
 				f = Restart(f);
 				Assert.Equal("全番組", Tree(f).SelectedNode.FullPath);
 				Assert.Equal("5/キーワード\\ニュース,", Row(f, "選挙特番")[1] + "/" + Row(f, "選挙特番")[11]);
@@ -160,7 +160,7 @@ namespace Tests
 			Tree(f).SelectedNode = Tree(f).Nodes[1];
 			Click(f, "ToolStripMenuItem_Readdldata");
 			// グリッドは読み込んだ行をすぐに見せる
-			Assert.Equal("ニュース9,映画", string.Join(",", Grid(f).ProgramDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value.ToString()).OrderBy(x => x, StringComparer.Ordinal)));
+			Assert.Equal(new[] { "ニュース9", "映画" }, Titles(Grid(f)));
 			f = Restart(f);
 			Assert.Equal(2, f.dataset_Serch1.SerchProgram.Rows.Count);
 			DataRow known = Row(f, "ニュース9"), added = Row(f, "映画");
