@@ -28,10 +28,12 @@ namespace Tests
             Row(ds, 4, 5, "ETV", 120, 180, "囲碁講座");
             Row(ds, 5, 9, "NHK", 420, 480, "深夜映画");    // 表示時間の外
             Row(ds, 6, 9, "TBS", 60, 120, "歌の広場");     // 表示しない局
+            Row(ds, 7, 0, "BS", -60, 420, "終日中継");     // 表示時間の前から後まで
             XmlSettings.XML_Control xml = new XmlSettings.XML_Control();
             xml.Channel_List("NHK", Channel("NHK", "1"));
             xml.Channel_List("ETV", Channel("ETV", "2"));
-            xml.Program_View_CH = new System.Collections.ArrayList { "NHK", "ETV" };
+            xml.Channel_List("BS", Channel("BS", "3"));
+            xml.Program_View_CH = new System.Collections.ArrayList { "NHK", "ETV", "BS" };
             xml.Program_PrintStart_Time = 1;
             xml.Program_View_Hour = 6;
             xml.Program_SelectTime_After = 2;
@@ -117,6 +119,14 @@ namespace Tests
             Assert.Equal(3, html.Split(new[] { "データ無し" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<a href=\"Program?date=" + hour.AddHours(6).ToString("yyyyMMddHHmm") + "\">", html);
             Assert.Contains("</head>", html);
+        }
+
+        [Fact]
+        public void TimetableCutsProgrammeCoveringWindowAtItsEnd()
+        {
+            string html = Page("/");
+            // 表示時間の前に始まり後に終わる番組は表示時間の 360 分だけ占める
+            Assert.Equal("360", System.Text.RegularExpressions.Regex.Match(html, "rowspan=\"(\\d+)\"[^\n]*\\s*<b>[^\n]*\\s*<a href=\"Detail\\?id=7\"").Groups[1].Value);
         }
 
         [Fact]

@@ -320,10 +320,10 @@ namespace ObreNix.Net.HTTP
                         System.Convert.ToDateTime(_View[index]["放送開始日時"]);
                         TimeSpan _diff = System.Convert.ToDateTime(_View[index]["終了時刻"]) - System.Convert.ToDateTime(_View[index]["放送開始日時"]);
 
-                        //開始日時が指定期間外なら、指定期間の開始日時から番組終了日時までの差分を出す
+                        //開始日時が指定期間外なら、指定期間の開始日時から番組終了日時(指定期間の終了日時まで)までの差分を出す
                         if (((DateTime)_View[index]["放送開始日時"]).CompareTo(startTime) < 0)
                         {
-                            _diff = System.Convert.ToDateTime(_View[index]["終了時刻"]) - startTime;
+                            _diff = (System.Convert.ToDateTime(_View[index]["終了時刻"]).CompareTo(endTime) > 0 ? endTime : System.Convert.ToDateTime(_View[index]["終了時刻"])) - startTime;
 
                             int diffMinute = (int)_diff.TotalMinutes;
 
