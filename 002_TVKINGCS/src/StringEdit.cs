@@ -260,6 +260,12 @@ namespace TVKING_CS
                     strPart1 = strWork.Substring(0, intPosition);
                     strPart2 = strWord.Substring(0, intCount);
                 }
+                else
+                {
+                    //置き換える文字列がないので後ろに追加
+                    strPart1 = strWork;
+                    strPart2 = strWord;
+                }
 
             }
             else if (intPosition < 0)
@@ -283,6 +289,12 @@ namespace TVKING_CS
 
                     strPart3 = strWork.Substring(strWork.Length + intPos, intPos * -1);
                     strPart2 = strWord.Substring(0, intCount);
+                }
+                else
+                {
+                    //置き換える文字列がないので前に追加
+                    strPart2 = strWord;
+                    strPart3 = strWork;
                 }
 
             }
@@ -338,9 +350,9 @@ namespace TVKING_CS
             if (intPos > -1 && intPos2 > -1 && intPos < intPos2)
             {
                 strW1 = strWork.Substring(0, intPos);
-                if (strWork.Length - intPos2 - 1 > 0)
+                if (strWork.Length - intPos2 - strRear.Length > 0)
                 {
-                    strW2 = strWork.Substring(intPos2 + 1, strWork.Length - intPos2 - 1);
+                    strW2 = strWork.Substring(intPos2 + strRear.Length, strWork.Length - intPos2 - strRear.Length);
                 }
                 strWork = strW1 + strWord + strW2;
             }
