@@ -355,8 +355,8 @@ namespace TVKING_CS
         /// <returns>置き換え済み文字</returns>
         private string ReplaceWords(string rep)
         {
-            // Normalises extracted text. The order matters: "&amp" is removed before "&" is
-            // converted, otherwise it would become "＆amp"; "<BR>" is removed before "<BR" so a
+            // Normalises extracted text. The order matters: "&amp;" is turned back into "&" before
+            // "&" is converted, otherwise it would become "＆amp;"; "<BR>" is removed before "<BR" so a
             // whole tag leaves no stray ">".
             string work;
             work = rep;
@@ -373,7 +373,7 @@ namespace TVKING_CS
             work = work.Replace("<wbr/>", "");
             work = work.Replace("<BR>", "");
             work = work.Replace("<BR", "");
-            work = work.Replace("&amp", "");
+            work = work.Replace("&amp;", "&");
             work = work.Replace("'", "’");
             work = work.Replace("&", "＆");
             work = work.Replace(",", "，");
