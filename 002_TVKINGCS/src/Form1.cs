@@ -259,8 +259,8 @@ namespace TVKING_CS
 			};
 			string strURLOLD = "";
 			cSet = cSet.LoadXml();
-			// This pins relative file paths to the executable's folder. The download step uses
-			// whatever the current directory already is.
+			// This pins relative file paths to the executable's folder. The download step uses the
+			// same folder, because every new cSetting (this form's field, LoadXml) already pins it.
 			Directory.SetCurrentDirectory(Application.StartupPath);
 			Queue queueOut = new Queue();
 			Queue queueLater = new Queue();
@@ -268,14 +268,14 @@ namespace TVKING_CS
 			for (int index = 0; index < cSet.intNameCount; index++)
 			{
 				strName[index] = cSet.strName[index].Split(chrNameSepalate, 2);
+				strURLOLD = "";
 				string strNextFile = Environment.CurrentDirectory + "\\Download\\" + strName[index][0] + ".html";
 				StreamReader sr = new StreamReader(strNextFile, Encoding.Default);
 				Cls_AnalyzeTVData Analyze = new Cls_AnalyzeTVData(sr.ReadToEnd(), strName[index][0] + ".html");
 				for (int i = 0; i < Analyze.Program_Count; i++)
 				{
 					Application.DoEvents();
-					// Only the first URL in each page is kept. strURLOLD is not reset per channel,
-					// so a page without a URL reuses the previous channel's URL.
+					// Only the first URL in each page is kept. A page without a URL leaves it empty.
 					if (Analyze.IsURL(i))
 					{
 						strURLOLD = Analyze.GetURL(i);
