@@ -40,44 +40,62 @@ namespace TVKING_CS
         private void ResponseCallback(IAsyncResult ar)
         {
             HttpWebRequest req = (HttpWebRequest)ar.AsyncState;
-            // An HTTP error throws here on a pool thread, where this class does not catch it.
-            HttpWebResponse res = (HttpWebResponse)req.EndGetResponse(ar);
-            Stream resStream=res.GetResponseStream();
+            try
+            {
+                // An HTTP error or a failed connection throws here, on a pool thread.
+                HttpWebResponse res = (HttpWebResponse)req.EndGetResponse(ar);
+                Stream resStream=res.GetResponseStream();
 
-            requestData = new MemoryStream();
-            bufferData = new byte[1024];
+                requestData = new MemoryStream();
+                bufferData = new byte[1024];
 
-            //Read
-            resStream.BeginRead(bufferData, 0, bufferData.Length, new AsyncCallback(ReadCallback), resStream);
+                //Read
+                resStream.BeginRead(bufferData, 0, bufferData.Length, new AsyncCallback(ReadCallback), resStream);
+            }
+            catch
+            {
+                //取得できなかったときは空のデータで読み終わりにする
+                booEndRead=true;
+            }
         }
 
         private void ReadCallback(IAsyncResult ar)
         {
             Stream resStream = (Stream)ar.AsyncState;
-            int bytesRead = resStream.EndRead(ar);
+            try
+            {
+                int bytesRead = resStream.EndRead(ar);
 
-            //0より大きい時は、受信完了ではない
-            if(bytesRead > 0)
-            {
-                //受取ったデータをmemoryStreamに書き込み
-                requestData.Write(bufferData, 0, bytesRead);	
-                //もう一度非同期で受取りを開始
-                resStream.BeginRead(bufferData, 0, bufferData.Length, new AsyncCallback(ReadCallback), resStream);
+                //0より大きい時は、受信完了ではない
+                if(bytesRead > 0)
+                {
+                    //受取ったデータをmemoryStreamに書き込み
+                    requestData.Write(bufferData, 0, bytesRead);	
+                    //もう一度非同期で受取りを開始
+                    resStream.BeginRead(bufferData, 0, bufferData.Length, new AsyncCallback(ReadCallback), resStream);
+                }
+                else
+                {
+                    //受取完了（NET2 IENUM型→byte型配列）変換							
+                    System.Text.Encoding enc = System.Text.Encoding.GetEncoding("shift-jis");
+                    // The body is always decoded as Shift_JIS, whatever the response says.
+                    strAllData=enc.GetString(requestData.ToArray());
+                    resStream.Close();
+                    requestData.Close();
+
+                    booEndRead=true;
+                }
             }
-            else
+            catch
             {
-                //受取完了（NET2 IENUM型→byte型配列）変換							
-                System.Text.Encoding enc = System.Text.Encoding.GetEncoding("shift-jis");
-                // The body is always decoded as Shift_JIS, whatever the response says.
-                strAllData=enc.GetString(requestData.ToArray());
+                //受取の途中で切れたときは途中までのデータを捨て、空のデータで読み終わりにする
                 resStream.Close();
                 requestData.Close();
-
                 booEndRead=true;
             }
         }
         /// <summary>
-        /// Empty until CheckFinishd turns true.
+        /// Empty until CheckFinishd turns true, and still empty after a failed request.
         /// </summary>
         public string GetDLData
         {
