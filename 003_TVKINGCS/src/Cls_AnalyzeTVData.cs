@@ -99,7 +99,7 @@ namespace TVKING_CS
             strReturn=objSE.Replace_Change_Symbol("[［]］", "(())", true);
 
             strReturn = strReturn.Replace("<WBR>", "");
-            strReturn = strReturn.Replace("&amp", "");
+            strReturn = strReturn.Replace("&amp;", "&");
             strReturn = strReturn.Replace("'", "’");
             strReturn = strReturn.Replace("&", "＆");
             strReturn = strReturn.Replace(",", "，");
@@ -116,7 +116,7 @@ namespace TVKING_CS
             StringEdit objSE = new StringEdit(strReturn);
             strReturn=objSE.Replace_Change_Symbol("[［]］", "(())", true);
             strReturn = strReturn.Replace("<WBR>", "");
-            strReturn = strReturn.Replace("&amp", "");
+            strReturn = strReturn.Replace("&amp;", "&");
             strReturn = strReturn.Replace("'", "’");
             strReturn = strReturn.Replace("&", "＆");
             strReturn = strReturn.Replace(",", "，");

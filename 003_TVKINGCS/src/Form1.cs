@@ -665,8 +665,8 @@ namespace TVKING_CS
 		        strReturn=objSE.Replace_Value_Narrow(true);
 
 		        strReturn = strReturn.Replace("<WBR>", "");
-		        // "&amp" is removed before the lone "&" is widened, so "&amp;" leaves only ";".
-		        strReturn = strReturn.Replace("&amp", "");
+		        // "&amp;" is turned back into "&" before the lone "&" is widened, so it becomes "＆".
+		        strReturn = strReturn.Replace("&amp;", "&");
 		        strReturn = strReturn.Replace("'", "’");
 		        strReturn = strReturn.Replace("&", "＆");
 		        strReturn = strReturn.Replace("\n", "");
