@@ -636,6 +636,12 @@ namespace TVKING_CS
             string strFileName1 = Environment.CurrentDirectory + "\\DL_DATA.txt";
             string strFileName2 = Environment.CurrentDirectory + "\\Download\\TVKINGDAM_DIGITAL.txt";
 
+            //ディレクトリの存在確認（ダウンロードせずに整形したとき）
+            if (! Directory.Exists(Environment.CurrentDirectory + strSetDirName))
+            {
+                Directory.CreateDirectory(Environment.CurrentDirectory + strSetDirName);
+            }
+
             //テキスト出力
             StreamWriter sw1 = new StreamWriter(strFileName1, false, System.Text.Encoding.Default);
             StreamWriter sw2 = new StreamWriter(strFileName2, false, System.Text.Encoding.Default);
