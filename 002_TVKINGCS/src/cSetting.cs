@@ -51,9 +51,10 @@ namespace TVKING_CS
             {
                 //設定ファイルを取得
                 XmlSerializer s = new XmlSerializer(typeof(cSetting));
-                FileStream fs = new FileStream(sFileName, FileMode.Open);
-                cSet = (cSetting)s.Deserialize(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(sFileName, FileMode.Open))
+                {
+                    cSet = (cSetting)s.Deserialize(fs);
+                }
             }
             catch
             {
