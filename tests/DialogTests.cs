@@ -74,6 +74,34 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChangeProgramShiftsTheListedChannelAfterChoosingAnotherWithoutReflect()
+		{
+			// 放送時間変更（Form1 と同じく番組の DataView と設定の組を渡す）
+			System.Data.DataTable t = new System.Data.DataTable();
+			foreach (string c in new[] { "ID", "放送局名", "放送開始日時", "終了時刻", "番組名" }) t.Columns.Add(c);
+			t.Columns.Add("延長フラグ", typeof(int));
+			DateTime s = DateTime.Today.AddDays(1).AddHours(20);
+			t.Rows.Add("1", "総合", s.ToString("yyyy/MM/dd HH:mm"), s.AddHours(1).ToString("yyyy/MM/dd HH:mm"), "劇", 0);
+			t.Rows.Add("2", "教育", s.AddMinutes(15).ToString("yyyy/MM/dd HH:mm"), s.AddMinutes(45).ToString("yyyy/MM/dd HH:mm"), "科学", 0);
+			cSetting_AllCh ch = new cSetting_AllCh();
+			ch.SetAllChName("総合");
+			ch.SetAllChName("教育");
+			clsINIControl ini = new clsINIControl();
+			FormChangeProgram fcp = new FormChangeProgram(new System.Data.DataView(t), DateTime.Today.AddDays(1), "総合", ini, new clsSetting_ChangeName(), ch);
+			string shifted = null;
+			Drive(fcp, delegate
+			{
+				// 局を選び直しただけで反映は押さない。一覧は総合のまま
+				fcp.comboBox_CH.Text = "教育";
+				fcp.listView1.Items[0].Checked = true;
+				shifted = fcp.listView1.Items[0].SubItems[3].Text;
+				fcp.Close();
+			});
+			Assert.Equal(s.AddMinutes(30).ToString(ini.DateFormat) + "～" + s.AddMinutes(90).ToString("HH:mm"), shifted);
+			fcp.Dispose();
+		}
+
+		[Fact]
 		public void KeywordViewStillHandsBackTheChosenNodeAfterClosing()
 		{
 			TreeView tv = new TreeView();

@@ -344,10 +344,12 @@ namespace TVGet
 	    private void ListView_Refresh()
 	    {
 		    listView1.Items.Clear();
+		    //一覧の放送局を覚えておく
+		    strChName = comboBox_CH.Text;
 
 		    dataView_AllProgram.RowFilter = "(終了時刻 >= '" + timeStartTime.ToString("yyyy/MM/dd HH:mm") 
 				    + "') AND (放送開始日時 <= '" + timeEndTime.ToString("yyyy/MM/dd HH:mm") 
-				    + "') AND (放送局名 = '" + comboBox_CH.Text.Replace("'", "''") + "')";
+				    + "') AND (放送局名 = '" + strChName.Replace("'", "''") + "')";
 
 		    //DataViewから実際のdatarowに設定
 		    for( int i=0; i<dataView_AllProgram.Count; i++) {
@@ -444,11 +446,11 @@ namespace TVGet
 		    // attached again at the end.
 		    listView1.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(listView1_ItemCheck);
 
-		    // The same filter as ListView_Refresh is applied again, so that view row i matches
-		    // list row i.
+		    // The same filter as ListView_Refresh is applied again, with the channel the list was
+		    // built for rather than the combo box text, so that view row i matches list row i.
 		    dataView_AllProgram.RowFilter = "(終了時刻 >= '" + timeStartTime.ToString("yyyy/MM/dd HH:mm") 
 				    + "') AND (放送開始日時 <= '" + timeEndTime.ToString("yyyy/MM/dd HH:mm") 
-				    + "') AND (放送局名 = '" + comboBox_CH.Text.Replace("'", "''") + "')";
+				    + "') AND (放送局名 = '" + strChName.Replace("'", "''") + "')";
 		    //一旦チェックを外す時
 		    if((int)e.NewValue == 0) {
 			    //ListViewの上から順になっているので
