@@ -119,10 +119,18 @@ namespace Tests
 			new XML_Control { Setting_Program_View = true }.Save();
 			Form1 f = TVGetApp.Start();
 			Import(f, Line(1, "NHK", "連続劇"), Line(1, "ETV", "科学の窓"));
+			// 放送局名を変えた局も、設定に残るのは局のキー
+			TVGetApp.Answer<FormChName>(d =>
+			{
+				C<ListView>(d, "listView_Channel").Items.Cast<ListViewItem>().Single(i => i.Text == "ETV").Selected = true;
+				C<TextBox>(d, "textBox_Name").Text = "教育";
+				C<Button>(d, "button_OK").PerformClick();
+			});
+			TVGetApp.Click(f, "ToolStripMenuItem_SetupName");
 			int port = TVGetApp.FreePort();
 			TVGetApp.Answer<FormTVViewSeting>(d =>
 			{
-				C<ListView>(d, "listView_AllCH").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "ETV").Selected = true;
+				C<ListView>(d, "listView_AllCH").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "教育").Selected = true;
 				C<Button>(d, "button_Add").PerformClick();
 				d.radioButtonFirst.Checked = true;
 				d.numericUpDown_Server_Port.Value = port;
