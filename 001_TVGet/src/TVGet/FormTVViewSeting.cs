@@ -1469,7 +1469,7 @@ namespace TVGet
 		/// <summary>
 		/// Copies every control value back into the shared settings object and returns that same
 		/// object; nothing here writes it to disk. The font chosen in the dialog is kept in _font
-		/// but is not written back here.
+		/// and written back here too.
 		/// </summary>
 		public XML_Control Save_Setting()
 		{
@@ -1508,6 +1508,14 @@ namespace TVGet
                         };
 			_xml.Program_Icon_Detail = bl;
 			_xml.Program_View_Hour = (int)this.numericUpDown_Hour.Value;
+			_xml.Program_Size_Min_Height = (int)this.numericUpDown_Height.Value;
+			_xml.Program_Size_Program_Width = (int)this.numericUpDown_Width.Value;
+			_xml.Program_Size_CH_Height = (int)this.numericUpDown_ChannelHeight.Value;
+			_xml.Program_Size_Time_Width = (int)this.numericUpDown_TimeWidth.Value;
+			_xml.Program_ToolTip_Pop_Time = (int)this.numericUpDownToolTipAutoPopDelay.Value;
+			_xml.Program_ToolTip_Start_Time = (int)this.numericUpDownToolTipInitialDelay.Value;
+			_xml.Program_ToolTip_RePop_Time = (int)this.numericUpDownToolTipReshowDelay.Value;
+			_xml.Program_Program_Font = _font;
 			_xml.Program_Color_Bar = this.label_Color_ScrollBar.BackColor;
 			_xml.Program_Color_CH = this.label_Color_CH.BackColor;
 			_xml.Program_Color_Time = this.label_Color_Time.BackColor;
