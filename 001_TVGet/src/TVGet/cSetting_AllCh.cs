@@ -49,9 +49,9 @@ namespace TVGet
 			cSetting_AllCh data = new cSetting_AllCh();
 			try {
 				XmlSerializer serializer = new XmlSerializer(typeof(cSetting_AllCh));
-				FileStream fs = new FileStream(sFileName, FileMode.Open);
-				data = (cSetting_AllCh)serializer.Deserialize(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(sFileName, FileMode.Open)) {
+					data = (cSetting_AllCh)serializer.Deserialize(fs);
+				}
 			} catch {
 			}
 			return data;

@@ -43,11 +43,12 @@ namespace TVGet
 			{
 				XmlSerializer ds= new XmlSerializer(typeof(cSetting_ViewCh));
 
-				FileStream fs = new System.IO.FileStream(sFileName,FileMode.Open);
-				// Any failure to open or parse the file is swallowed, so a missing or bad file
-				// yields the fresh instance with an empty channel list.
-				csvc=(cSetting_ViewCh)ds.Deserialize(fs);
-				fs.Close();
+				using(FileStream fs = new System.IO.FileStream(sFileName,FileMode.Open))
+				{
+					// Any failure to open or parse the file is swallowed, so a missing or bad file
+					// yields the fresh instance with an empty channel list.
+					csvc=(cSetting_ViewCh)ds.Deserialize(fs);
+				}
 			}
 			catch{}
 			return csvc;

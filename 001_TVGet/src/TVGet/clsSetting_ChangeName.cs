@@ -68,12 +68,13 @@ namespace TVGet
             {
                 System.Xml.Serialization.XmlSerializer serializer =
                     new XmlSerializer(typeof(clsSetting_ChangeName));
-                System.IO.FileStream fs =
-                    new FileStream(sFileName, FileMode.Open);
-                // The serializer builds its instance through the constructor, so the current
-                // directory is set again here.
-                clsSetting_ChangeName = (clsSetting_ChangeName)serializer.Deserialize(fs);
-                fs.Close();
+                using (System.IO.FileStream fs =
+                    new FileStream(sFileName, FileMode.Open))
+                {
+                    // The serializer builds its instance through the constructor, so the current
+                    // directory is set again here.
+                    clsSetting_ChangeName = (clsSetting_ChangeName)serializer.Deserialize(fs);
+                }
             }
             catch
             {
