@@ -429,7 +429,7 @@ namespace ObreNix.Net.HTTP
                 count_CH = _XML.Program_View_CH.Count;
             }
 
-            float wide_CH = (100 - wide_Time) / count_CH;
+            float wide_CH = (float)(100 - wide_Time) / count_CH;
 
             DataTable _Table = Create_Time_Table(startTime, endTime);
 
