@@ -84,6 +84,38 @@ namespace Tests
 			f.Dispose();
 		}
 
+		// 起動で TVProgram.mdb が無く、ファイルを選ぶ画面を取り消すと、画面を開き直さずに閉じる
+		[Fact]
+		public void StartWithoutTheDatabaseClosesWhenTheChoiceIsCancelled()
+		{
+			Reset();
+			File.Delete(Path.Combine(Bin, "TVProgram.mdb"));
+			int shown = 0;
+			Timer t = new Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+				if (d == null) return;
+				// 二度目が出たら（直す前）ファイルを置いて輪を抜けさせる
+				if (++shown > 1) NewMdb(Bin);
+				d.DialogResult = DialogResult.Cancel;
+			};
+			t.Start();
+			Form1 f = new Form1();
+			try
+			{
+				f.Show();
+				Pump(300);
+				Assert.Equal("1/False", shown + "/" + f.Visible);
+			}
+			finally
+			{
+				t.Dispose();
+				foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
+				if (!File.Exists(Path.Combine(Bin, "TVProgram.mdb"))) NewMdb(Bin);
+			}
+		}
+
 		// ファイル › 番組表ダウンロード: 二つのダウンローダーを Downloader\ から番組表サイトの代役に向けて走らせ、
 		// DL_DATA.txt を取り込み（同じ開始時刻と放送局の行は書き換え）、キーワードを再検索し（放送の済んだ番組は見ない）、グリッドを更新する
 		[Fact]
