@@ -174,7 +174,7 @@ namespace Tests
 		}
 
 		// ファイル › 番組表データ再読み込み: 知らない開始時刻と放送局の行は重要度 0 で足し、知っている行は書き換える。
-		// 空の欄は前の値を残し（重要度も）、延長の欄が空なら 0、内容は 254 文字まで、11 番目はダウンローダー名
+		// 空の欄は前の値を残し（重要度も）、延長の欄が空なら 0、内容は 254 文字まで、11 番目はダウンローダー名。空行は読み飛ばす
 		[Fact]
 		public void ReloadAddsNewRowsAndUpdatesKnownOnes()
 		{
@@ -187,6 +187,7 @@ namespace Tests
 			File.WriteAllLines(Path.Combine(Bin, "Downloader", "DL_DATA.txt"), new[]
 			{
 				t + "," + e + ",見本局,011,ニュース9,,ニュース,地上波デジタル,http://ch/1,1,,TVKINGDAM_DIGITAL",
+				"",
 				e + "," + e2 + ",見本局,011,映画,"+ new string('あ', 300) + ",映画,地上波デジタル,http://ch/2,,,TVKINGDAM_DIGITAL",
 			});
 			Tree(f).SelectedNode = Tree(f).Nodes[1];
@@ -200,6 +201,49 @@ namespace Tests
 			Assert.Equal("0/0/254/http://ch/2", added[1] + "/" + added[2] + "/" + added[8].ToString().Length + "/" + added[10]);
 			f.Close();
 			f.Dispose();
+		}
+
+		// 取り込めない時は知らせ、画面は使えるまま: DL_DATA.txt の無い再読み込みと、Downloader\ に無いダウンローダーのダウンロード
+		[Fact]
+		public void ReloadAndDownloadThatFailSaySoAndLeaveTheFormUsable()
+		{
+			Reset();
+			XML_Control x = new XML_Control();
+			x.DownLoad_Exe.Clear();
+			x.DownLoad_Exe.Add("TVKINGDAM_OLD.exe");
+			x.DownLoad_Exe_On.Clear();
+			x.DownLoad_Exe_On.Add("TVKINGDAM_OLD.exe");
+			x.Save();
+			// 出たメッセージの文を取って閉じる（ダウンロードのスレッドで出たものはそのスレッドで閉じる）
+			System.Collections.Concurrent.ConcurrentQueue<string> said = new System.Collections.Concurrent.ConcurrentQueue<string>();
+			Timer t = new Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm" && m.Visible && m.Tag == null).ToArray())
+				{
+					m.Tag = "";
+					said.Enqueue(Field<string>(m, "msgbox_text"));
+					m.BeginInvoke(new MethodInvoker(m.Close));
+				}
+			};
+			t.Start();
+			Form1 f = Start();
+			try
+			{
+				Click(f, "ToolStripMenuItem_Readdldata");
+				Assert.True(f.Enabled);
+				ToolStripMenuItem dl = Field<ToolStripMenuItem>(f, "ToolStripMenuItem_DownLoad");
+				Click(f, "ToolStripMenuItem_DownLoad");
+				for (int i = 0; i < 100 && !dl.Enabled; i++) Pump(50);
+				Assert.True(f.Enabled && dl.Enabled);
+				Assert.Equal(new[] { "DL_DATA.txt", "TVKINGDAM_OLD.exe" }, said.Select(m => m.Contains("DL_DATA.txt") ? "DL_DATA.txt" : m.Contains("TVKINGDAM_OLD.exe") ? "TVKINGDAM_OLD.exe" : m).ToArray());
+			}
+			finally
+			{
+				t.Dispose();
+				f.Close();
+				f.Dispose();
+			}
 		}
 
 		// タイマー: 選んだ重要度の番組だけ開始の知らせ（ProgramProperty）を出し、次回の時刻を過ぎた自動ダウンロードを走らせ、

@@ -1583,7 +1583,7 @@ namespace TVGet
 					try
 					{
 						// Each enabled downloader runs in turn and is waited for. A failure in one
-						// is swallowed, and the rest still run.
+						// is shown, and the rest still run.
 						System.Diagnostics.Process ps = new System.Diagnostics.Process();
 						ps.StartInfo.FileName = System.Environment.CurrentDirectory + "\\Downloader\\"+strExe;
 						ps.Start();
@@ -1605,8 +1605,9 @@ namespace TVGet
 						// Invoke, once per downloader.
 						this.Invoke(new GetDLDataDelegate(GetDLData));
 					}
-					catch
+					catch(Exception err)
 					{
+						MessageBox.Show("エラーが発生しました : " + strExe + " " + err.Message);
 					}
 				}
 			}
@@ -1674,178 +1675,197 @@ namespace TVGet
 			//変更不可にする
 			this.Enabled=false;
 			statusBarPanel4.Text = "ダウンロードデータの読み込み中";
-			#region //ダウンロードしたデータベースファイルを開く
-			txtPath = System.Environment.CurrentDirectory;
-			txtPath+="\\Downloader\\DL_DATA.txt";
-			// Read in the system ANSI code page. This first pass only counts lines to size the
-			// progress bar.
-			StreamReader sr = new StreamReader(txtPath,System.Text.Encoding.Default);
-			txtLin = sr.ReadLine();
-			//行数を求める
-			while(txtLin!=null)
+			StreamReader sr = null;
+			try
 			{
-				intMem++;
+				#region //ダウンロードしたデータベースファイルを開く
+				txtPath = System.Environment.CurrentDirectory;
+				txtPath+="\\Downloader\\DL_DATA.txt";
+				// Read in the system ANSI code page. This first pass only counts lines to size the
+				// progress bar.
+				sr = new StreamReader(txtPath,System.Text.Encoding.Default);
 				txtLin = sr.ReadLine();
-			}
-			sr.Close();
-			//取得
-			sr = new StreamReader(txtPath,System.Text.Encoding.Default);
-			txtLin = sr.ReadLine();
-			#endregion
+				//行数を求める
+				while(txtLin!=null)
+				{
+					intMem++;
+					txtLin = sr.ReadLine();
+				}
+				sr.Close();
+				//取得
+				sr = new StreamReader(txtPath,System.Text.Encoding.Default);
+				txtLin = sr.ReadLine();
+				#endregion
 
-			#region //検索用SQL文の作成
-			// All rows are in the view, so a line for a slot already started is found and updated
-			// like any other known start time and channel.
-			string filter = "";
-			string sort = "放送開始日時,放送局名 ASC";
-			_dataViewEX.Start(filter,sort);
-			#endregion
+				#region //検索用SQL文の作成
+				// All rows are in the view, so a line for a slot already started is found and updated
+				// like any other known start time and channel.
+				string filter = "";
+				string sort = "放送開始日時,放送局名 ASC";
+				_dataViewEX.Start(filter,sort);
+				#endregion
 
-			progressBar1.Maximum = intMem;
-			progressBar1.Value = 0;
-			intMem = 0;
-			//ダウンロードデータのデータセット
-			while(txtLin!=null)
-			{
-				// At most 15 fields; any further commas stay inside the last field. EXTEND and
-				// DOWNLOADER are optional, but the first nine fields are read without a length
-				// check.
-				strValue = txtLin.Split(split,15);
-				///////////////////////////////////////////////////
-				if(!_XML.Channel_Is_Original(strValue[(int)DOWNLOAD_DATA.CH_NAME]))
+				progressBar1.Maximum = intMem;
+				progressBar1.Value = 0;
+				intMem = 0;
+				//ダウンロードデータのデータセット
+				while(txtLin!=null)
 				{
-					// The first time a downloaded channel name is seen, it is recorded so the
-					// timetable and channel settings list it.
-					_XML.Channel_Original.Add(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
-				}
-				// Channel setting fields left blank are filled from this line and written back to
-				// the settings. Fields the user already set are kept and win over the download.
-				XmlSettings.CHANNEL_LIST ch1 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
-				//////
-				if(ch1.Name=="")
-				{
-					ch1.Name = strValue[(int)DOWNLOAD_DATA.CH_NAME];
-				}
-				if(ch1.CH=="")
-				{
-					ch1.CH = strValue[(int)DOWNLOAD_DATA.CH_NO];
-				}
-				if(ch1.Genre=="")
-				{
-					ch1.Genre = strValue[(int)DOWNLOAD_DATA.CH_GENRE];
-				}
-				if(ch1.URL=="")
-				{
-					ch1.URL = strValue[(int)DOWNLOAD_DATA.URL];
-				}
-				_XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME],ch1);
-				/////////////////////////////////////
-				XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
-				///////////////////////////////////////////////////
-				string[] ss = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
-				// Find matches the sort keys in order, start time then channel, so the key array
-				// must follow "放送開始日時,放送局名".
-				int rows = _dataViewEX.Find(ss);
-				DataRowView dr;
-				if(rows==-1)
-				{
-					//新規追加の場合
-					dr = _dataViewEX.AddNew();
-					// New rows start at importance 0 so a keyword search can raise them.
-					dr[1] = 0;	//重要度
-				}
-				else
-				{
-					//修正の場合
-					dr = _dataViewEX.DataRow(rows);
-				}
-				///////////////////////////////////////////////////
-				try
-				{
-					// 放送局名2 keeps the downloaded name while 放送局名 holds the configured display
-					// name. CHNameReflect selects rows by the former.
-					dr[15]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
-					if(ch2.Genre != null && ch2.Genre != "")
+					// At most 15 fields; any further commas stay inside the last field. EXTEND and
+					// DOWNLOADER are optional; a line without the first nine fields is skipped.
+					strValue = txtLin.Split(split,15);
+					if(strValue.Length <= (int)DOWNLOAD_DATA.URL)
 					{
-						dr[12]= ch2.Genre;
+						//空行など欄の足りない行は読み飛ばす
+						txtLin = sr.ReadLine();
+						continue;
 					}
-					if(ch2.Name != null && ch2.Name != "")
+					///////////////////////////////////////////////////
+					if(!_XML.Channel_Is_Original(strValue[(int)DOWNLOAD_DATA.CH_NAME]))
 					{
-						dr[4] = ch2.Name;
+						// The first time a downloaded channel name is seen, it is recorded so the
+						// timetable and channel settings list it.
+						_XML.Channel_Original.Add(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
 					}
-					if(ch2.CH != null && ch2.CH != "")
+					// Channel setting fields left blank are filled from this line and written back to
+					// the settings. Fields the user already set are kept and win over the download.
+					XmlSettings.CHANNEL_LIST ch1 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
+					//////
+					if(ch1.Name=="")
 					{
-						dr[3] = ch2.CH;
+						ch1.Name = strValue[(int)DOWNLOAD_DATA.CH_NAME];
 					}
-					// Empty fields never overwrite, so an existing row keeps its earlier value for
-					// any field this line leaves blank.
-					if(strValue[(int)DOWNLOAD_DATA.START_TIME] != null && strValue[(int)DOWNLOAD_DATA.START_TIME] != "")
+					if(ch1.CH=="")
 					{
-						dr[5] = strValue[(int)DOWNLOAD_DATA.START_TIME];
+						ch1.CH = strValue[(int)DOWNLOAD_DATA.CH_NO];
 					}
-					if(strValue[(int)DOWNLOAD_DATA.END_TIME] != null && strValue[(int)DOWNLOAD_DATA.END_TIME] != "")
+					if(ch1.Genre=="")
 					{
-						dr[6] = strValue[(int)DOWNLOAD_DATA.END_TIME];
+						ch1.Genre = strValue[(int)DOWNLOAD_DATA.CH_GENRE];
 					}
-					if(strValue[(int)DOWNLOAD_DATA.PROGRAM] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM] != "")
+					if(ch1.URL=="")
 					{
-						dr[7]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
+						ch1.URL = strValue[(int)DOWNLOAD_DATA.URL];
 					}
-					if(strValue[(int)DOWNLOAD_DATA.CONTENTS] != null && strValue[(int)DOWNLOAD_DATA.CONTENTS] != "")
+					_XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME],ch1);
+					/////////////////////////////////////
+					XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
+					///////////////////////////////////////////////////
+					string[] ss = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
+					// Find matches the sort keys in order, start time then channel, so the key array
+					// must follow "放送開始日時,放送局名".
+					int rows = _dataViewEX.Find(ss);
+					DataRowView dr;
+					if(rows==-1)
 					{
-						// Contents of 255 characters or more are cut to the first 254.
-						if(strValue[(int)DOWNLOAD_DATA.CONTENTS].Length >= 255)
-						{
-							strValue[(int)DOWNLOAD_DATA.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS].Substring(0,254);
-						}
-						dr[8] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
-					}
-					if(strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != "")
-					{
-						dr[9] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
-					}
-					if(strValue[(int)DOWNLOAD_DATA.URL] != null && strValue[(int)DOWNLOAD_DATA.URL] != "")
-					{
-						dr[10] = strValue[(int)DOWNLOAD_DATA.URL];
-					}
-					// A missing or empty extension field sets 延長フラグ to 0, existing rows included.
-					if( strValue.Length>(int)DOWNLOAD_DATA.EXTEND && strValue[(int)DOWNLOAD_DATA.EXTEND]!=null && strValue[(int)DOWNLOAD_DATA.EXTEND]!="")
-					{
-						dr[2] = strValue[(int)DOWNLOAD_DATA.EXTEND];
+						//新規追加の場合
+						dr = _dataViewEX.AddNew();
+						// New rows start at importance 0 so a keyword search can raise them.
+						dr[1] = 0;	//重要度
 					}
 					else
 					{
-						dr[2] = 0;
+						//修正の場合
+						dr = _dataViewEX.DataRow(rows);
 					}
-					// The name of the downloader that produced the line goes into 文字列1.
-					if( strValue.Length>(int)DOWNLOAD_DATA.DOWNLOADER && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!=null && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!="")
+					///////////////////////////////////////////////////
+					try
 					{
-						//ダウンロードした実行ファイルの名前
-						dr[16] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
+						// 放送局名2 keeps the downloaded name while 放送局名 holds the configured display
+						// name. CHNameReflect selects rows by the former.
+						dr[15]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
+						if(ch2.Genre != null && ch2.Genre != "")
+						{
+							dr[12]= ch2.Genre;
+						}
+						if(ch2.Name != null && ch2.Name != "")
+						{
+							dr[4] = ch2.Name;
+						}
+						if(ch2.CH != null && ch2.CH != "")
+						{
+							dr[3] = ch2.CH;
+						}
+						// Empty fields never overwrite, so an existing row keeps its earlier value for
+						// any field this line leaves blank.
+						if(strValue[(int)DOWNLOAD_DATA.START_TIME] != null && strValue[(int)DOWNLOAD_DATA.START_TIME] != "")
+						{
+							dr[5] = strValue[(int)DOWNLOAD_DATA.START_TIME];
+						}
+						if(strValue[(int)DOWNLOAD_DATA.END_TIME] != null && strValue[(int)DOWNLOAD_DATA.END_TIME] != "")
+						{
+							dr[6] = strValue[(int)DOWNLOAD_DATA.END_TIME];
+						}
+						if(strValue[(int)DOWNLOAD_DATA.PROGRAM] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM] != "")
+						{
+							dr[7]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
+						}
+						if(strValue[(int)DOWNLOAD_DATA.CONTENTS] != null && strValue[(int)DOWNLOAD_DATA.CONTENTS] != "")
+						{
+							// Contents of 255 characters or more are cut to the first 254.
+							if(strValue[(int)DOWNLOAD_DATA.CONTENTS].Length >= 255)
+							{
+								strValue[(int)DOWNLOAD_DATA.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS].Substring(0,254);
+							}
+							dr[8] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
+						}
+						if(strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != "")
+						{
+							dr[9] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
+						}
+						if(strValue[(int)DOWNLOAD_DATA.URL] != null && strValue[(int)DOWNLOAD_DATA.URL] != "")
+						{
+							dr[10] = strValue[(int)DOWNLOAD_DATA.URL];
+						}
+						// A missing or empty extension field sets 延長フラグ to 0, existing rows included.
+						if( strValue.Length>(int)DOWNLOAD_DATA.EXTEND && strValue[(int)DOWNLOAD_DATA.EXTEND]!=null && strValue[(int)DOWNLOAD_DATA.EXTEND]!="")
+						{
+							dr[2] = strValue[(int)DOWNLOAD_DATA.EXTEND];
+						}
+						else
+						{
+							dr[2] = 0;
+						}
+						// The name of the downloader that produced the line goes into 文字列1.
+						if( strValue.Length>(int)DOWNLOAD_DATA.DOWNLOADER && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!=null && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!="")
+						{
+							//ダウンロードした実行ファイルの名前
+							dr[16] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
+						}
 					}
+					catch
+					{
+						//エラーが発生したらスルー
+					}
+					// A failure inside the block above leaves that row's remaining fields untouched,
+					// but the row is still committed.
+					dr.EndEdit();
+					intMem++;
+					progressBar1.Value = intMem;
+					// Keeps the window painting. The form is disabled, so no user input arrives in the
+					// meantime.
+					System.Windows.Forms.Application.DoEvents();
+					txtLin = sr.ReadLine();
 				}
-				catch
-				{
-					//エラーが発生したらスルー
-				}
-				// A failure inside the block above leaves that row's remaining fields untouched,
-				// but the row is still committed.
-				dr.EndEdit();
-				intMem++;
-				progressBar1.Value = intMem;
-				// Keeps the window painting. The form is disabled, so no user input arrives in the
-				// meantime.
-				System.Windows.Forms.Application.DoEvents();
-				txtLin = sr.ReadLine();
-			}
 
-			// All adds and edits reach the database in the single Update after the loop.
-			statusBarPanel4.Text = "ダウンロードデータの登録中"+"　　";
-			///////////////////////////////
-			oleDbDataAdapter_Serch.Update(dataset_Serch1,"SerchProgram");
-			///////////////////////////////
-			_dataViewEX.End();
-			sr.Close();
+				// All adds and edits reach the database in the single Update after the loop.
+				statusBarPanel4.Text = "ダウンロードデータの登録中"+"　　";
+				///////////////////////////////
+				oleDbDataAdapter_Serch.Update(dataset_Serch1,"SerchProgram");
+				///////////////////////////////
+				_dataViewEX.End();
+				sr.Close();
+			}
+			catch(Exception err)
+			{
+				//読み込めなかった時はファイルとビューを放して知らせる
+				if(sr!=null)
+				{
+					sr.Close();
+				}
+				_dataViewEX.End();
+				MessageBox.Show("エラーが発生しました : " + err.Message);
+			}
 
 			#region ////画面表示の復元//////
 			this.Enabled=true;
