@@ -2811,8 +2811,16 @@ namespace TVGet
 			/////スパン自動調査を解除する
 			this.label_Title.Leave -= new System.EventHandler(this.label_Title_Leave);
 			// Clears every timetable control; the tree, panel and group boxes are added back
-			// below.
+			// below, and the labels made for the last view are disposed.
 			tabPage_NowProgram.Controls.Clear();
+			for(int i=this.panel_TVP.Controls.Count-1;i>=0;i--)
+			{
+				//作り直すラベルは破棄する（タイトルは使い回す）
+				if(this.panel_TVP.Controls[i] is Label && this.panel_TVP.Controls[i] != this.label_Title)
+				{
+					this.panel_TVP.Controls[i].Dispose();
+				}
+			}
 			this.panel_TVP.Controls.Clear();
 
 			#region //画面にラベルで仕込む//
@@ -3314,12 +3322,12 @@ namespace TVGet
 			string strViewText = labelRightClick.Text;
 			string strCopy;
 			// Index 2 is ':' only with the "HH:mm " prefix written for programs that began before
-			// the window. The short "mm " prefix is three characters, so the title starts at 3 and
-			// runs to the first line break.
+			// the window. That prefix is six characters and the short "mm " prefix three, so the
+			// title starts at 6 or 3 and runs to the first line break.
 			if(strViewText[2]==':')
 			{
 				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(7,PG1-7);
+				strCopy = strViewText.Substring(6,PG1-6);
 			}
 			else
 			{
@@ -3341,7 +3349,7 @@ namespace TVGet
 			if(strViewText[2]==':')
 			{
 				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(7,PG1-7);
+				strCopy = strViewText.Substring(6,PG1-6);
 			}
 			else
 			{
@@ -3372,7 +3380,7 @@ namespace TVGet
 			if(strViewText[2]==':')
 			{
 				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(7,PG1-7);
+				strCopy = strViewText.Substring(6,PG1-6);
 			}
 			else
 			{
@@ -3463,7 +3471,7 @@ namespace TVGet
 			if(strViewText[2]==':')
 			{
 				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(7,PG1-7);
+				strCopy = strViewText.Substring(6,PG1-6);
 			}
 			else
 			{
