@@ -11,7 +11,7 @@ using static Tests.TVGetApp;
 
 namespace Tests
 {
-	// 仕事 4（キーワードのツリー）、5（グリッドの右クリック）、6（絞り込みバー）を Form1 から動かす
+	// 仕事 4（キーワードのツリー）、5（グリッドの右クリック）、6（絞り込みバー）を Form1 から動かす（その下の clsRowFilter と StringEdit は直に試す）
 	public class TVGetKeywordGridTests
 	{
 		static DateTime Day { get { return DateTime.Today.AddDays(1); } }
@@ -427,6 +427,14 @@ namespace Tests
 			{
 				Assert.Equal(new[] { "三", "五" }, Titles(All(f)));
 			}
+		}
+
+		// StringEdit.Place_Replace: 語が終わりに届く時は位置の前の文字を残し、負の位置は終わりから置き換える
+		[Fact]
+		public void StringEditPlaceReplaceAtTheEnd()
+		{
+			Assert.Equal("abcdXY", new MyLib.StringEdit.StringEdit("abcdef").Place_Replace(4, "XYZ"));
+			Assert.Equal("abcdXY", new MyLib.StringEdit.StringEdit("abcdef").Place_Replace(-1, "XY"));
 		}
 	}
 }

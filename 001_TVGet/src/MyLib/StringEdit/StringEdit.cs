@@ -46,7 +46,7 @@ namespace MyLib.StringEdit
 		/// 編集した結果の文字列を返す
 		/// </summary>
 		/// <returns>編集した結果の文字列</returns>
-		public string ToString()
+		public override string ToString()
 		{
 			return(strTarget);
 		}
@@ -323,7 +323,7 @@ namespace MyLib.StringEdit
 				else if(sw.Length > intPosition)
 				{
 					int len = sw.Length - intPosition;
-					s1 = sw.Substring(0, intPosition -1);
+					s1 = sw.Substring(0, intPosition);
 					s2 = strWord.Substring(0 , len);
 				}
 			}
@@ -334,7 +334,7 @@ namespace MyLib.StringEdit
 				//入力文字数が置き換える文字と検索位置の合計文字数よりも多いとき
 				if (sw.Length > tmpPos * -1 + repWordLen)
 				{
-					s3 = sw.Substring(sw.Length + tmpPos, sw.Length + tmpPos - repWordLen);
+					s3 = sw.Substring(sw.Length + tmpPos, tmpPos * -1);
 					s1 = sw.Substring(0, sw.Length - (tmpPos * -1 + repWordLen));
 					s2 = strWord;
 				}
@@ -393,9 +393,9 @@ namespace MyLib.StringEdit
 				// Both delimiters are dropped along with the text between them: "A(b)C" with "(",
 				// ")", "x" gives "AxC".
 				h1 = strEditWord.Substring( 0, intHP );
-				if (strEditWord.Length - intRP - 1 > 0)
+				if (strEditWord.Length - intRP - strRear.Length > 0)
 				{
-					h2 = strEditWord.Substring( intRP + 1, strEditWord.Length - intRP - 1 );
+					h2 = strEditWord.Substring( intRP + strRear.Length, strEditWord.Length - intRP - strRear.Length );
 				}
 				//) 前と後の文字までのみ残す
 				strEditWord = h1 + strWord + h2;
