@@ -1,14 +1,15 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// TVGet のデータの土台: Keyword.txt への書き戻し（clsSearchText.SetLineData）と、
-    /// Form1 のアダプター（TVProgram.mdb）で追加した行を読み直さずに変更しても保存されること。
+    /// TVGet のデータの土台: Keyword.txt への書き戻し（clsSearchText.SetLineData）、
+    /// Form1 のアダプター（TVProgram.mdb）で追加した行を読み直さずに変更しても保存されること、共有のビュー（clsDataView）。
     /// </summary>
     public class DataLayerTests
     {
@@ -84,6 +85,27 @@ namespace Tests
                 Assert.Equal(1, c.dataset_Serch1.SerchProgram.Rows.Count);
                 Assert.Equal("CX/ドラマ,/2030/01/02 21:00", r[4] + "/" + r[11] + "/" + ((DateTime)r[5]).ToString("yyyy/MM/dd HH:mm"));
             }
+        }
+
+        /// <summary>
+        /// clsDataView.Delete は自分の絞り込みと並びで行を選ぶ（前の呼び出しの並びがビューに残っていても）
+        /// </summary>
+        [Fact]
+        public void DataViewDeletesUnderItsOwnFilterAndSort()
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("ID", typeof(int));
+            t.Rows.Add(1);
+            t.Rows.Add(2);
+            t.Rows.Add(3);
+            TVGet.Form.Class.clsDataView v = new TVGet.Form.Class.clsDataView(new DataView(t), null);
+            v.Start("", "ID DESC");
+            Assert.Equal("3", v.Data(0, 0));
+            v.End();
+            v.Start("ID < 3", "ID ASC");
+            v.Delete(0);
+            v.End();
+            Assert.Equal("2,3", string.Join(",", t.Select("", "ID").Select(r => r[0])));
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace TVGet.Form
 	{
 		private static DataView _DataView;
 		private bool _wait;
+		private object _lock = new object();
 
         private string _rowFilter;
 		private string _sortKey;
@@ -51,14 +52,17 @@ namespace TVGet.Form
 
 		/// <summary>
 		/// Spins until the previous holder calls End, then claims the view. Callers must pair Start
-		/// with End, or the next Start waits forever.
+		/// with End, or the next Start waits forever. The check and the claim are made under a
+		/// lock, so of two threads only one claims the view.
 		/// </summary>
 		public void Start(string RowFilter, string SortKey)
 		{
-			while (_wait) {
-				System.Threading.Thread.Sleep(1);
+			lock (_lock) {
+				while (_wait) {
+					System.Threading.Thread.Sleep(1);
+				}
+				_wait = true;
 			}
-			_wait = true;
 
 			_rowFilter = RowFilter;
 			_sortKey = SortKey;
@@ -202,6 +206,8 @@ namespace TVGet.Form
 
 		public void Delete(int Index)
 		{
+			_DataView.RowFilter = _rowFilter;
+			_DataView.Sort = _sortKey;
 			_DataView.Delete(Index);
 		}
 
@@ -220,48 +226,52 @@ namespace TVGet.Form
             // The empty filter includes every row, and the ID sort lets Find look up a programme
             // by its ID string.
             Start ("", "ID ASC");
-			for (int i = 0; i <= idlist.Count - 1; i++) {
-                long _long_ID = (long)idlist[i];
+            try
+            {
+				for (int i = 0; i <= idlist.Count - 1; i++) {
+                    long _long_ID = (long)idlist[i];
 
-                // An ID with no matching row is skipped silently.
-                int _int_Index = Find(_long_ID.ToString());
+                    // An ID with no matching row is skipped silently.
+                    int _int_Index = Find(_long_ID.ToString());
 
-                if ((_int_Index != -1))
-                {
-                    string[] _str_Data = Data(_int_Index);
-
-                    int _int_Proc = Convert.ToInt32(_str_Data[1]);
-
-                    // K/R/か/保存の場合、予約に変更する
-                    if (_int_Proc < 7)
+                    if ((_int_Index != -1))
                     {
-                        _int_Proc = _xml.Rec_Change_Import;
-                        _Change_Important(_int_Index, _int_Proc, _str_Data[11].ToString());
-                    }
+                        string[] _str_Data = Data(_int_Index);
 
-                    // Recに送るため録画動作を変更
-                    if ((_iepg.Set(_str_Data[3], _str_Data[4], _str_Data[7], _str_Data[8], _str_Data[5], _str_Data[6], _int_Proc, cancel)))
-                    {
-                        if ((cancel))
+                        int _int_Proc = Convert.ToInt32(_str_Data[1]);
+
+                        // K/R/か/保存の場合、予約に変更する
+                        if (_int_Proc < 7)
                         {
-                            Edit(_int_Index, 18, (_int_Proc * -1).ToString());
+                            _int_Proc = _xml.Rec_Change_Import;
+                            _Change_Important(_int_Index, _int_Proc, _str_Data[11].ToString());
                         }
-                        else
+
+                        // Recに送るため録画動作を変更
+                        if ((_iepg.Set(_str_Data[3], _str_Data[4], _str_Data[7], _str_Data[8], _str_Data[5], _str_Data[6], _int_Proc, cancel)))
                         {
-                            Edit(_int_Index, 18, _int_Proc.ToString());
+                            if ((cancel))
+                            {
+                                Edit(_int_Index, 18, (_int_Proc * -1).ToString());
+                            }
+                            else
+                            {
+                                Edit(_int_Index, 18, _int_Proc.ToString());
+                            }
                         }
                     }
                 }
+
+				// Edits are written to the database before Exe runs, so they are saved whatever Exe
+				// returns.
+				_adapter.Update(_dataset);
+
+				SaveRecLog(_iepg.Exe(_xml.Setting_iEPG_Lump, _xml));
             }
-
-			// Edits are written to the database before Exe runs, so they are saved whatever Exe
-			// returns.
-			_adapter.Update(_dataset);
-
-			SaveRecLog(_iepg.Exe(_xml.Setting_iEPG_Lump, _xml));
-
-			// End is skipped if an earlier call throws, which leaves later Start calls waiting.
-			End ();
+            finally
+            {
+				End ();
+            }
         }
 
 		private void SaveRecLog(List<string> logdata)

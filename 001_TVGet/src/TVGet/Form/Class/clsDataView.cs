@@ -20,6 +20,7 @@ namespace TVGet.Form.Class
         /// </summary>
         private static System.Data.DataView _DataView;
         private bool _wait = false;
+        private object _lock = new object();
         private string _rowFilter;
         private string _sortKey;
         private XmlSettings.XML_Control _xml;
@@ -61,15 +62,19 @@ namespace TVGet.Form.Class
 
         /// <summary>
         /// Polls every 1 ms until End is called, then claims the view. Every Start needs a matching
-        /// End, or later callers wait forever.
+        /// End, or later callers wait forever. The check and the claim are made under a lock, so
+        /// of two threads (the UI and the web server) only one claims the view.
         /// </summary>
         public void Start(string RowFilter, string SortKey)
         {
-            while (_wait)
+            lock (_lock)
             {
-                Thread.Sleep(1);
+                while (_wait)
+                {
+                    Thread.Sleep(1);
+                }
+                _wait = true;
             }
-            _wait = true;
 
             _rowFilter = RowFilter;
             _sortKey = SortKey;
@@ -196,6 +201,8 @@ namespace TVGet.Form.Class
         }
         public void Delete(int Index)
         {
+            _DataView.RowFilter = _rowFilter;
+            _DataView.Sort = _sortKey;
             _DataView.Delete(Index);
         }
 #endregion
@@ -203,7 +210,8 @@ namespace TVGet.Form.Class
 #region ========== 予約管理関数 ==========
         /// <summary>
         /// Finds the row by ID, passes columns 4, 7, 8, 5 and 6 to clsIEPG, and sets column 18 to
-        /// "1" only when Set succeeds. End runs whether or not the row is found.
+        /// "1" only when Set succeeds. End runs whether or not the row is found, and also when
+        /// writing the iEPG file throws.
         /// </summary>
         public void Rec(int id)
         {
@@ -211,25 +219,31 @@ namespace TVGet.Form.Class
             int intD;
             //予約日時毎に
             Start("(ID = '" + id + "')", "ID ASC");
-            d = new string[20];
-            intD = Find(id.ToString());
-            if (intD != -1)
+            try
             {
-                d = Data(intD);
-            }
-            if (intD != -1)
-            {
-                clsIEPG cIepg = new clsIEPG(1);
-                if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                d = new string[20];
+                intD = Find(id.ToString());
+                if (intD != -1)
                 {
-                    //録画完了
-                    cIepg.Make(1);
-                    cIepg.Exe();
-                    //ダブる処理をしたよフラグ
-                    Edit(intD, 18, "1");
+                    d = Data(intD);
+                }
+                if (intD != -1)
+                {
+                    clsIEPG cIepg = new clsIEPG(1);
+                    if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                    {
+                        //録画完了
+                        cIepg.Make(1);
+                        cIepg.Exe();
+                        //ダブる処理をしたよフラグ
+                        Edit(intD, 18, "1");
+                    }
                 }
             }
-            End();
+            finally
+            {
+                End();
+            }
         }
         /// <summary>
         /// In lump mode the whole list is walked three times. In each pass a row is set only when
@@ -248,21 +262,27 @@ namespace TVGet.Form.Class
                     {
                         //予約日時毎に
                         Start("(ID = '" + id + "')", "ID ASC");
-                        int intD = Find(id.ToString());
-                        if (intD != -1)
+                        try
                         {
-                            string[] d = Data(intD);
-                            if (d[1] == Loop.ToString() && cIepg.Set(Loop, d[4], d[7], d[8], d[5], d[6]))
+                            int intD = Find(id.ToString());
+                            if (intD != -1)
                             {
-                                //録画完了
-                                cIepg.Make(idlist.Count);
+                                string[] d = Data(intD);
+                                if (d[1] == Loop.ToString() && cIepg.Set(Loop, d[4], d[7], d[8], d[5], d[6]))
+                                {
+                                    //録画完了
+                                    cIepg.Make(idlist.Count);
 
-                                //ダブる処理をしたよフラグ
-                                Edit(intD, 18, "1");
+                                    //ダブる処理をしたよフラグ
+                                    Edit(intD, 18, "1");
+                                }
                             }
                         }
-                        // End is called per ID, so the view is not held across iterations.
-                        End();
+                        finally
+                        {
+                            // End is called per ID, so the view is not held across iterations.
+                            End();
+                        }
 
                         Loop++;
                     }
@@ -276,22 +296,28 @@ namespace TVGet.Form.Class
                 {
                     //予約日時毎に
                     Start("(ID = '" + id + "')", "ID ASC");
-                    int intD = Find(id.ToString());
-                    if (intD != -1)
+                    try
                     {
-                        string[] d = Data(intD);
-                        clsIEPG cIepg = new clsIEPG(1);
-
-                        if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                        int intD = Find(id.ToString());
+                        if (intD != -1)
                         {
-                            //録画完了
-                            cIepg.Make(1);
-                            cIepg.Exe();
-                            //ダブる処理をしたよフラグ
-                            Edit(intD, 18, "1");
+                            string[] d = Data(intD);
+                            clsIEPG cIepg = new clsIEPG(1);
+
+                            if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                            {
+                                //録画完了
+                                cIepg.Make(1);
+                                cIepg.Exe();
+                                //ダブる処理をしたよフラグ
+                                Edit(intD, 18, "1");
+                            }
                         }
                     }
-                    End();
+                    finally
+                    {
+                        End();
+                    }
                 }
             }
         }
