@@ -397,6 +397,20 @@ namespace Tests
 			}
 		}
 
+		// 木のカテゴリが決まる前に設定を読んでも、更新のハンドラーが読む Filter は落ちない
+		[Fact]
+		public void FilterBarSettingsReadBeforeTheTreeCategory()
+		{
+			Reset();
+			using (UserControlFilterSplit bar = new UserControlFilterSplit())
+			{
+				string filter = null;
+				bar.OnRefresh += () => filter = bar.Filter;
+				bar.Setting_Read(new XmlSettings.XML_Control());
+				Assert.StartsWith("(終了時刻 >= '", filter);
+			}
+		}
+
 		// 過去も含める、重要度の絞り込みとその向き（同じ・以上・以下）。重要度の絞り込みは次の起動に残る
 		[Fact]
 		public void FilterBarPastAndImportance()
@@ -426,6 +440,32 @@ namespace Tests
 			using (Form1 f = Start())
 			{
 				Assert.Equal(new[] { "三", "五" }, Titles(All(f)));
+			}
+		}
+
+		// clsRowFilter: 空白で始まる語でも式は AND で始まらない
+		[Fact]
+		public void RowFilterWordStartingWithASpace()
+		{
+			clsRowFilter rf = new clsRowFilter();
+			rf.SetSearchFilter("番組名", " 相棒 再放送");
+			rf.FilterEnable = true;
+			Assert.Equal("(番組名 LIKE '%相棒%') AND (番組名 LIKE '%再放送%')", rf.GetRowFilter());
+		}
+
+		// 保存した列の幅で開く（一列ずつ戻す間に、まだ戻していない列の保存値を書き換えない）
+		[Fact]
+		public void GridRestoresTheSavedColumnWidths()
+		{
+			Reset();
+			XmlSettings.XML_Control x = new XmlSettings.XML_Control();
+			x.Form_Column_Width[4] = 160;
+			x.Form_Column_Width[7] = 250;
+			x.Save();
+			using (Form1 f = Start())
+			{
+				DataGridViewColumnCollection c = Grid(f).ProgramDataGridView.Columns;
+				Assert.Equal("160/250", c[4].Width + "/" + c[7].Width);
 			}
 		}
 

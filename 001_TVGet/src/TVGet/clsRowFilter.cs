@@ -157,7 +157,7 @@ namespace TVGet
 				{
 					if( wSearch[i] != "" )
 					{
-						if( i != 0 )
+						if( sReturnFilter != "" )
 							sReturnFilter += " AND ";
 						sReturnFilter += "(" + sKey + " LIKE '%" + EscapeLikeValue( wSearch[i] ) + "%')";
 					}

@@ -21,6 +21,8 @@ namespace TVGet.Form{
         public UserControlFilterSplit Filter;
 
         bool _Mode_DataViewSource = true;
+        /// <summary>保存された列の情報を戻している間は保存しない</summary>
+        bool _ColumnRestore = false;
 
         /// <summary>表示の更新イベントのハンドラ</summary>
         public delegate void RefreshEventHandler(object sender);
@@ -248,6 +250,7 @@ namespace TVGet.Form{
         public void SetColumnsDisplayIndex(int s, int i, int  w){
             // A negative saved order hides the column and parks it at the last display position.
             // The width is still applied either way.
+            _ColumnRestore = true;
             if (i >= 0)
             {
                 ProgramDataGridView.Columns[s].Visible = true;
@@ -257,11 +260,12 @@ namespace TVGet.Form{
             {
                 ProgramDataGridView.Columns[s].Visible = false;
                 // Setting DisplayIndex raises ColumnDisplayIndexChanged, which calls ColumnSave.
-                // Restoring columns one by one can therefore write partly restored orders back to
-                // the settings.
+                // _ColumnRestore keeps it from writing the partly restored layout over the saved
+                // orders and widths of the columns not yet restored.
                 ProgramDataGridView.Columns[s].DisplayIndex = ProgramDataGridView.ColumnCount - 1;
             }
             ProgramDataGridView.Columns[s].Width = w;
+            _ColumnRestore = false;
         }
 
         /// <summary>列内容の書式設定</summary>
@@ -729,7 +733,7 @@ namespace TVGet.Form{
         /// <summary>列の情報の保存</summary>
         private void ColumnSave()
         {
-            if (_formMain == null) return;
+            if (_formMain == null || _ColumnRestore) return;
             for (int i = 0; i < 20; i++)
             {
                 // This stops early if the grid has fewer than 20 columns, so the fixed loop bound

@@ -54,9 +54,9 @@ namespace TVGet.Form
             {
                 String sF = "";
 
-                // Compares with "" rather than null; the constructor never sets _TreeView, so
-                // Filter needs TreeView, Init or equivalent to have set it before the first read.
-                if (_TreeView != "")
+                // The constructor never sets _TreeView, so before TreeView or Init sets it, it is
+                // null and read like "" (no category).
+                if (!String.IsNullOrEmpty(_TreeView))
                 {
                     sF = "(検索結果 LIKE '%" + _TreeView.Replace("'", "''") + "%')";
                 }
