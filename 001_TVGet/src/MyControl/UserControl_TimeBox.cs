@@ -460,17 +460,20 @@ namespace MyControl
                 return;
             }
 
-            // KeyDown fires before the character is inserted, so the text read here does not yet
-            // include this key.
+            // KeyDown fires before the character is inserted, so the text is read once the key
+            // has been handled.
             if  ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) ||
                   (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))
             {
-                //フォーカス中のボックスから値を再収集
-                if (FocusBox == textBoxHour.Name)
-                {Get_textBoxHour();}
-                else
-                {Get_textBoxMin();}
-                TextRefresh();
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    //フォーカス中のボックスから値を再収集
+                    if (FocusBox == textBoxHour.Name)
+                    {Get_textBoxHour();}
+                    else
+                    {Get_textBoxMin();}
+                    TextRefresh();
+                }));
             }
         }
 

@@ -530,9 +530,9 @@ namespace TVGet
         {
             string sCheck = strRegex;
 
-            // An empty pattern would match every programme, so an empty word is replaced by a
-            // fixed phrase that only matches text containing it.
-            if (sCheck == "" || sCheck == null)
+            // An empty pattern would match every programme, so an empty word, or one of "|" only,
+            // is replaced by a fixed phrase that only matches text containing it.
+            if (sCheck == null || sCheck.Trim(new char[] { '|' }) == "")
             {
                 sCheck = "キーワードに何も入ってません";
             }
