@@ -11,7 +11,7 @@ using static Tests.TVGetApp;
 
 namespace Tests
 {
-	// 仕事 4（キーワードのツリー）、5（グリッドの右クリック）、6（絞り込みバー）を Form1 から動かす
+	// 仕事 4（キーワードのツリー）、5（グリッドの右クリック）、6（絞り込みバー）を Form1 から動かす（その下の clsRowFilter と StringEdit は直に試す）
 	public class TVGetKeywordGridTests
 	{
 		static DateTime Day { get { return DateTime.Today.AddDays(1); } }
@@ -397,6 +397,20 @@ namespace Tests
 			}
 		}
 
+		// 木のカテゴリが決まる前に設定を読んでも、更新のハンドラーが読む Filter は落ちない
+		[Fact]
+		public void FilterBarSettingsReadBeforeTheTreeCategory()
+		{
+			Reset();
+			using (UserControlFilterSplit bar = new UserControlFilterSplit())
+			{
+				string filter = null;
+				bar.OnRefresh += () => filter = bar.Filter;
+				bar.Setting_Read(new XmlSettings.XML_Control());
+				Assert.StartsWith("(終了時刻 >= '", filter);
+			}
+		}
+
 		// 過去も含める、重要度の絞り込みとその向き（同じ・以上・以下）。重要度の絞り込みは次の起動に残る
 		[Fact]
 		public void FilterBarPastAndImportance()
@@ -427,6 +441,40 @@ namespace Tests
 			{
 				Assert.Equal(new[] { "三", "五" }, Titles(All(f)));
 			}
+		}
+
+		// clsRowFilter: 空白で始まる語でも式は AND で始まらない
+		[Fact]
+		public void RowFilterWordStartingWithASpace()
+		{
+			clsRowFilter rf = new clsRowFilter();
+			rf.SetSearchFilter("番組名", " 相棒 再放送");
+			rf.FilterEnable = true;
+			Assert.Equal("(番組名 LIKE '%相棒%') AND (番組名 LIKE '%再放送%')", rf.GetRowFilter());
+		}
+
+		// 保存した列の幅で開く（一列ずつ戻す間に、まだ戻していない列の保存値を書き換えない）
+		[Fact]
+		public void GridRestoresTheSavedColumnWidths()
+		{
+			Reset();
+			XmlSettings.XML_Control x = new XmlSettings.XML_Control();
+			x.Form_Column_Width[4] = 160;
+			x.Form_Column_Width[7] = 250;
+			x.Save();
+			using (Form1 f = Start())
+			{
+				DataGridViewColumnCollection c = Grid(f).ProgramDataGridView.Columns;
+				Assert.Equal("160/250", c[4].Width + "/" + c[7].Width);
+			}
+		}
+
+		// StringEdit.Place_Replace: 語が終わりに届く時は位置の前の文字を残し、負の位置は終わりから置き換える
+		[Fact]
+		public void StringEditPlaceReplaceAtTheEnd()
+		{
+			Assert.Equal("abcdXY", new MyLib.StringEdit.StringEdit("abcdef").Place_Replace(4, "XYZ"));
+			Assert.Equal("abcdXY", new MyLib.StringEdit.StringEdit("abcdef").Place_Replace(-1, "XY"));
 		}
 	}
 }
