@@ -1676,6 +1676,7 @@ namespace TVGet
 			this.Enabled=false;
 			statusBarPanel4.Text = "ダウンロードデータの読み込み中";
 			StreamReader sr = null;
+			bool boolViewStart = false;
 			try
 			{
 				#region //ダウンロードしたデータベースファイルを開く
@@ -1703,6 +1704,7 @@ namespace TVGet
 				string filter = "";
 				string sort = "放送開始日時,放送局名 ASC";
 				_dataViewEX.Start(filter,sort);
+				boolViewStart = true;
 				#endregion
 
 				progressBar1.Maximum = intMem;
@@ -1858,12 +1860,15 @@ namespace TVGet
 			}
 			catch(Exception err)
 			{
-				//読み込めなかった時はファイルとビューを放して知らせる
+				//読み込めなかった時はファイルと（取っていれば）ビューを放して知らせる
 				if(sr!=null)
 				{
 					sr.Close();
 				}
-				_dataViewEX.End();
+				if(boolViewStart)
+				{
+					_dataViewEX.End();
+				}
 				MessageBox.Show("エラーが発生しました : " + err.Message);
 			}
 
