@@ -168,9 +168,9 @@ namespace TVKING_CS
 			};
 			string strMainScript2 = "";
 			cSet = cSet.LoadXml();
-			if (!Directory.Exists(Environment.CurrentDirectory + "\\Download\\"))
+			if (!Directory.Exists(Environment.CurrentDirectory + strSetDirName))
 			{
-				Directory.CreateDirectory(Environment.CurrentDirectory + "\\Download\\");
+				Directory.CreateDirectory(Environment.CurrentDirectory + strSetDirName);
 			}
 			intChannelCount = cSet.intNameCount;
 			string[][] strName = new string[intChannelCount][];
@@ -200,7 +200,7 @@ namespace TVKING_CS
 				string strUrlSSS = DateTime.Now.ToString("yyyyMMdd");
 				// head is today's date plus "0500", for example "yyyyMMdd0500". Together with
 				// span=24 this asks for the 24 hours starting at 05:00.
-				string strUrlNNN = "http://tv.so-net.ne.jp/chart/cs/" + strName[index][0] + ".action?iepgType=1&descriptive=true&span=24&head=" + strUrlSSS + "0500";
+				string strUrlNNN = strMainUrl + strName[index][0] + strMiddleUrl + strUrlSSS + "0500";
 				label.Text = strName[index][1] + "のダウンロード中";
 				booDocComp = false;
 				webBrowser1.Navigate(strUrlNNN);
@@ -229,7 +229,7 @@ namespace TVKING_CS
 				strMainScript2 = strMainScript2.Replace(encode.GetString(encode.GetBytes(TilFixed)), encode.GetString(encode.GetBytes("～")));
 				// The file is named by channel id. The formatting step reopens it under the same
 				// name, so both steps must build the path the same way.
-				string strNextFile = Environment.CurrentDirectory + "\\Download\\" + strName[index][0] + ".html";
+				string strNextFile = Environment.CurrentDirectory + strSetDirName + strName[index][0] + ".html";
 				StreamWriter swNextFile = new StreamWriter(strNextFile, false, Encoding.Default);
 				swNextFile.Write(strMainScript2);
 				swNextFile.Close();
@@ -269,7 +269,7 @@ namespace TVKING_CS
 			{
 				strName[index] = cSet.strName[index].Split(chrNameSepalate, 2);
 				strURLOLD = "";
-				string strNextFile = Environment.CurrentDirectory + "\\Download\\" + strName[index][0] + ".html";
+				string strNextFile = Environment.CurrentDirectory + strSetDirName + strName[index][0] + ".html";
 				StreamReader sr = new StreamReader(strNextFile, Encoding.Default);
 				Cls_AnalyzeTVData Analyze = new Cls_AnalyzeTVData(sr.ReadToEnd(), strName[index][0] + ".html");
 				for (int i = 0; i < Analyze.Program_Count; i++)
@@ -314,8 +314,8 @@ namespace TVKING_CS
 				}
 				sr.Close();
 			}
-			string strDLDATA = Environment.CurrentDirectory + "\\DL_DATA.txt";
-			string strDLDataDire = Environment.CurrentDirectory + "\\Download\\TVKINGDAM_CS.txt";
+			string strDLDATA = Environment.CurrentDirectory + "\\" + strSetFileName;
+			string strDLDataDire = Environment.CurrentDirectory + strSetDirName + strSetETCFileName;
 			StreamWriter sw = new StreamWriter(strDLDATA, false, Encoding.Default);
 			StreamWriter sw2 = new StreamWriter(strDLDataDire, false, Encoding.Default);
 			IEnumerator enumerator = queueOut.GetEnumerator();
