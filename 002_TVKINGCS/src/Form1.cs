@@ -166,7 +166,7 @@ namespace TVKING_CS
 			{
 				','
 			};
-			string strMainScript2 = "";
+			string strMainScript = "";
 			cSet = cSet.LoadXml();
 			if (!Directory.Exists(Environment.CurrentDirectory + strSetDirName))
 			{
@@ -197,23 +197,23 @@ namespace TVKING_CS
 				// 1 the display name, which may itself contain commas. An entry with no comma has
 				// no part 1, so the lookups below throw.
 				strName[index] = strOneNameData.Split(chrNameSepalate, 2);
-				string strUrlSSS = DateTime.Now.ToString("yyyyMMdd");
+				string strToday = DateTime.Now.ToString("yyyyMMdd");
 				// head is today's date plus "0500", for example "yyyyMMdd0500". Together with
 				// span=24 this asks for the 24 hours starting at 05:00.
-				string strUrlNNN = strMainUrl + strName[index][0] + strMiddleUrl + strUrlSSS + "0500";
+				string strUrl = strMainUrl + strName[index][0] + strMiddleUrl + strToday + "0500";
 				label.Text = strName[index][1] + "のダウンロード中";
 				booDocComp = false;
-				webBrowser1.Navigate(strUrlNNN);
+				webBrowser1.Navigate(strUrl);
 				// This relies on DocumentCompleted firing. If the page never completes, this loop
 				// never ends.
 				while (!booDocComp)
 				{
 					Application.DoEvents();
 				}
-				byte[] strRead = new byte[(int)webBrowser1.DocumentStream.Length];
-				webBrowser1.DocumentStream.Read(strRead, 0, (int)webBrowser1.DocumentStream.Length);
+				byte[] bytRead = new byte[(int)webBrowser1.DocumentStream.Length];
+				webBrowser1.DocumentStream.Read(bytRead, 0, (int)webBrowser1.DocumentStream.Length);
 				Encoding encode = Encoding.GetEncoding(webBrowser1.Document.Encoding);
-				strMainScript2 = encode.GetString(strRead);
+				strMainScript = encode.GetString(bytRead);
 				// These bytes are swapped for a marker string in the page's encoding. The marker
 				// is then re-encoded through shift_jis and replaced with "～", so that character
 				// survives the file being written in Encoding.Default.
@@ -224,14 +224,14 @@ namespace TVKING_CS
 					156
 				};
 				string TilFixed = "x波ダッシュ変換x";
-				strMainScript2 = strMainScript2.Replace(encode.GetString(TilOld), encode.GetString(encode.GetBytes(TilFixed)));
+				strMainScript = strMainScript.Replace(encode.GetString(TilOld), encode.GetString(encode.GetBytes(TilFixed)));
 				encode = Encoding.GetEncoding("shift_jis");
-				strMainScript2 = strMainScript2.Replace(encode.GetString(encode.GetBytes(TilFixed)), encode.GetString(encode.GetBytes("～")));
+				strMainScript = strMainScript.Replace(encode.GetString(encode.GetBytes(TilFixed)), encode.GetString(encode.GetBytes("～")));
 				// The file is named by channel id. The formatting step reopens it under the same
 				// name, so both steps must build the path the same way.
 				string strNextFile = Environment.CurrentDirectory + strSetDirName + strName[index][0] + ".html";
 				StreamWriter swNextFile = new StreamWriter(strNextFile, false, Encoding.Default);
-				swNextFile.Write(strMainScript2);
+				swNextFile.Write(strMainScript);
 				swNextFile.Close();
 				if (progressBar.Value < progressBar.Maximum)
 				{
@@ -257,18 +257,18 @@ namespace TVKING_CS
 			{
 				','
 			};
-			string strURLOLD = "";
+			string strChannelURL = "";
 			cSet = cSet.LoadXml();
 			// This pins relative file paths to the executable's folder. The download step uses the
 			// same folder, because every new cSetting (this form's field, LoadXml) already pins it.
 			Directory.SetCurrentDirectory(Application.StartupPath);
 			Queue queueOut = new Queue();
-			Queue queueLater = new Queue();
+			Queue queueProgramKey = new Queue();
 			string[][] strName = new string[cSet.intNameCount][];
 			for (int index = 0; index < cSet.intNameCount; index++)
 			{
 				strName[index] = cSet.strName[index].Split(chrNameSepalate, 2);
-				strURLOLD = "";
+				strChannelURL = "";
 				string strNextFile = Environment.CurrentDirectory + strSetDirName + strName[index][0] + ".html";
 				StreamReader sr = new StreamReader(strNextFile, Encoding.Default);
 				Cls_AnalyzeTVData Analyze = new Cls_AnalyzeTVData(sr.ReadToEnd(), strName[index][0] + ".html");
@@ -278,7 +278,7 @@ namespace TVKING_CS
 					// Only the first URL in each page is kept. A page without a URL leaves it empty.
 					if (Analyze.IsURL(i))
 					{
-						strURLOLD = Analyze.GetURL(i);
+						strChannelURL = Analyze.GetURL(i);
 						break;
 					}
 				}
@@ -294,16 +294,16 @@ namespace TVKING_CS
 							DateTime tmpProgramStart = Analyze.GetProgramStartDay(j);
 							DateTime tmpProgramEnd = Analyze.EndTime(j, tmpProgramStart);
 							string ProgramGenre = Analyze.GetProgramGenre(j);
-							string QueueUnderName = tmpProgramStart.ToString("yyyy/MM/dd HH:mm") + "," + ProgramName;
+							string strProgramKey = tmpProgramStart.ToString("yyyy/MM/dd HH:mm") + "," + ProgramName;
 							// Start time plus title is checked across all channels, so a programme
 							// listed twice is written once. Queue.Contains is a linear scan.
-							if (!queueLater.Contains(QueueUnderName))
+							if (!queueProgramKey.Contains(strProgramKey))
 							{
-								queueLater.Enqueue(QueueUnderName);
+								queueProgramKey.Enqueue(strProgramKey);
 								// Remove(0, 3) drops the first three characters of the channel id,
 								// so ids shorter than that throw. The catch below then skips that
 								// programme.
-								string strEachData = tmpProgramStart.ToString("yyyy/MM/dd HH:mm") + "," + tmpProgramEnd.ToString("yyyy/MM/dd HH:mm") + "," + strName[index][1] + "," + strName[index][0].Remove(0, 3) + "," + ProgramName + "," + ProgramContents + "," + ProgramGenre + "," + cSet.GENRE + "," + strURLOLD + ",0,,TVKINGDAM_CS";
+								string strEachData = tmpProgramStart.ToString("yyyy/MM/dd HH:mm") + "," + tmpProgramEnd.ToString("yyyy/MM/dd HH:mm") + "," + strName[index][1] + "," + strName[index][0].Remove(0, 3) + "," + ProgramName + "," + ProgramContents + "," + ProgramGenre + "," + cSet.GENRE + "," + strChannelURL + ",0,,TVKINGDAM_CS";
 								queueOut.Enqueue(strEachData);
 							}
 						}
