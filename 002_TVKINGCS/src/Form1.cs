@@ -318,12 +318,10 @@ namespace TVKING_CS
 			string strDLDataDire = Environment.CurrentDirectory + strSetDirName + strSetETCFileName;
 			StreamWriter sw = new StreamWriter(strDLDATA, false, Encoding.Default);
 			StreamWriter sw2 = new StreamWriter(strDLDataDire, false, Encoding.Default);
-			IEnumerator enumerator = queueOut.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (string strEachData in queueOut)
 			{
-				object strin = enumerator.Current;
-				sw.WriteLine((string)strin);
-				sw2.WriteLine((string)strin);
+				sw.WriteLine(strEachData);
+				sw2.WriteLine(strEachData);
 			}
 			sw.Close();
 			sw2.Close();
