@@ -178,11 +178,11 @@ namespace TVKING_CS
         /// <returns>成功する場合は番組終了日時、それ以外は開始日時の30分後</returns>
         public DateTime EndTime(int i, DateTime startTime)
         {
-            // The end time is the start time plus j minutes, where j = rowspan + (_AnalyzeTime -
-            // rangeHour) * 60 - rangeMinute. With rowspan 60, heading hour 19 and range "18:30", j
-            // = 60 + 60 - 30 = 90, which is 90 minutes after the start.
+            // The end time is the start time plus intMinutes minutes, where intMinutes = rowspan +
+            // (_AnalyzeTime - rangeHour) * 60 - rangeMinute. With rowspan 60, heading hour 19 and
+            // range "18:30", intMinutes = 60 + 60 - 30 = 90, which is 90 minutes after the start.
             DateTime dt = startTime;
-            int j = 0;
+            int intMinutes = 0;
             int intAnalyzeHour = 0;
             int intAnalyzeMinute = 0;
             string work = DataSubstring(i, _SPAN_START, "", 0, _SPAN_END, 0);
@@ -212,8 +212,8 @@ namespace TVKING_CS
             }
             try
             {
-                j = Convert.ToInt32(work) + intAnalyzeHour * 60 - intAnalyzeMinute;
-                dt = dt.AddMinutes(j);
+                intMinutes = Convert.ToInt32(work) + intAnalyzeHour * 60 - intAnalyzeMinute;
+                dt = dt.AddMinutes(intMinutes);
                 // An end time that is not after the start is moved forward one day.
                 if (dt.CompareTo(startTime) <= 0)
                 {
@@ -399,46 +399,46 @@ namespace TVKING_CS
         /// </summary>
         private string DataSubstring(int pos, string startFirstWord, string startSecondWord, int startOffset, string endWord, int endOffset)
         {
-            int num1 = 0;
-            int num2 = 0;
+            int intStart = 0;
+            int intLength = 0;
             string rtnWords = _ERROR_WORD;
 
             if (startFirstWord != "")
             {
-                num1 = strProgram[pos].IndexOf(startFirstWord);
-                if (num1 == -1)
+                intStart = strProgram[pos].IndexOf(startFirstWord);
+                if (intStart == -1)
                 {
                     return rtnWords;
                 }
-                num1 = num1 + startFirstWord.Length;
+                intStart = intStart + startFirstWord.Length;
             }
             if (startSecondWord != "")
             {
-                num1 = strProgram[pos].IndexOf(startSecondWord, num1);
-                if (num1 == -1)
+                intStart = strProgram[pos].IndexOf(startSecondWord, intStart);
+                if (intStart == -1)
                 {
                     return rtnWords;
                 }
-                num1 = num1 + startSecondWord.Length;
+                intStart = intStart + startSecondWord.Length;
             }
 
-            num1 = num1 + startOffset;
+            intStart = intStart + startOffset;
             if (endWord != "")
             {
-                // If endWord is missing, num2 becomes negative. The check below only catches the
-                // case where num1 is 0; any other negative length makes Substring throw, and that
-                // is caught below, so the result is still "Error".
-                num2 = strProgram[pos].IndexOf(endWord, num1) - num1;
-                if (num2 == -1)
+                // If endWord is missing, intLength becomes negative. The check below only catches
+                // the case where intStart is 0; any other negative length makes Substring throw, and
+                // that is caught below, so the result is still "Error".
+                intLength = strProgram[pos].IndexOf(endWord, intStart) - intStart;
+                if (intLength == -1)
                 {
                     return rtnWords;
                 }
             }
-            num2 = num2 + endOffset;
+            intLength = intLength + endOffset;
 
             try
             {
-                rtnWords = strProgram[pos].Substring(num1, num2);
+                rtnWords = strProgram[pos].Substring(intStart, intLength);
             }
             catch
             {
@@ -453,8 +453,8 @@ namespace TVKING_CS
             // Appends a tab-separated line (time, source file, field, message) to a log in the
             // current directory, using the system default encoding. An I/O failure here is not
             // caught.
-            string DirName = System.Environment.CurrentDirectory + _ERROR_FILE_NAME;
-            StreamWriter sw = new StreamWriter(DirName, true, System.Text.Encoding.Default);
+            string FileName = System.Environment.CurrentDirectory + _ERROR_FILE_NAME;
+            StreamWriter sw = new StreamWriter(FileName, true, System.Text.Encoding.Default);
 
             sw.WriteLine(System.DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "\t" + _file + "\t" + head + "\t" + contents);
             sw.Close();
