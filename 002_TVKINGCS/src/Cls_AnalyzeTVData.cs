@@ -359,8 +359,7 @@ namespace TVKING_CS
             // "&" is converted, otherwise it would become "＆amp;"; "<BR>" is removed before "<BR" so a
             // whole tag leaves no stray ">".
             string work;
-            work = rep;
-            StringEdit se = new StringEdit(work);
+            StringEdit se = new StringEdit(rep);
 
             // 括弧と記号を入れ替える
             se = new StringEdit(se.Replace_Change_Symbol(@"[［]］!?", @"(())！？", true));
