@@ -14,8 +14,8 @@ namespace TVKING_CS
         /// </summary>
         private string strTarget;
         /// <summary>
-        /// These table fields are not read by the methods below, which each build their own copy of
-        /// the same characters.
+        /// The characters that the conversions below look for: each one searches the text for
+        /// the characters of one table.
         /// </summary>
         public string NUMBER_WIDE = "０１２３４５６７８９";
         public string NUMBER_NARROW = "0123456789";
@@ -402,8 +402,7 @@ namespace TVKING_CS
         {
             int intPosition = 0;
             string strWork = strTarget;
-            string strBW = "０１２３４５６７８９";
-            char[] cBW = strBW.ToCharArray();
+            char[] cBW = NUMBER_WIDE.ToCharArray();
             string strAW;
             string strT;
 
@@ -491,8 +490,7 @@ namespace TVKING_CS
         {
             int intPosition = 0;
             string strWork = strTarget;
-            string strBW = "0123456789";
-            char[] cBW = strBW.ToCharArray();
+            char[] cBW = NUMBER_NARROW.ToCharArray();
             string strAW;
             string strT;
 
@@ -576,8 +574,7 @@ namespace TVKING_CS
         {
             int intPosition = 0;
             string strWork = strTarget;
-            string strBW = "ＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚ";
-            char[] cBW = strBW.ToCharArray();
+            char[] cBW = ALPHABET_WIDE.ToCharArray();
             string strAW;
             string strT;
 
@@ -787,8 +784,7 @@ namespace TVKING_CS
         {
             int intPosition = 0;
             string strWork = strTarget;
-            string strBW = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
-            char[] cBW = strBW.ToCharArray();
+            char[] cBW = ALPHABET_NARROW.ToCharArray();
             string strAW;
             string strT;
 
