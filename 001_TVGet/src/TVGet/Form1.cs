@@ -2486,7 +2486,7 @@ namespace TVGet
 
 				SaveTreeView();
 				//検索キーワードを作る
-				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+"\\"+dlg.textBox_Name.Text+",0,"+12.ToString()+",");
+				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+"\\"+dlg.textBox_Name.Text+",0,"+((int)SEARCH_NO.PG_CH).ToString()+",");
 				cSearchText.SaveFile();
 			}
 			dlg.Dispose();
@@ -2518,7 +2518,7 @@ namespace TVGet
 			{
 				// No line exists yet for this keyword, so one is appended and edited as the last
 				// line.
-				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+",0,"+12.ToString()+",");
+				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+",0,"+((int)SEARCH_NO.PG_CH).ToString()+",");
 				cSearchText.SaveFile();
 				FormKeyWord fk = new FormKeyWord(cSearchText.GetLineCount-1);
 				fk.ShowDialog(this);
@@ -2560,7 +2560,7 @@ namespace TVGet
 						strTxt+="|";
 					}
 				}
-				cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],12.ToString(),strTxt);
+				cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],((int)SEARCH_NO.PG_CH).ToString(),strTxt);
 			}
 			fe.Dispose();
 			cSearchText.SaveFile();
@@ -3613,7 +3613,7 @@ namespace TVGet
 				strWords += "|";
 			}
 			strWords += strKeyName;
-			cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],12.ToString(),strWords);
+			cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],((int)SEARCH_NO.PG_CH).ToString(),strWords);
 			cSearchText.SaveFile();
 		}
 		/// <summary>
