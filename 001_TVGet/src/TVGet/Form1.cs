@@ -4103,7 +4103,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			// Line 0 is skipped, so row r holds line r+1. intTaskCount covers every row, including
 			// blank ones.
-			string[,] strTask = new string[strLines.Length,8];
+			string[,] strTask = new string[strLines.Length,(int)enumJob.MAX];
 			int[,] intWeek = new int[strLines.Length,7];
 			int intTaskCount = strLines.Length-1;
 			int row = 0;
@@ -4118,12 +4118,12 @@ namespace TVGet
 				// next-run field.
 				if(strValue.Length == 55)
 				{
-					strTask[row,0] = strValue[3];	//タスク名
-					strTask[row,1] = strValue[5];	//次回の実行時刻
-					strTask[row,2] = strValue[17];	//実行するタスク
-					strTask[row,3] = strValue[21];	//コメント
-					strTask[row,5] = strValue[25];	//スケジュールの種類
-					strTask[row,7] = strValue[33];	//曜日
+					strTask[row,(int)enumJob.NAME] = strValue[3];	//タスク名
+					strTask[row,(int)enumJob.NEXT_DAYTIME] = strValue[5];	//次回の実行時刻
+					strTask[row,(int)enumJob.TASK] = strValue[17];	//実行するタスク
+					strTask[row,(int)enumJob.COMMENT] = strValue[21];	//コメント
+					strTask[row,(int)enumJob.SCHEDULE_KIND] = strValue[25];	//スケジュールの種類
+					strTask[row,(int)enumJob.NEXT_DAY] = strValue[33];	//曜日
 					string[] strTime = strValue[27].Split(':');
 					int[] intTime = new int[3];
 					// The task start in minutes after midnight, shifted by intCheckCapDiff;
@@ -4143,15 +4143,15 @@ namespace TVGet
 							intHour = 0;
 							intDayOver++;
 						}
-						strTask[row,6] = intHour.ToString("00") + ":" + intMin.ToString("00");
+						strTask[row,(int)enumJob.NEXT_TIME] = intHour.ToString("00") + ":" + intMin.ToString("00");
 					}
 					else
 					{
-						strTask[row,6] = "00:00";
+						strTask[row,(int)enumJob.NEXT_TIME] = "00:00";
 					}
 					// Weekly tasks list their days in field 16. Every slot starts at -1 so the
 					// matching loop can stop at the first slot not filled.
-					if(strTask[row,5] == "毎週")
+					if(strTask[row,(int)enumJob.SCHEDULE_KIND] == "毎週")
 					{
 						for(int n2=0;n2<7;n2++)
 						{
@@ -4195,17 +4195,17 @@ namespace TVGet
 					}
 					// Every task with a next run time starts in alUnused. Matching later removes
 					// the ones that fully cover a reservation.
-					if(strTask[row,1] != "なし")
+					if(strTask[row,(int)enumJob.NEXT_DAYTIME] != "なし")
 					{
 						alUnused.Add(row);
 					}
 				}
 				else
 				{
-					strTask[row,0] = "";
-					strTask[row,1] = "";
-					strTask[row,2] = "";
-					strTask[row,3] = "";
+					strTask[row,(int)enumJob.NAME] = "";
+					strTask[row,(int)enumJob.NEXT_DAYTIME] = "";
+					strTask[row,(int)enumJob.TASK] = "";
+					strTask[row,(int)enumJob.COMMENT] = "";
 				}
 				row++;
 			}
@@ -4230,13 +4230,13 @@ namespace TVGet
 					int intCheck = -1;
 					// The task time from above is placed on the reservation's date, so only the
 					// time of day is compared.
-					DateTime dtTask = DateTime.Parse(dtStart.ToString("yyyy/MM/dd ") + strTask[n2,6]);
+					DateTime dtTask = DateTime.Parse(dtStart.ToString("yyyy/MM/dd ") + strTask[n2,(int)enumJob.NEXT_TIME]);
 					string strTaskStart = dtTask.AddMinutes(Task.intCheckCapDiff*-1).ToString("HH:mm");
 					DateTime dtStartMin = dtTask.AddMinutes(-1*Task.intCheckCapMargin);
 					DateTime dtStartMax = dtTask.AddMinutes(Task.intCheckCapMargin);
 					DateTime dtRun = new DateTime();
 					// The length read from the job file, in minutes. A missing file gives -1.
-					int intInterval = LoadJobFiles_ReadIntervalTime(strTask[n2,0],Task.strName);
+					int intInterval = LoadJobFiles_ReadIntervalTime(strTask[n2,(int)enumJob.NAME],Task.strName);
 					string strTaskEnd = dtTask.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("HH:mm");
 					// The expected end is start plus the task length minus the diff; start 21:00,
 					// length 56 and diff 2 give 21:54.
@@ -4249,7 +4249,7 @@ namespace TVGet
 					// task comment and the next run is on the same date.
 					if((DateTime.Compare(dtStartMin,dtStart) <= 0 && DateTime.Compare(dtStartMax,dtStart) >= 0) || (DateTime.Compare(dtEndMin,dtEnd) <= 0 && DateTime.Compare(dtEndMax,dtEnd) >= 0))
 					{
-						if(strTask[n2,5] == "毎週")
+						if(strTask[n2,(int)enumJob.SCHEDULE_KIND] == "毎週")
 						{
 							for(int n3=0;n3<7;n3++)
 							{
@@ -4278,14 +4278,14 @@ namespace TVGet
 							// reservation date, after shifting back by the diff.
 							dtRun = dtStart.AddMinutes(Task.intCheckCapDiff*-1);
 							string strDay = dtRun.ToString("yyyy/MM/dd");
-							if(strTask[n2,1].IndexOf(strDay) != -1)
+							if(strTask[n2,(int)enumJob.NEXT_DAYTIME].IndexOf(strDay) != -1)
 							{
 								intCheck = 9;
 								strTaskStart = dtRun.ToString("HH:mm");
 							}
 						}
 					}
-					else if(strName.IndexOf(strTask[n2,3]) != -1 && strTask[n2,1].IndexOf(dtStart.ToString("yyyy/MM/dd")) != -1)
+					else if(strName.IndexOf(strTask[n2,(int)enumJob.COMMENT]) != -1 && strTask[n2,(int)enumJob.NEXT_DAYTIME].IndexOf(dtStart.ToString("yyyy/MM/dd")) != -1)
 					{
 						dtRun = dtStart;
 						intCheck = 9;
@@ -4312,7 +4312,7 @@ namespace TVGet
 						// Both sides are converted to narrow upper-case letters before the
 						// containment test, which runs in either direction.
 						strName = Replace_Alphabet_Narrow(strName,true);
-						string strComment = strTask[n2,3];
+						string strComment = strTask[n2,(int)enumJob.COMMENT];
 						strComment = Replace_Alphabet_Narrow(strComment,true);
 						strComment = new MyLib.StringEdit.StringEdit(strComment).Divaide_One();
 						if(strComment.IndexOf(strName) == -1 && strName.IndexOf(strComment) == -1)
@@ -4323,7 +4323,7 @@ namespace TVGet
 							}
 							strReason += "名前違う  ";
 						}
-						if(strTask[n2,1] == "なし")
+						if(strTask[n2,(int)enumJob.NEXT_DAYTIME] == "なし")
 						{
 							intCheck = 5;
 							strReason += "予約無効  ";
@@ -4336,12 +4336,12 @@ namespace TVGet
 						// For tuner tasks this shows the text between "/ch:" and the next space
 						// plus "ch", so "/ch:8 " gives "8ch". The command must have a space after
 						// the number. Other tasks show external input.
-						int intChPos = strTask[n2,2].IndexOf("/tuner:tv");
+						int intChPos = strTask[n2,(int)enumJob.TASK].IndexOf("/tuner:tv");
 						if(intChPos != -1)
 						{
-							intChPos = strTask[n2,2].IndexOf("/ch:") + 4;
-							int intChEnd = strTask[n2,2].IndexOf(" ",intChPos);
-							strInput = strTask[n2,2].Substring(intChPos,intChEnd - intChPos) + "ch";
+							intChPos = strTask[n2,(int)enumJob.TASK].IndexOf("/ch:") + 4;
+							int intChEnd = strTask[n2,(int)enumJob.TASK].IndexOf(" ",intChPos);
+							strInput = strTask[n2,(int)enumJob.TASK].Substring(intChPos,intChEnd - intChPos) + "ch";
 						}
 						else
 						{
@@ -4349,7 +4349,7 @@ namespace TVGet
 						}
 						// Each new finding goes before the earlier ones, so the report lists tasks
 						// in reverse order.
-						strReport = strReason + "\r\n  " + dtRun.ToString("yyyy/MM/dd ") + strTaskStart + "～" + strTaskEnd + "  " + strTask[n2,3] + "\r\n  " + strInput + "   " + strTask[n2,5] + "  " + strTask[n2,7] + "\r\n" + strReport;
+						strReport = strReason + "\r\n  " + dtRun.ToString("yyyy/MM/dd ") + strTaskStart + "～" + strTaskEnd + "  " + strTask[n2,(int)enumJob.COMMENT] + "\r\n  " + strInput + "   " + strTask[n2,(int)enumJob.SCHEDULE_KIND] + "  " + strTask[n2,(int)enumJob.NEXT_DAY] + "\r\n" + strReport;
 						// The reservation keeps the best grade over all tasks. A task that reaches
 						// 9 is dropped from alUnused.
 						if(intResult < intCheck)
@@ -4411,18 +4411,18 @@ namespace TVGet
 				for(int n1=0;n1<alUnused.Count;n1++)
 				{
 					int intRow = (int)alUnused[n1];
-					DateTime dtNext = DateTime.Parse(strTask[intRow,1]);
+					DateTime dtNext = DateTime.Parse(strTask[intRow,(int)enumJob.NEXT_DAYTIME]);
 					// Only tasks whose next run is at or before that end are listed.
 					if(DateTime.Compare(dtLast,dtNext) >= 0)
 					{
-						int intInterval = LoadJobFiles_ReadIntervalTime(strTask[intRow,0],Task.strName);
+						int intInterval = LoadJobFiles_ReadIntervalTime(strTask[intRow,(int)enumJob.NAME],Task.strName);
 						string strInput;
-						int intChPos = strTask[intRow,2].IndexOf("/tuner:tv");
+						int intChPos = strTask[intRow,(int)enumJob.TASK].IndexOf("/tuner:tv");
 						if(intChPos != -1)
 						{
-							intChPos = strTask[intRow,2].IndexOf("/ch:") + 4;
-							int intChEnd = strTask[intRow,2].IndexOf(" ",intChPos);
-							strInput = strTask[intRow,2].Substring(intChPos,intChEnd - intChPos) + "ch";
+							intChPos = strTask[intRow,(int)enumJob.TASK].IndexOf("/ch:") + 4;
+							int intChEnd = strTask[intRow,(int)enumJob.TASK].IndexOf(" ",intChPos);
+							strInput = strTask[intRow,(int)enumJob.TASK].Substring(intChPos,intChEnd - intChPos) + "ch";
 						}
 						else
 						{
@@ -4435,7 +4435,7 @@ namespace TVGet
 						// same rule used for matching.
 						strItem[6] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");
 						strItem[3] = strInput;
-						strItem[7] = strTask[intRow,3];
+						strItem[7] = strTask[intRow,(int)enumJob.COMMENT];
 						alWaste.Add(DataGridViewData_StringstoString(strItem));
 					}
 				}
