@@ -1337,7 +1337,7 @@ namespace TVGet
 				///////////////////////////////
 				_XML.Form_Column_Hight = tvGetDataGridView1.ProgramDataGridView.ColumnHeadersHeight;
 				// Assumes 20 grid columns, matching the table's 20 fields.
-				for(int i=0;i<20;i++)
+				for(int i=0;i<(int)GridData.MAX;i++)
 				{
 					if(!tvGetDataGridView1.ProgramDataGridView.Columns[i].Visible)
 					{
@@ -1367,7 +1367,7 @@ namespace TVGet
 				{
 					// Without a sorted column, key 5 (放送開始日時) is stored, matching the designer
 					// default.
-					_XML.Form_Grid_Sort_Key = 5;
+					_XML.Form_Grid_Sort_Key = (int)GridData.START_TIME;
 				}
 				///////////////////////////////
 				_XML.TreeView_Set(treeView1);
@@ -1763,7 +1763,7 @@ namespace TVGet
 						//新規追加の場合
 						dr = _dataViewEX.AddNew();
 						// New rows start at importance 0 so a keyword search can raise them.
-						dr[1] = 0;	//重要度
+						dr[(int)GridData.IMPORTANT] = 0;	//重要度
 					}
 					else
 					{
@@ -1775,32 +1775,32 @@ namespace TVGet
 					{
 						// 放送局名2 keeps the downloaded name while 放送局名 holds the configured display
 						// name. CHNameReflect selects rows by the former.
-						dr[15]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
+						dr[(int)GridData.CH_REAL_NAME]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
 						if(ch2.Genre != null && ch2.Genre != "")
 						{
-							dr[12]= ch2.Genre;
+							dr[(int)GridData.CHGENRE]= ch2.Genre;
 						}
 						if(ch2.Name != null && ch2.Name != "")
 						{
-							dr[4] = ch2.Name;
+							dr[(int)GridData.CH_NAME] = ch2.Name;
 						}
 						if(ch2.CH != null && ch2.CH != "")
 						{
-							dr[3] = ch2.CH;
+							dr[(int)GridData.CH_NO] = ch2.CH;
 						}
 						// Empty fields never overwrite, so an existing row keeps its earlier value for
 						// any field this line leaves blank.
 						if(strValue[(int)DOWNLOAD_DATA.START_TIME] != null && strValue[(int)DOWNLOAD_DATA.START_TIME] != "")
 						{
-							dr[5] = strValue[(int)DOWNLOAD_DATA.START_TIME];
+							dr[(int)GridData.START_TIME] = strValue[(int)DOWNLOAD_DATA.START_TIME];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.END_TIME] != null && strValue[(int)DOWNLOAD_DATA.END_TIME] != "")
 						{
-							dr[6] = strValue[(int)DOWNLOAD_DATA.END_TIME];
+							dr[(int)GridData.END_TIME] = strValue[(int)DOWNLOAD_DATA.END_TIME];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.PROGRAM] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM] != "")
 						{
-							dr[7]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
+							dr[(int)GridData.PGNAME]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.CONTENTS] != null && strValue[(int)DOWNLOAD_DATA.CONTENTS] != "")
 						{
@@ -1809,30 +1809,30 @@ namespace TVGet
 							{
 								strValue[(int)DOWNLOAD_DATA.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS].Substring(0,254);
 							}
-							dr[8] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
+							dr[(int)GridData.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != "")
 						{
-							dr[9] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
+							dr[(int)GridData.GENRE] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.URL] != null && strValue[(int)DOWNLOAD_DATA.URL] != "")
 						{
-							dr[10] = strValue[(int)DOWNLOAD_DATA.URL];
+							dr[(int)GridData.URL] = strValue[(int)DOWNLOAD_DATA.URL];
 						}
 						// A missing or empty extension field sets 延長フラグ to 0, existing rows included.
 						if( strValue.Length>(int)DOWNLOAD_DATA.EXTEND && strValue[(int)DOWNLOAD_DATA.EXTEND]!=null && strValue[(int)DOWNLOAD_DATA.EXTEND]!="")
 						{
-							dr[2] = strValue[(int)DOWNLOAD_DATA.EXTEND];
+							dr[(int)GridData.EXTENSION] = strValue[(int)DOWNLOAD_DATA.EXTEND];
 						}
 						else
 						{
-							dr[2] = 0;
+							dr[(int)GridData.EXTENSION] = 0;
 						}
 						// The name of the downloader that produced the line goes into 文字列1.
 						if( strValue.Length>(int)DOWNLOAD_DATA.DOWNLOADER && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!=null && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!="")
 						{
 							//ダウンロードした実行ファイルの名前
-							dr[16] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
+							dr[(int)GridData.DOWNLOADER] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
 						}
 					}
 					catch
@@ -1977,19 +1977,19 @@ namespace TVGet
 					// 検索結果 holds comma-terminated keyword paths, and the check keeps one entry per
 					// keyword.
 					string strKeyWord = cSearchText.GetKeyWords(intSerchPos,0) + ',';
-					string strSearch = _dataViewEX.Data(i,11);
+					string strSearch = _dataViewEX.Data(i,(int)GridData.SEARCH);
 					if(strSearch.IndexOf(strKeyWord) == -1)
 					{
 						//重要度は高いほうを残す
-						if(Convert.ToInt32(_dataViewEX.Data(i,1)) < Convert.ToInt32(cSearchText.GetKeyWord_Important(intSerchPos)))
+						if(Convert.ToInt32(_dataViewEX.Data(i,(int)GridData.IMPORTANT)) < Convert.ToInt32(cSearchText.GetKeyWord_Important(intSerchPos)))
 						{
 							// Higher importance wins: a row at 3 matched by a keyword at 5 becomes
 							// 5, while a row at 7 stays 7.
-							_dataViewEX.Edit(i,1,cSearchText.GetKeyWord_Important(intSerchPos));
+							_dataViewEX.Edit(i,(int)GridData.IMPORTANT,cSearchText.GetKeyWord_Important(intSerchPos));
 						}
 						// Edits touch only columns 1 and 11, which are outside this view's filter
 						// and sort, so row positions stay fixed during the loop.
-						_dataViewEX.Edit(i,11,strSearch + strKeyWord);
+						_dataViewEX.Edit(i,(int)GridData.SEARCH,strSearch + strKeyWord);
 					}
 				}
 				progressBar1.Value = i;
@@ -2126,20 +2126,20 @@ namespace TVGet
 					DataRowView dr = _dataViewEX.DataRow(intMem);
 
 					XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(str);
-					if(ch2.CH!=null && ch2.CH!="" && dr[3].ToString()!=ch2.CH)
+					if(ch2.CH!=null && ch2.CH!="" && dr[(int)GridData.CH_NO].ToString()!=ch2.CH)
 					{
-						dr[3]=ch2.CH;
+						dr[(int)GridData.CH_NO]=ch2.CH;
 						//書き換えがおきたならそれを保存
 						booChangeFiled=true;
 					}
-					if(ch2.Genre!=null && ch2.Genre!="" && dr[12].ToString()!=ch2.Genre)
+					if(ch2.Genre!=null && ch2.Genre!="" && dr[(int)GridData.CHGENRE].ToString()!=ch2.Genre)
 					{
-						dr[12]=ch2.Genre;
+						dr[(int)GridData.CHGENRE]=ch2.Genre;
 						booChangeFiled=true;
 					}
-					if(ch2.Name!=null && ch2.Name!="" && dr[4].ToString()!=ch2.Name)
+					if(ch2.Name!=null && ch2.Name!="" && dr[(int)GridData.CH_NAME].ToString()!=ch2.Name)
 					{
-						dr[4]=ch2.Name;
+						dr[(int)GridData.CH_NAME]=ch2.Name;
 						booChangeFiled=true;
 					}
 					// The flag is not reset between rows, so the loop stops only when the first
@@ -2382,10 +2382,10 @@ namespace TVGet
 					// Always position 0, because after the edit the row no longer contains the old
 					// path and leaves the filter. This holds only while the new text does not
 					// still contain the old full path.
-					string str = _dataViewEX.Data(0,11);
+					string str = _dataViewEX.Data(0,(int)GridData.SEARCH);
 					// The old full path is replaced by the new one, so a parent folder whose name
 					// holds the old name keeps it.
-					_dataViewEX.Edit(0,11,str.Replace(KeyWord,KeyWord.Substring(0,KeyWord.Length-strViewName.Length)+strChageName));
+					_dataViewEX.Edit(0,(int)GridData.SEARCH,str.Replace(KeyWord,KeyWord.Substring(0,KeyWord.Length-strViewName.Length)+strChageName));
 					progressBar1.Value+=1;
 					Application.DoEvents();
 				}
@@ -3128,7 +3128,7 @@ namespace TVGet
 				DataRowView dr = _dataViewEX.DataRow(i);
 				//////番組の出力
 				labelPG[i] = new Label();
-				DateTime iStartTime = System.Convert.ToDateTime(dr[5].ToString());
+				DateTime iStartTime = System.Convert.ToDateTime(dr[(int)GridData.START_TIME].ToString());
 				//表示開始前から始まる番組は表示開始時刻から描画する
 				TimeSpan ts = startTime - iStartTime;
 				// Programs that began before the window are drawn from its top and show their full
@@ -3143,7 +3143,7 @@ namespace TVGet
 				{
 					labelPG[i].Text = iStartTime.ToString("mm ");
 				}
-				DateTime iEndTime = System.Convert.ToDateTime(dr[6].ToString());
+				DateTime iEndTime = System.Convert.ToDateTime(dr[(int)GridData.END_TIME].ToString());
 				TimeSpan ts1 = iEndTime - iStartTime;
 				// y comes from minutes after the window start; a 21:30 program in a 21:00 window
 				// sits 60 pixels below the channel row at 2 pixels per minute.
@@ -3152,7 +3152,7 @@ namespace TVGet
 				int sx = intTimeX + _XML.Program_Size_Time_Width + (line_X *(_XML.Program_Size_Program_Width-1));
 				labelPG[i].Location = new System.Drawing.Point(intTVP_TreeViewSize +sx,sy);
 				// The row ID is kept in the label name.
-				labelPG[i].Name = dr[0].ToString();
+				labelPG[i].Name = dr[(int)GridData.ID].ToString();
 				//表示範囲を超える番組は表示範囲の最後までの大きさにする
 				if(_XML.Program_View_Hour*_XML.Program_Size_Min_Height*60 + intChannelY + _XML.Program_Size_CH_Height > _XML.Program_Size_Min_Height * (int)ts1.TotalMinutes + sy)
 				{
@@ -3165,13 +3165,13 @@ namespace TVGet
 					labelPG[i].Size = new System.Drawing.Size(_XML.Program_Size_Program_Width,_XML.Program_View_Hour*_XML.Program_Size_Min_Height*60 + intChannelY + _XML.Program_Size_CH_Height - sy+1);
 				}
 				labelPG[i].BorderStyle = BorderStyle.FixedSingle;
-				labelPG[i].BackColor = _XML.Program_Genre_Color(dr[9].ToString());
-				labelPG[i].Text += dr[7].ToString()+"\r\n"+ dr[8].ToString();
+				labelPG[i].BackColor = _XML.Program_Genre_Color(dr[(int)GridData.GENRE].ToString());
+				labelPG[i].Text += dr[(int)GridData.PGNAME].ToString()+"\r\n"+ dr[(int)GridData.CONTENTS].ToString();
 				labelPG[i].ContextMenu = this.Label_contextMenu;
 				//
 				labelPG[i].Font = _XML.Program_Program_Font;
 				// Importance is used directly as both the image index and the icon-detail index.
-				int index = (int)dr[1];
+				int index = (int)dr[(int)GridData.IMPORTANT];
 				if(_XML.Program_Icon_Enable && _XML.Program_Icon_Detail[index])
 				{
 					labelPG[i].ImageAlign = ContentAlignment.BottomRight;
@@ -3181,11 +3181,11 @@ namespace TVGet
 				if(_XML.Program_Icon_Enable)
 				{
 					bool[] strPG = _XML.Program_Icon_Detail;
-					int iPG = System.Convert.ToInt32(dr[1].ToString());
+					int iPG = System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString());
 					if(strPG[iPG])
 					{
 						labelPG[i].ImageAlign = ContentAlignment.BottomRight;
-						labelPG[i].Image = imageList1.Images[System.Convert.ToInt32(dr[1].ToString())];
+						labelPG[i].Image = imageList1.Images[System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString())];
 					}
 				}
 				////マウス押下変更
@@ -3793,11 +3793,11 @@ namespace TVGet
 			_dataViewEX.Start(RowFilter,"ID ASC");
 			for(int i=0;i<dgv.SelectCount;i++)
 			{
-				string strID = dgv.SelectRow(i).Cells[0].Value.ToString();
+				string strID = dgv.SelectRow(i).Cells[(int)GridData.ID].Value.ToString();
 				int row = _dataViewEX.Find(strID);
 				if(row != -1)
 				{
-					_dataViewEX.Edit(row,1,intValue.ToString());
+					_dataViewEX.Edit(row,(int)GridData.IMPORTANT,intValue.ToString());
 				}
 			}
 			oleDbDataAdapter_Serch.Update(dataset_Serch1,"SerchProgram");
@@ -3812,7 +3812,7 @@ namespace TVGet
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
 				FormEasyAddKeyword fek = new FormEasyAddKeyword(treeView1);
-				fek.textBox_Name.Text = new MyLib.StringEdit.StringEdit(dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString()).Divaide_One();
+				fek.textBox_Name.Text = new MyLib.StringEdit.StringEdit(dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString()).Divaide_One();
 				if(fek.ShowDialog(this) == DialogResult.OK)
 				{
 					SetEasyKeywoed(fek.textBox_Name.Text,fek.textBox_Path.Text);
@@ -3841,7 +3841,7 @@ namespace TVGet
 			_dataViewEX.Start(filter,sort);
 			foreach(DataGridViewRow dgvr in dgv.ProgramDataGridView.SelectedRows)
 			{
-				int row = _dataViewEX.Find(dgvr.Cells[0].Value.ToString());
+				int row = _dataViewEX.Find(dgvr.Cells[(int)GridData.ID].Value.ToString());
 				if(row != -1)
 				{
 					// With "全番組" selected, rows are deleted. Otherwise only the keyword entries
@@ -3853,7 +3853,7 @@ namespace TVGet
 					else
 					{
 						string strResult = " ";
-						string[] strValue = _dataViewEX.Data(row,11).Split(',');
+						string[] strValue = _dataViewEX.Data(row,(int)GridData.SEARCH).Split(',');
 						for(int i=0;i<strValue.Length;i++)
 						{
 							// Entries containing the folder path anywhere are removed, deeper
@@ -3867,7 +3867,7 @@ namespace TVGet
 								strResult = strResult + strValue[i] + ",";
 							}
 						}
-						_dataViewEX.Edit(row,11,strResult);
+						_dataViewEX.Edit(row,(int)GridData.SEARCH,strResult);
 					}
 					intCount++;
 					progressBar1.Value = intCount;
@@ -3905,7 +3905,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
-				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString();
+				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString();
 				ReportFormShow("検索 同じ番組名 ","(番組名 LIKE '%"+strName+"%')",false,"番組名",strName,true,_XML.Setting_Search_Old,false,0,0,"");
 			}
 			boolChangeDataView = false;
@@ -3918,7 +3918,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
-				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString();
+				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString();
 				strName = new MyLib.StringEdit.StringEdit(strName).Divaide_One();
 				ReportFormShow("検索 似てる番組名 ","(番組名 LIKE '%"+strName+"%')",false,"番組名",strName,true,_XML.Setting_Search_Old,false,0,0,"");
 			}
@@ -3939,10 +3939,10 @@ namespace TVGet
 				DataGridViewRow dgvr = dgv.ProgramDataGridView.Rows[i];
 				// Start time plus title marks rows already reported, so each overlap group is
 				// listed once.
-				if(alChecked.IndexOf(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString()) == -1)
+				if(alChecked.IndexOf(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString()) == -1)
 				{
 					string sort = "放送開始日時 ASC";
-					string filter = "(放送開始日時 < '"+dgvr.Cells[6].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[5].Value.ToString()+"') AND "+dgv.RowFilter;
+					string filter = "(放送開始日時 < '"+dgvr.Cells[(int)GridData.END_TIME].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[(int)GridData.START_TIME].Value.ToString()+"') AND "+dgv.RowFilter;
 					_dataViewEX.Start(filter,sort);
 					int count = _dataViewEX.Count();
 					if(count > 1)
@@ -3952,16 +3952,16 @@ namespace TVGet
 						{
 							DataRowView dr = _dataViewEX.DataRow(n1);
 							// Only the first comma-separated genre is compared.
-							string[] strGenre = dr[12].ToString().Split(',');
-							if(dgvr.Cells[12].Value.ToString() == strGenre[0])
+							string[] strGenre = dr[(int)GridData.CHGENRE].ToString().Split(',');
+							if(dgvr.Cells[(int)GridData.CHGENRE].Value.ToString() == strGenre[0])
 							{
-								alChecked.Add(dr[5].ToString() + dr[7].ToString());
+								alChecked.Add(dr[(int)GridData.START_TIME].ToString() + dr[(int)GridData.PGNAME].ToString());
 								booFind = true;
 							}
 						}
 						if(booFind)
 						{
-							alChecked.Add(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString());
+							alChecked.Add(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString());
 							alFilter.Add(filter);
 						}
 					}
@@ -3989,12 +3989,12 @@ namespace TVGet
 			for(int i=0;i<intRows;i++)
 			{
 				DataGridViewRow dgvr = dgv.ProgramDataGridView.Rows[i];
-				int intImportant = Convert.ToInt32(dgvr.Cells[1].Value.ToString());
+				int intImportant = Convert.ToInt32(dgvr.Cells[(int)GridData.IMPORTANT].Value.ToString());
 				// Only importance 8 and 9 are checked.
-				if(alChecked.IndexOf(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString()) == -1 && 8 <= intImportant && intImportant <= 9)
+				if(alChecked.IndexOf(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString()) == -1 && 8 <= intImportant && intImportant <= 9)
 				{
 					string sort = "放送開始日時 ASC";
-					string filter = "(放送開始日時 < '"+dgvr.Cells[6].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[5].Value.ToString()+"') AND (重要度 = '"+intImportant+"')";
+					string filter = "(放送開始日時 < '"+dgvr.Cells[(int)GridData.END_TIME].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[(int)GridData.START_TIME].Value.ToString()+"') AND (重要度 = '"+intImportant+"')";
 					_dataViewEX.Start(filter,sort);
 					int count = _dataViewEX.Count();
 					if(count > 1)
@@ -4002,7 +4002,7 @@ namespace TVGet
 						for(int n1=0;n1<count;n1++)
 						{
 							DataRowView dr = _dataViewEX.DataRow(n1);
-							alChecked.Add(dr[5].ToString() + dr[7].ToString());
+							alChecked.Add(dr[(int)GridData.START_TIME].ToString() + dr[(int)GridData.PGNAME].ToString());
 						}
 						alFilter.Add(filter);
 					}
@@ -4037,33 +4037,33 @@ namespace TVGet
 				string[] strData = _dataViewEX.Data(i);
 				// Only CS rows are taken, and a row on the same channel as the previous one is
 				// skipped.
-				if("CS" == strData[12] && strBeforeCh != strData[4])
+				if("CS" == strData[(int)GridData.CHGENRE] && strBeforeCh != strData[(int)GridData.CH_NAME])
 				{
-					string strStart = strData[5];
+					string strStart = strData[(int)GridData.START_TIME];
 					if(strStart.CompareTo(DateTime.Now.ToString("yyyy/MM/dd HH:mm")) > 0)
 					{
-						strBeforeCh = strData[4];
-						if(strData[2] != "")
+						strBeforeCh = strData[(int)GridData.CH_NAME];
+						if(strData[(int)GridData.EXTENSION] != "")
 						{
-							int intExtend = Convert.ToInt32(strData[2]);
+							int intExtend = Convert.ToInt32(strData[(int)GridData.EXTENSION]);
 							// Extension flag 1 colours the row green and 2 red, in 文字列2.
 							if(intExtend == 1)
 							{
-								strData[17] = "Green";
+								strData[(int)GridData.FORE_COLOR] = "Green";
 							}
 							else if(intExtend == 2)
 							{
-								strData[17] = "Red";
+								strData[(int)GridData.FORE_COLOR] = "Red";
 							}
 						}
 						if(alCh.Contains(strBeforeCh))
 						{
-							strData[16] = alColor[alCh.IndexOf(strBeforeCh)+1].ToString();
+							strData[(int)GridData.BACK_COLOR] = alColor[alCh.IndexOf(strBeforeCh)+1].ToString();
 						}
 						else
 						{
 							alCh.Add(strBeforeCh);
-							strData[16] = alColor[alCh.Count].ToString();
+							strData[(int)GridData.BACK_COLOR] = alColor[alCh.Count].ToString();
 						}
 						alData.Add(DataGridViewData_StringstoString(strData));
 						intCount++;
@@ -4222,9 +4222,9 @@ namespace TVGet
 				string[] strData = _dataViewEX.Data(n1);
 				int intResult = 0;
 				string strReport = "";
-				string strName = strData[7];
-				DateTime dtStart = DateTime.Parse(strData[5]);
-				DateTime dtEnd = DateTime.Parse(strData[6]);
+				string strName = strData[(int)GridData.PGNAME];
+				DateTime dtStart = DateTime.Parse(strData[(int)GridData.START_TIME]);
+				DateTime dtEnd = DateTime.Parse(strData[(int)GridData.END_TIME]);
 				for(int n2=0;n2<intTaskCount;n2++)
 				{
 					int intCheck = -1;
@@ -4370,27 +4370,27 @@ namespace TVGet
 				{
 					strReport += "録画予定が見つかりませんでした";
 				}
-				strData[14] = strReport;
+				strData[(int)GridData.COMMENTDATA] = strReport;
 				// The colour goes into 文字列2 (index 17). Grades 5 and 0 both end up red.
 				switch(intResult)
 				{
 					case 9:
-						strData[17] = "Black";
+						strData[(int)GridData.FORE_COLOR] = "Black";
 						break;
 					case 8:
-						strData[17] = "Blue";
+						strData[(int)GridData.FORE_COLOR] = "Blue";
 						break;
 					case 7:
-						strData[17] = "Green";
+						strData[(int)GridData.FORE_COLOR] = "Green";
 						break;
 					case 6:
-						strData[17] = "Yellow";
+						strData[(int)GridData.FORE_COLOR] = "Yellow";
 						break;
 					default:
-						strData[17] = "Red";
+						strData[(int)GridData.FORE_COLOR] = "Red";
 						break;
 				}
-				strData[16] = "";
+				strData[(int)GridData.BACK_COLOR] = "";
 				alReport.Add(DataGridViewData_StringstoString(strData));
 			}
 			_dataViewEX.End();
@@ -4404,7 +4404,7 @@ namespace TVGet
 				_dataViewEX.Start(filter,sort);
 				// This takes the end of the last reservation in the same filter; with no
 				// reservation no unused task is listed.
-				string strLast = _dataViewEX.Data(intCount-1,6);
+				string strLast = _dataViewEX.Data(intCount-1,(int)GridData.END_TIME);
 				_dataViewEX.End();
 				DateTime dtLast = DateTime.Parse(strLast);
 				ArrayList alWaste = new ArrayList();
@@ -4428,14 +4428,14 @@ namespace TVGet
 						{
 							strInput = "外部入力";
 						}
-						string[] strItem = StringInitialize(20);
-						strItem[1] = "0";
-						strItem[5] = dtNext.ToString("yyyy/MM/dd HH:mm");
+						string[] strItem = StringInitialize((int)GridData.MAX);
+						strItem[(int)GridData.IMPORTANT] = "0";
+						strItem[(int)GridData.START_TIME] = dtNext.ToString("yyyy/MM/dd HH:mm");
 						// The reported end is next run plus the task length minus the diff, the
 						// same rule used for matching.
-						strItem[6] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");
-						strItem[3] = strInput;
-						strItem[7] = strTask[intRow,(int)enumJob.COMMENT];
+						strItem[(int)GridData.END_TIME] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");
+						strItem[(int)GridData.CH_NO] = strInput;
+						strItem[(int)GridData.PGNAME] = strTask[intRow,(int)enumJob.COMMENT];
 						alWaste.Add(DataGridViewData_StringstoString(strItem));
 					}
 				}
@@ -4465,12 +4465,12 @@ namespace TVGet
 		/// </summary>
 		private string DataGridViewData_StringstoString(string[] strData)
 		{
-			string[] strItems = new string[20];
-			for(int i=0;i<20;i++)
+			string[] strItems = new string[(int)GridData.MAX];
+			for(int i=0;i<(int)GridData.MAX;i++)
 			{
 				// Columns 5 and 6 must parse as dates; they are rewritten in the configured
 				// format.
-				if(i == 5 || i == 6)
+				if(i == (int)GridData.START_TIME || i == (int)GridData.END_TIME)
 				{
 					strItems[i] = Convert.ToDateTime(strData[i]).ToString(_XML.Setting_Format_DateTime);
 				}
