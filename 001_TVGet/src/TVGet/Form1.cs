@@ -336,7 +336,7 @@ namespace TVGet
 			// 
 			this.menuItem_Reserch.Index = 1;
 			this.menuItem_Reserch.Text = "再検索";
-			this.menuItem_Reserch.Click += new System.EventHandler(this.menuItem4_Click);
+			this.menuItem_Reserch.Click += new System.EventHandler(this.menuItem_Reserch_Click);
 			// 
 			// menuItem1
 			// 
@@ -928,7 +928,7 @@ namespace TVGet
 			this.ToolStripMenuItem_DownLoad.Name = "ToolStripMenuItem_DownLoad";
 			this.ToolStripMenuItem_DownLoad.Size = new System.Drawing.Size(192, 22);
 			this.ToolStripMenuItem_DownLoad.Text = "番組表ダウンロード";
-			this.ToolStripMenuItem_DownLoad.Click += new System.EventHandler(this.menuItem14_Click);
+			this.ToolStripMenuItem_DownLoad.Click += new System.EventHandler(this.ToolStripMenuItem_DownLoad_Click);
 			// 
 			// ToolStripMenuItem_Readdldata
 			// 
@@ -969,7 +969,7 @@ namespace TVGet
 			this.ToolStripMenuItem_AddPG.Size = new System.Drawing.Size(152, 22);
 			this.ToolStripMenuItem_AddPG.Text = "手動で番組追加";
 			this.ToolStripMenuItem_AddPG.Visible = false;
-			this.ToolStripMenuItem_AddPG.Click += new System.EventHandler(this.menuItem18_Click);
+			this.ToolStripMenuItem_AddPG.Click += new System.EventHandler(this.ToolStripMenuItem_AddPG_Click);
 			// 
 			// ToolStripMenuItem_PrintStatusBar
 			// 
@@ -1034,14 +1034,14 @@ namespace TVGet
 			this.ToolStripMenuItem_Setup_DL.Name = "ToolStripMenuItem_Setup_DL";
 			this.ToolStripMenuItem_Setup_DL.Size = new System.Drawing.Size(185, 22);
 			this.ToolStripMenuItem_Setup_DL.Text = "ダウンロード設定";
-			this.ToolStripMenuItem_Setup_DL.Click += new System.EventHandler(this.menuItem16_Click);
+			this.ToolStripMenuItem_Setup_DL.Click += new System.EventHandler(this.ToolStripMenuItem_Setup_DL_Click);
 			// 
 			// ToolStripMenuItem_SetupName
 			// 
 			this.ToolStripMenuItem_SetupName.Name = "ToolStripMenuItem_SetupName";
 			this.ToolStripMenuItem_SetupName.Size = new System.Drawing.Size(185, 22);
 			this.ToolStripMenuItem_SetupName.Text = "放送局名設定";
-			this.ToolStripMenuItem_SetupName.Click += new System.EventHandler(this.menuItem17_Click);
+			this.ToolStripMenuItem_SetupName.Click += new System.EventHandler(this.ToolStripMenuItem_SetupName_Click);
 			// 
 			// ToolStripMenuItem_Setup_PG
 			// 
@@ -1621,11 +1621,11 @@ namespace TVGet
 		private void SearchTreeVewAllKeyWord()
 		{
 			string strFullPath = treeView1.SelectedNode.FullPath;
-			// Selecting the "キーワード" node makes menuItem4_Click match every keyword path. The
+			// Selecting the "キーワード" node makes menuItem_Reserch_Click match every keyword path. The
 			// earlier selection is restored afterwards.
 			TreeNode tn = SearchNode(treeView1.Nodes[0],"キーワード",0,'\\');
 			treeView1.SelectedNode = tn;
-			menuItem4_Click(null,null);
+			menuItem_Reserch_Click(null,null);
 			tn = SearchNode(treeView1.Nodes[0],strFullPath,0,'\\');
 			treeView1.SelectedNode = tn;
 			this.ToolStripMenuItem_DownLoad.Enabled = true;
@@ -2017,7 +2017,7 @@ namespace TVGet
 		/// <summary>
 		/// ダウンロード実行
 		/// </summary>
-		private void menuItem14_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_DownLoad_Click(object sender, System.EventArgs e)
 		{
 			// Old rows are removed before the download starts.
 			if(_XML.Setting_DB_Auto_Del)
@@ -2038,7 +2038,7 @@ namespace TVGet
 		/// <summary>
 		/// ダウンロード設定
 		/// </summary>
-		private void menuItem16_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_Setup_DL_Click(object sender, System.EventArgs e)
 		{
 			FormDownload_Setting setting = new FormDownload_Setting(_XML);
 			//設定画面の表示
@@ -2053,7 +2053,7 @@ namespace TVGet
 		/// <summary>
 		/// ch名設定
 		/// </summary>
-		private void menuItem17_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_SetupName_Click(object sender, System.EventArgs e)
 		{
 			FormChName newform = new FormChName(_XML);
 			//設定画面の表示
@@ -2417,7 +2417,7 @@ namespace TVGet
 		/// <summary>
 		///  データ検索を実行
 		/// </summary>
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void menuItem_Reserch_Click(object sender, System.EventArgs e)
 		{
 			boolChangeDataView = true;
 			//変更不可にする
@@ -2682,7 +2682,7 @@ namespace TVGet
 				if(DateTime.Compare(nowtime,dtNext) >=0 )
 				{
 					// Runs the download once the saved next time has passed.
-					menuItem14_Click(sender,e);
+					ToolStripMenuItem_DownLoad_Click(sender,e);
 					RefreshTabNotice();
 				}
 			}
@@ -3537,7 +3537,7 @@ namespace TVGet
 		/// <summary>
 		/// 手動で番組追加
 		/// </summary>
-		private void menuItem18_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_AddPG_Click(object sender, System.EventArgs e)
 		{
 			FormAddData fad = new FormAddData(treeView1);
 			fad.ShowDialog(this);
