@@ -100,7 +100,7 @@ namespace TVGet
 		Label[][] labelData;						//TVReviewの番組情報の植え込み
 		Label labelViewBar;						//現在の時刻を示す線の植え込み
 		ProgressBar progressBar1;					//プログレスバー
-		bool booMouseLeft;							//マウス右ボタン有効フラグ
+		bool booMouseRight;							//マウス右ボタン有効フラグ
 		Label labelRightClick;						//マウス右ボタンが押された場所記録用
 		int intTV_ViewTime;							//表示する時間
 		//コンポーネント宣言
@@ -3236,18 +3236,18 @@ namespace TVGet
 		{
 			// Remembers the label under a right click, because the context-menu handlers read
 			// labelRightClick.
-			if(e.Button == System.Windows.Forms.MouseButtons.Right && ! booMouseLeft)
+			if(e.Button == System.Windows.Forms.MouseButtons.Right && ! booMouseRight)
 			{
-				booMouseLeft = true;
+				booMouseRight = true;
 				labelRightClick = (Label)sender;
 			}
-			else if(booMouseLeft && e.Button == System.Windows.Forms.MouseButtons.Left)
+			else if(booMouseRight && e.Button == System.Windows.Forms.MouseButtons.Left)
 			{
-				booMouseLeft = false;
+				booMouseRight = false;
 			}
-			else if(booMouseLeft && e.Button == System.Windows.Forms.MouseButtons.Right)
+			else if(booMouseRight && e.Button == System.Windows.Forms.MouseButtons.Right)
 			{
-				booMouseLeft = true;
+				booMouseRight = true;
 				labelRightClick = (Label)sender;
 			}
 		}
@@ -3341,7 +3341,7 @@ namespace TVGet
 			}
 			Clipboard.SetDataObject(strCopy);
 
-			booMouseLeft = false;
+			booMouseRight = false;
 		}
 		/// <summary>
 		/// 簡易キーワード追加
