@@ -1753,10 +1753,10 @@ namespace TVGet
 					/////////////////////////////////////
 					XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
 					///////////////////////////////////////////////////
-					string[] ss = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
+					string[] strKey = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
 					// Find matches the sort keys in order, start time then channel, so the key array
 					// must follow "放送開始日時,放送局名".
-					int rows = _dataViewEX.Find(ss);
+					int rows = _dataViewEX.Find(strKey);
 					DataRowView dr;
 					if(rows==-1)
 					{
@@ -2579,13 +2579,13 @@ namespace TVGet
 			{
 				if(_dataViewEX.CanUse)
 				{
-					int PG1;
+					int intCount;
 					_dataViewEX.Start(userControlFilterSplit1.Filter,"");
-					PG1 = _dataViewEX.Count();
+					intCount = _dataViewEX.Count();
 					_dataViewEX.End();
 					// Only the row count is compared, so edits that keep the count do not trigger
 					// a refresh.
-					if(PG1 != tvGetDataGridView1.Count)
+					if(intCount != tvGetDataGridView1.Count)
 					{
 						RefreshDateGridView();
 						return;
@@ -2644,17 +2644,17 @@ namespace TVGet
 				// with 10 minutes, a tick at 20:50 finds 21:00 starts. A minute whose tick is
 				// skipped raises no notice.
 				DateTime dtBulletin = nowtime.AddMinutes((double)_XML.Bulletin_Time);
-				string typechange = "放送開始日時 ASC";
+				string sort = "放送開始日時 ASC";
 				// Row_Import adds the enabled importance levels. With none enabled it adds
 				// nothing.
 				string filter="(放送開始日時 = '"+dtBulletin.ToString("yyyy/MM/dd HH:mm")+"')" + Row_Import();
-				_dataViewEX.Start(filter,typechange);
+				_dataViewEX.Start(filter,sort);
 				int rows = _dataViewEX.Count();
 				for(int i=0;i<rows;i++)
 				{
 					#region ////黒枠を出す//////
-					string[] strColor = _dataViewEX.Data(i);
-					ProgramProperty pp = new ProgramProperty(strColor,_XML.Bulletin_Time);
+					string[] strData = _dataViewEX.Data(i);
+					ProgramProperty pp = new ProgramProperty(strData,_XML.Bulletin_Time);
 					///////////////////
 					if(_XML.Bulletin_Alarm)
 					{
@@ -2699,12 +2699,12 @@ namespace TVGet
 		/// <summary>
 		/// 番組表の指定時間に線を引く
 		/// </summary>
-		private void ViewTimeBar(DateTime moment1,DateTime moment2,DateTime moment3,int intCount)
+		private void ViewTimeBar(DateTime nowTime,DateTime startTime,DateTime endTime,int intCount)
 		{
 			if( _XML.Program_View_Bar )
 			{
 				// Drawn only when now lies strictly between the window start and end.
-				if(moment1.CompareTo(moment2)==1 && moment3.CompareTo(moment1)==1)
+				if(nowTime.CompareTo(startTime)==1 && endTime.CompareTo(nowTime)==1)
 				{
 					labelViewBar = new Label();
 					labelViewBar.Name = "label_ViewBar";
@@ -2713,7 +2713,7 @@ namespace TVGet
 					int PG2=_XML.Program_Size_Program_Width*intCount + intTimeX;
 					labelViewBar.Size = new System.Drawing.Size(PG2,1);
 					//Ｙ位置指定
-					TimeSpan ts = moment2 - moment1;
+					TimeSpan ts = startTime - nowTime;
 					// y = minutes since window start × pixels per minute + 100 + channel row
 					// height, then scrolled; 30 minutes at 2 pixels with a 30-pixel channel row
 					// gives 190.
@@ -3180,9 +3180,9 @@ namespace TVGet
 				//重要度アイコンの表示選択
 				if(_XML.Program_Icon_Enable)
 				{
-					bool[] strPG = _XML.Program_Icon_Detail;
-					int iPG = System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString());
-					if(strPG[iPG])
+					bool[] booIconDetail = _XML.Program_Icon_Detail;
+					int intImportant = System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString());
+					if(booIconDetail[intImportant])
 					{
 						labelPG[i].ImageAlign = ContentAlignment.BottomRight;
 						labelPG[i].Image = imageList1.Images[System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString())];
@@ -3331,13 +3331,13 @@ namespace TVGet
 			// title starts at 6 or 3 and runs to the first line break.
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			Clipboard.SetDataObject(strCopy);
 
@@ -3353,13 +3353,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			#endregion
 
@@ -3384,13 +3384,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			
 			// Characters 0–15 and 19–34 of the title are the window start and end.
@@ -3475,13 +3475,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			#endregion
 			int intPos = SearchDataViewPositionFromNameTime(dataView_AllProgram,strCopy,label_Title.Text.Substring(0,16),label_Title.Text.Substring(19,16));
