@@ -1896,7 +1896,7 @@ namespace TVGet
 			// 指定したディレクトリ内のすべてのファイルとディレクトリの取得
 			System.IO.StreamWriter sw = new System.IO.StreamWriter(logPath,true,System.Text.Encoding.Default);
 			foreach (System.IO.FileInfo fi in di.GetFiles("*.ht*")){
-				string str = fi.Name.ToString() +"\t\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString();
+				string str = fi.Name +"\t\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString();
 				sw.WriteLine(str);
 			}
 			sw.Close();
@@ -1935,7 +1935,7 @@ namespace TVGet
 				if(fi.Length <= _XML.DownLoad_Size)
 				{
 					// With a limit of 1024 bytes, a 0-byte or 900-byte page is listed.
-					strLog += fi.Name.ToString()+"\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString()+"\r\n";
+					strLog += fi.Name+"\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString()+"\r\n";
 				}
 			}
 			// strLog stays null until a file is listed; otherwise nothing is written or shown.
@@ -2643,7 +2643,7 @@ namespace TVGet
 				// Finds programs starting exactly Bulletin_Time minutes from now, to the minute;
 				// with 10 minutes, a tick at 20:50 finds 21:00 starts. A minute whose tick is
 				// skipped raises no notice.
-				DateTime dtBulletin = nowtime.AddMinutes((double)_XML.Bulletin_Time);
+				DateTime dtBulletin = nowtime.AddMinutes(_XML.Bulletin_Time);
 				string sort = "放送開始日時 ASC";
 				// Row_Import adds the enabled importance levels. With none enabled it adds
 				// nothing.
@@ -2867,11 +2867,11 @@ namespace TVGet
 				treeView_TVP.BeginUpdate();
 
 				TreeNode tnTime = new TreeNode("日時");
-				DateTime dtTime = stTime.AddMinutes((double)(cIniData.ViewHour*-1*intBeforeTime*60));
+				DateTime dtTime = stTime.AddMinutes(cIniData.ViewHour*-1*intBeforeTime*60);
 				for(int i=0;i<tAllTime;i++)
 				{
 					tnTime.Nodes.Add(dtTime.ToString("MM/dd HH:00"));
-					dtTime = dtTime.AddMinutes((double)(_XML.Program_View_Hour*60));
+					dtTime = dtTime.AddMinutes(_XML.Program_View_Hour*60);
 				}
 				treeView_TVP.Nodes.Add(tnTime);
 				tnTime.ExpandAll();
@@ -3273,7 +3273,7 @@ namespace TVGet
 				Uri uri;
 				// Only absolute http or https addresses are opened; anything else in the name is
 				// ignored.
-				if(Uri.TryCreate(ll.Name.ToString(),UriKind.Absolute,out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+				if(Uri.TryCreate(ll.Name,UriKind.Absolute,out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
 				{
 					System.Diagnostics.Process.Start(uri.AbsoluteUri);
 				}
