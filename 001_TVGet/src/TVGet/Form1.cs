@@ -100,7 +100,7 @@ namespace TVGet
 		Label[][] labelData;						//TVReviewの番組情報の植え込み
 		Label labelViewBar;						//現在の時刻を示す線の植え込み
 		ProgressBar progressBar1;					//プログレスバー
-		bool booMouseLeft;							//マウス右ボタン有効フラグ
+		bool booMouseRight;							//マウス右ボタン有効フラグ
 		Label labelRightClick;						//マウス右ボタンが押された場所記録用
 		int intTV_ViewTime;							//表示する時間
 		//コンポーネント宣言
@@ -336,7 +336,7 @@ namespace TVGet
 			// 
 			this.menuItem_Reserch.Index = 1;
 			this.menuItem_Reserch.Text = "再検索";
-			this.menuItem_Reserch.Click += new System.EventHandler(this.menuItem4_Click);
+			this.menuItem_Reserch.Click += new System.EventHandler(this.menuItem_Reserch_Click);
 			// 
 			// menuItem1
 			// 
@@ -928,7 +928,7 @@ namespace TVGet
 			this.ToolStripMenuItem_DownLoad.Name = "ToolStripMenuItem_DownLoad";
 			this.ToolStripMenuItem_DownLoad.Size = new System.Drawing.Size(192, 22);
 			this.ToolStripMenuItem_DownLoad.Text = "番組表ダウンロード";
-			this.ToolStripMenuItem_DownLoad.Click += new System.EventHandler(this.menuItem14_Click);
+			this.ToolStripMenuItem_DownLoad.Click += new System.EventHandler(this.ToolStripMenuItem_DownLoad_Click);
 			// 
 			// ToolStripMenuItem_Readdldata
 			// 
@@ -969,7 +969,7 @@ namespace TVGet
 			this.ToolStripMenuItem_AddPG.Size = new System.Drawing.Size(152, 22);
 			this.ToolStripMenuItem_AddPG.Text = "手動で番組追加";
 			this.ToolStripMenuItem_AddPG.Visible = false;
-			this.ToolStripMenuItem_AddPG.Click += new System.EventHandler(this.menuItem18_Click);
+			this.ToolStripMenuItem_AddPG.Click += new System.EventHandler(this.ToolStripMenuItem_AddPG_Click);
 			// 
 			// ToolStripMenuItem_PrintStatusBar
 			// 
@@ -1034,14 +1034,14 @@ namespace TVGet
 			this.ToolStripMenuItem_Setup_DL.Name = "ToolStripMenuItem_Setup_DL";
 			this.ToolStripMenuItem_Setup_DL.Size = new System.Drawing.Size(185, 22);
 			this.ToolStripMenuItem_Setup_DL.Text = "ダウンロード設定";
-			this.ToolStripMenuItem_Setup_DL.Click += new System.EventHandler(this.menuItem16_Click);
+			this.ToolStripMenuItem_Setup_DL.Click += new System.EventHandler(this.ToolStripMenuItem_Setup_DL_Click);
 			// 
 			// ToolStripMenuItem_SetupName
 			// 
 			this.ToolStripMenuItem_SetupName.Name = "ToolStripMenuItem_SetupName";
 			this.ToolStripMenuItem_SetupName.Size = new System.Drawing.Size(185, 22);
 			this.ToolStripMenuItem_SetupName.Text = "放送局名設定";
-			this.ToolStripMenuItem_SetupName.Click += new System.EventHandler(this.menuItem17_Click);
+			this.ToolStripMenuItem_SetupName.Click += new System.EventHandler(this.ToolStripMenuItem_SetupName_Click);
 			// 
 			// ToolStripMenuItem_Setup_PG
 			// 
@@ -1337,7 +1337,7 @@ namespace TVGet
 				///////////////////////////////
 				_XML.Form_Column_Hight = tvGetDataGridView1.ProgramDataGridView.ColumnHeadersHeight;
 				// Assumes 20 grid columns, matching the table's 20 fields.
-				for(int i=0;i<20;i++)
+				for(int i=0;i<(int)GridData.MAX;i++)
 				{
 					if(!tvGetDataGridView1.ProgramDataGridView.Columns[i].Visible)
 					{
@@ -1367,7 +1367,7 @@ namespace TVGet
 				{
 					// Without a sorted column, key 5 (放送開始日時) is stored, matching the designer
 					// default.
-					_XML.Form_Grid_Sort_Key = 5;
+					_XML.Form_Grid_Sort_Key = (int)GridData.START_TIME;
 				}
 				///////////////////////////////
 				_XML.TreeView_Set(treeView1);
@@ -1621,11 +1621,11 @@ namespace TVGet
 		private void SearchTreeVewAllKeyWord()
 		{
 			string strFullPath = treeView1.SelectedNode.FullPath;
-			// Selecting the "キーワード" node makes menuItem4_Click match every keyword path. The
+			// Selecting the "キーワード" node makes menuItem_Reserch_Click match every keyword path. The
 			// earlier selection is restored afterwards.
 			TreeNode tn = SearchNode(treeView1.Nodes[0],"キーワード",0,'\\');
 			treeView1.SelectedNode = tn;
-			menuItem4_Click(null,null);
+			menuItem_Reserch_Click(null,null);
 			tn = SearchNode(treeView1.Nodes[0],strFullPath,0,'\\');
 			treeView1.SelectedNode = tn;
 			this.ToolStripMenuItem_DownLoad.Enabled = true;
@@ -1753,17 +1753,17 @@ namespace TVGet
 					/////////////////////////////////////
 					XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(strValue[(int)DOWNLOAD_DATA.CH_NAME]);
 					///////////////////////////////////////////////////
-					string[] ss = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
+					string[] strKey = new string[]{strValue[(int)DOWNLOAD_DATA.START_TIME],ch2.Name};
 					// Find matches the sort keys in order, start time then channel, so the key array
 					// must follow "放送開始日時,放送局名".
-					int rows = _dataViewEX.Find(ss);
+					int rows = _dataViewEX.Find(strKey);
 					DataRowView dr;
 					if(rows==-1)
 					{
 						//新規追加の場合
 						dr = _dataViewEX.AddNew();
 						// New rows start at importance 0 so a keyword search can raise them.
-						dr[1] = 0;	//重要度
+						dr[(int)GridData.IMPORTANT] = 0;	//重要度
 					}
 					else
 					{
@@ -1775,32 +1775,32 @@ namespace TVGet
 					{
 						// 放送局名2 keeps the downloaded name while 放送局名 holds the configured display
 						// name. CHNameReflect selects rows by the former.
-						dr[15]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
+						dr[(int)GridData.CH_REAL_NAME]= strValue[(int)DOWNLOAD_DATA.CH_NAME];
 						if(ch2.Genre != null && ch2.Genre != "")
 						{
-							dr[12]= ch2.Genre;
+							dr[(int)GridData.CHGENRE]= ch2.Genre;
 						}
 						if(ch2.Name != null && ch2.Name != "")
 						{
-							dr[4] = ch2.Name;
+							dr[(int)GridData.CH_NAME] = ch2.Name;
 						}
 						if(ch2.CH != null && ch2.CH != "")
 						{
-							dr[3] = ch2.CH;
+							dr[(int)GridData.CH_NO] = ch2.CH;
 						}
 						// Empty fields never overwrite, so an existing row keeps its earlier value for
 						// any field this line leaves blank.
 						if(strValue[(int)DOWNLOAD_DATA.START_TIME] != null && strValue[(int)DOWNLOAD_DATA.START_TIME] != "")
 						{
-							dr[5] = strValue[(int)DOWNLOAD_DATA.START_TIME];
+							dr[(int)GridData.START_TIME] = strValue[(int)DOWNLOAD_DATA.START_TIME];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.END_TIME] != null && strValue[(int)DOWNLOAD_DATA.END_TIME] != "")
 						{
-							dr[6] = strValue[(int)DOWNLOAD_DATA.END_TIME];
+							dr[(int)GridData.END_TIME] = strValue[(int)DOWNLOAD_DATA.END_TIME];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.PROGRAM] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM] != "")
 						{
-							dr[7]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
+							dr[(int)GridData.PGNAME]= strValue[(int)DOWNLOAD_DATA.PROGRAM];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.CONTENTS] != null && strValue[(int)DOWNLOAD_DATA.CONTENTS] != "")
 						{
@@ -1809,30 +1809,30 @@ namespace TVGet
 							{
 								strValue[(int)DOWNLOAD_DATA.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS].Substring(0,254);
 							}
-							dr[8] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
+							dr[(int)GridData.CONTENTS] = strValue[(int)DOWNLOAD_DATA.CONTENTS];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != null && strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE] != "")
 						{
-							dr[9] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
+							dr[(int)GridData.GENRE] = strValue[(int)DOWNLOAD_DATA.PROGRAM_GENRE];
 						}
 						if(strValue[(int)DOWNLOAD_DATA.URL] != null && strValue[(int)DOWNLOAD_DATA.URL] != "")
 						{
-							dr[10] = strValue[(int)DOWNLOAD_DATA.URL];
+							dr[(int)GridData.URL] = strValue[(int)DOWNLOAD_DATA.URL];
 						}
 						// A missing or empty extension field sets 延長フラグ to 0, existing rows included.
 						if( strValue.Length>(int)DOWNLOAD_DATA.EXTEND && strValue[(int)DOWNLOAD_DATA.EXTEND]!=null && strValue[(int)DOWNLOAD_DATA.EXTEND]!="")
 						{
-							dr[2] = strValue[(int)DOWNLOAD_DATA.EXTEND];
+							dr[(int)GridData.EXTENSION] = strValue[(int)DOWNLOAD_DATA.EXTEND];
 						}
 						else
 						{
-							dr[2] = 0;
+							dr[(int)GridData.EXTENSION] = 0;
 						}
 						// The name of the downloader that produced the line goes into 文字列1.
 						if( strValue.Length>(int)DOWNLOAD_DATA.DOWNLOADER && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!=null && strValue[(int)DOWNLOAD_DATA.DOWNLOADER]!="")
 						{
 							//ダウンロードした実行ファイルの名前
-							dr[16] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
+							dr[(int)GridData.DOWNLOADER] = strValue[(int)DOWNLOAD_DATA.DOWNLOADER];
 						}
 					}
 					catch
@@ -1896,7 +1896,7 @@ namespace TVGet
 			// 指定したディレクトリ内のすべてのファイルとディレクトリの取得
 			System.IO.StreamWriter sw = new System.IO.StreamWriter(logPath,true,System.Text.Encoding.Default);
 			foreach (System.IO.FileInfo fi in di.GetFiles("*.ht*")){
-				string str = fi.Name.ToString() +"\t\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString();
+				string str = fi.Name +"\t\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString();
 				sw.WriteLine(str);
 			}
 			sw.Close();
@@ -1935,7 +1935,7 @@ namespace TVGet
 				if(fi.Length <= _XML.DownLoad_Size)
 				{
 					// With a limit of 1024 bytes, a 0-byte or 900-byte page is listed.
-					strLog += fi.Name.ToString()+"\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString()+"\r\n";
+					strLog += fi.Name+"\t\t\t"+fi.Length.ToString() +"\t\t"+fi.LastWriteTime.ToString()+"\r\n";
 				}
 			}
 			// strLog stays null until a file is listed; otherwise nothing is written or shown.
@@ -1977,19 +1977,19 @@ namespace TVGet
 					// 検索結果 holds comma-terminated keyword paths, and the check keeps one entry per
 					// keyword.
 					string strKeyWord = cSearchText.GetKeyWords(intSerchPos,0) + ',';
-					string strSearch = _dataViewEX.Data(i,11);
+					string strSearch = _dataViewEX.Data(i,(int)GridData.SEARCH);
 					if(strSearch.IndexOf(strKeyWord) == -1)
 					{
 						//重要度は高いほうを残す
-						if(Convert.ToInt32(_dataViewEX.Data(i,1)) < Convert.ToInt32(cSearchText.GetKeyWord_Important(intSerchPos)))
+						if(Convert.ToInt32(_dataViewEX.Data(i,(int)GridData.IMPORTANT)) < Convert.ToInt32(cSearchText.GetKeyWord_Important(intSerchPos)))
 						{
 							// Higher importance wins: a row at 3 matched by a keyword at 5 becomes
 							// 5, while a row at 7 stays 7.
-							_dataViewEX.Edit(i,1,cSearchText.GetKeyWord_Important(intSerchPos));
+							_dataViewEX.Edit(i,(int)GridData.IMPORTANT,cSearchText.GetKeyWord_Important(intSerchPos));
 						}
 						// Edits touch only columns 1 and 11, which are outside this view's filter
 						// and sort, so row positions stay fixed during the loop.
-						_dataViewEX.Edit(i,11,strSearch + strKeyWord);
+						_dataViewEX.Edit(i,(int)GridData.SEARCH,strSearch + strKeyWord);
 					}
 				}
 				progressBar1.Value = i;
@@ -2017,7 +2017,7 @@ namespace TVGet
 		/// <summary>
 		/// ダウンロード実行
 		/// </summary>
-		private void menuItem14_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_DownLoad_Click(object sender, System.EventArgs e)
 		{
 			// Old rows are removed before the download starts.
 			if(_XML.Setting_DB_Auto_Del)
@@ -2038,7 +2038,7 @@ namespace TVGet
 		/// <summary>
 		/// ダウンロード設定
 		/// </summary>
-		private void menuItem16_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_Setup_DL_Click(object sender, System.EventArgs e)
 		{
 			FormDownload_Setting setting = new FormDownload_Setting(_XML);
 			//設定画面の表示
@@ -2053,7 +2053,7 @@ namespace TVGet
 		/// <summary>
 		/// ch名設定
 		/// </summary>
-		private void menuItem17_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_SetupName_Click(object sender, System.EventArgs e)
 		{
 			FormChName newform = new FormChName(_XML);
 			//設定画面の表示
@@ -2126,20 +2126,20 @@ namespace TVGet
 					DataRowView dr = _dataViewEX.DataRow(intMem);
 
 					XmlSettings.CHANNEL_LIST ch2 = _XML.Channel_List(str);
-					if(ch2.CH!=null && ch2.CH!="" && dr[3].ToString()!=ch2.CH)
+					if(ch2.CH!=null && ch2.CH!="" && dr[(int)GridData.CH_NO].ToString()!=ch2.CH)
 					{
-						dr[3]=ch2.CH;
+						dr[(int)GridData.CH_NO]=ch2.CH;
 						//書き換えがおきたならそれを保存
 						booChangeFiled=true;
 					}
-					if(ch2.Genre!=null && ch2.Genre!="" && dr[12].ToString()!=ch2.Genre)
+					if(ch2.Genre!=null && ch2.Genre!="" && dr[(int)GridData.CHGENRE].ToString()!=ch2.Genre)
 					{
-						dr[12]=ch2.Genre;
+						dr[(int)GridData.CHGENRE]=ch2.Genre;
 						booChangeFiled=true;
 					}
-					if(ch2.Name!=null && ch2.Name!="" && dr[4].ToString()!=ch2.Name)
+					if(ch2.Name!=null && ch2.Name!="" && dr[(int)GridData.CH_NAME].ToString()!=ch2.Name)
 					{
-						dr[4]=ch2.Name;
+						dr[(int)GridData.CH_NAME]=ch2.Name;
 						booChangeFiled=true;
 					}
 					// The flag is not reset between rows, so the loop stops only when the first
@@ -2382,10 +2382,10 @@ namespace TVGet
 					// Always position 0, because after the edit the row no longer contains the old
 					// path and leaves the filter. This holds only while the new text does not
 					// still contain the old full path.
-					string str = _dataViewEX.Data(0,11);
+					string str = _dataViewEX.Data(0,(int)GridData.SEARCH);
 					// The old full path is replaced by the new one, so a parent folder whose name
 					// holds the old name keeps it.
-					_dataViewEX.Edit(0,11,str.Replace(KeyWord,KeyWord.Substring(0,KeyWord.Length-strViewName.Length)+strChageName));
+					_dataViewEX.Edit(0,(int)GridData.SEARCH,str.Replace(KeyWord,KeyWord.Substring(0,KeyWord.Length-strViewName.Length)+strChageName));
 					progressBar1.Value+=1;
 					Application.DoEvents();
 				}
@@ -2417,7 +2417,7 @@ namespace TVGet
 		/// <summary>
 		///  データ検索を実行
 		/// </summary>
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void menuItem_Reserch_Click(object sender, System.EventArgs e)
 		{
 			boolChangeDataView = true;
 			//変更不可にする
@@ -2486,7 +2486,7 @@ namespace TVGet
 
 				SaveTreeView();
 				//検索キーワードを作る
-				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+"\\"+dlg.textBox_Name.Text+",0,"+12.ToString()+",");
+				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+"\\"+dlg.textBox_Name.Text+",0,"+((int)SEARCH_NO.PG_CH).ToString()+",");
 				cSearchText.SaveFile();
 			}
 			dlg.Dispose();
@@ -2518,7 +2518,7 @@ namespace TVGet
 			{
 				// No line exists yet for this keyword, so one is appended and edited as the last
 				// line.
-				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+",0,"+12.ToString()+",");
+				cSearchText.AddLineData(treeView1.SelectedNode.FullPath+",0,"+((int)SEARCH_NO.PG_CH).ToString()+",");
 				cSearchText.SaveFile();
 				FormKeyWord fk = new FormKeyWord(cSearchText.GetLineCount-1);
 				fk.ShowDialog(this);
@@ -2560,7 +2560,7 @@ namespace TVGet
 						strTxt+="|";
 					}
 				}
-				cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],12.ToString(),strTxt);
+				cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],((int)SEARCH_NO.PG_CH).ToString(),strTxt);
 			}
 			fe.Dispose();
 			cSearchText.SaveFile();
@@ -2579,13 +2579,13 @@ namespace TVGet
 			{
 				if(_dataViewEX.CanUse)
 				{
-					int PG1;
+					int intCount;
 					_dataViewEX.Start(userControlFilterSplit1.Filter,"");
-					PG1 = _dataViewEX.Count();
+					intCount = _dataViewEX.Count();
 					_dataViewEX.End();
 					// Only the row count is compared, so edits that keep the count do not trigger
 					// a refresh.
-					if(PG1 != tvGetDataGridView1.Count)
+					if(intCount != tvGetDataGridView1.Count)
 					{
 						RefreshDateGridView();
 						return;
@@ -2643,18 +2643,18 @@ namespace TVGet
 				// Finds programs starting exactly Bulletin_Time minutes from now, to the minute;
 				// with 10 minutes, a tick at 20:50 finds 21:00 starts. A minute whose tick is
 				// skipped raises no notice.
-				DateTime dtBulletin = nowtime.AddMinutes((double)_XML.Bulletin_Time);
-				string typechange = "放送開始日時 ASC";
+				DateTime dtBulletin = nowtime.AddMinutes(_XML.Bulletin_Time);
+				string sort = "放送開始日時 ASC";
 				// Row_Import adds the enabled importance levels. With none enabled it adds
 				// nothing.
 				string filter="(放送開始日時 = '"+dtBulletin.ToString("yyyy/MM/dd HH:mm")+"')" + Row_Import();
-				_dataViewEX.Start(filter,typechange);
+				_dataViewEX.Start(filter,sort);
 				int rows = _dataViewEX.Count();
 				for(int i=0;i<rows;i++)
 				{
 					#region ////黒枠を出す//////
-					string[] strColor = _dataViewEX.Data(i);
-					ProgramProperty pp = new ProgramProperty(strColor,_XML.Bulletin_Time);
+					string[] strData = _dataViewEX.Data(i);
+					ProgramProperty pp = new ProgramProperty(strData,_XML.Bulletin_Time);
 					///////////////////
 					if(_XML.Bulletin_Alarm)
 					{
@@ -2682,7 +2682,7 @@ namespace TVGet
 				if(DateTime.Compare(nowtime,dtNext) >=0 )
 				{
 					// Runs the download once the saved next time has passed.
-					menuItem14_Click(sender,e);
+					ToolStripMenuItem_DownLoad_Click(sender,e);
 					RefreshTabNotice();
 				}
 			}
@@ -2699,12 +2699,12 @@ namespace TVGet
 		/// <summary>
 		/// 番組表の指定時間に線を引く
 		/// </summary>
-		private void ViewTimeBar(DateTime moment1,DateTime moment2,DateTime moment3,int intCount)
+		private void ViewTimeBar(DateTime nowTime,DateTime startTime,DateTime endTime,int intCount)
 		{
 			if( _XML.Program_View_Bar )
 			{
 				// Drawn only when now lies strictly between the window start and end.
-				if(moment1.CompareTo(moment2)==1 && moment3.CompareTo(moment1)==1)
+				if(nowTime.CompareTo(startTime)==1 && endTime.CompareTo(nowTime)==1)
 				{
 					labelViewBar = new Label();
 					labelViewBar.Name = "label_ViewBar";
@@ -2713,7 +2713,7 @@ namespace TVGet
 					int PG2=_XML.Program_Size_Program_Width*intCount + intTimeX;
 					labelViewBar.Size = new System.Drawing.Size(PG2,1);
 					//Ｙ位置指定
-					TimeSpan ts = moment2 - moment1;
+					TimeSpan ts = startTime - nowTime;
 					// y = minutes since window start × pixels per minute + 100 + channel row
 					// height, then scrolled; 30 minutes at 2 pixels with a 30-pixel channel row
 					// gives 190.
@@ -2867,11 +2867,11 @@ namespace TVGet
 				treeView_TVP.BeginUpdate();
 
 				TreeNode tnTime = new TreeNode("日時");
-				DateTime dtTime = stTime.AddMinutes((double)(cIniData.ViewHour*-1*intBeforeTime*60));
+				DateTime dtTime = stTime.AddMinutes(cIniData.ViewHour*-1*intBeforeTime*60);
 				for(int i=0;i<tAllTime;i++)
 				{
 					tnTime.Nodes.Add(dtTime.ToString("MM/dd HH:00"));
-					dtTime = dtTime.AddMinutes((double)(_XML.Program_View_Hour*60));
+					dtTime = dtTime.AddMinutes(_XML.Program_View_Hour*60);
 				}
 				treeView_TVP.Nodes.Add(tnTime);
 				tnTime.ExpandAll();
@@ -3128,7 +3128,7 @@ namespace TVGet
 				DataRowView dr = _dataViewEX.DataRow(i);
 				//////番組の出力
 				labelPG[i] = new Label();
-				DateTime iStartTime = System.Convert.ToDateTime(dr[5].ToString());
+				DateTime iStartTime = System.Convert.ToDateTime(dr[(int)GridData.START_TIME].ToString());
 				//表示開始前から始まる番組は表示開始時刻から描画する
 				TimeSpan ts = startTime - iStartTime;
 				// Programs that began before the window are drawn from its top and show their full
@@ -3143,7 +3143,7 @@ namespace TVGet
 				{
 					labelPG[i].Text = iStartTime.ToString("mm ");
 				}
-				DateTime iEndTime = System.Convert.ToDateTime(dr[6].ToString());
+				DateTime iEndTime = System.Convert.ToDateTime(dr[(int)GridData.END_TIME].ToString());
 				TimeSpan ts1 = iEndTime - iStartTime;
 				// y comes from minutes after the window start; a 21:30 program in a 21:00 window
 				// sits 60 pixels below the channel row at 2 pixels per minute.
@@ -3152,7 +3152,7 @@ namespace TVGet
 				int sx = intTimeX + _XML.Program_Size_Time_Width + (line_X *(_XML.Program_Size_Program_Width-1));
 				labelPG[i].Location = new System.Drawing.Point(intTVP_TreeViewSize +sx,sy);
 				// The row ID is kept in the label name.
-				labelPG[i].Name = dr[0].ToString();
+				labelPG[i].Name = dr[(int)GridData.ID].ToString();
 				//表示範囲を超える番組は表示範囲の最後までの大きさにする
 				if(_XML.Program_View_Hour*_XML.Program_Size_Min_Height*60 + intChannelY + _XML.Program_Size_CH_Height > _XML.Program_Size_Min_Height * (int)ts1.TotalMinutes + sy)
 				{
@@ -3165,13 +3165,13 @@ namespace TVGet
 					labelPG[i].Size = new System.Drawing.Size(_XML.Program_Size_Program_Width,_XML.Program_View_Hour*_XML.Program_Size_Min_Height*60 + intChannelY + _XML.Program_Size_CH_Height - sy+1);
 				}
 				labelPG[i].BorderStyle = BorderStyle.FixedSingle;
-				labelPG[i].BackColor = _XML.Program_Genre_Color(dr[9].ToString());
-				labelPG[i].Text += dr[7].ToString()+"\r\n"+ dr[8].ToString();
+				labelPG[i].BackColor = _XML.Program_Genre_Color(dr[(int)GridData.GENRE].ToString());
+				labelPG[i].Text += dr[(int)GridData.PGNAME].ToString()+"\r\n"+ dr[(int)GridData.CONTENTS].ToString();
 				labelPG[i].ContextMenu = this.Label_contextMenu;
 				//
 				labelPG[i].Font = _XML.Program_Program_Font;
 				// Importance is used directly as both the image index and the icon-detail index.
-				int index = (int)dr[1];
+				int index = (int)dr[(int)GridData.IMPORTANT];
 				if(_XML.Program_Icon_Enable && _XML.Program_Icon_Detail[index])
 				{
 					labelPG[i].ImageAlign = ContentAlignment.BottomRight;
@@ -3180,12 +3180,12 @@ namespace TVGet
 				//重要度アイコンの表示選択
 				if(_XML.Program_Icon_Enable)
 				{
-					bool[] strPG = _XML.Program_Icon_Detail;
-					int iPG = System.Convert.ToInt32(dr[1].ToString());
-					if(strPG[iPG])
+					bool[] booIconDetail = _XML.Program_Icon_Detail;
+					int intImportant = System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString());
+					if(booIconDetail[intImportant])
 					{
 						labelPG[i].ImageAlign = ContentAlignment.BottomRight;
-						labelPG[i].Image = imageList1.Images[System.Convert.ToInt32(dr[1].ToString())];
+						labelPG[i].Image = imageList1.Images[System.Convert.ToInt32(dr[(int)GridData.IMPORTANT].ToString())];
 					}
 				}
 				////マウス押下変更
@@ -3236,18 +3236,18 @@ namespace TVGet
 		{
 			// Remembers the label under a right click, because the context-menu handlers read
 			// labelRightClick.
-			if(e.Button == System.Windows.Forms.MouseButtons.Right && ! booMouseLeft)
+			if(e.Button == System.Windows.Forms.MouseButtons.Right && ! booMouseRight)
 			{
-				booMouseLeft = true;
+				booMouseRight = true;
 				labelRightClick = (Label)sender;
 			}
-			else if(booMouseLeft && e.Button == System.Windows.Forms.MouseButtons.Left)
+			else if(booMouseRight && e.Button == System.Windows.Forms.MouseButtons.Left)
 			{
-				booMouseLeft = false;
+				booMouseRight = false;
 			}
-			else if(booMouseLeft && e.Button == System.Windows.Forms.MouseButtons.Right)
+			else if(booMouseRight && e.Button == System.Windows.Forms.MouseButtons.Right)
 			{
-				booMouseLeft = true;
+				booMouseRight = true;
 				labelRightClick = (Label)sender;
 			}
 		}
@@ -3273,7 +3273,7 @@ namespace TVGet
 				Uri uri;
 				// Only absolute http or https addresses are opened; anything else in the name is
 				// ignored.
-				if(Uri.TryCreate(ll.Name.ToString(),UriKind.Absolute,out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+				if(Uri.TryCreate(ll.Name,UriKind.Absolute,out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
 				{
 					System.Diagnostics.Process.Start(uri.AbsoluteUri);
 				}
@@ -3331,17 +3331,17 @@ namespace TVGet
 			// title starts at 6 or 3 and runs to the first line break.
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			Clipboard.SetDataObject(strCopy);
 
-			booMouseLeft = false;
+			booMouseRight = false;
 		}
 		/// <summary>
 		/// 簡易キーワード追加
@@ -3353,13 +3353,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			#endregion
 
@@ -3384,13 +3384,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			
 			// Characters 0–15 and 19–34 of the title are the window start and end.
@@ -3475,13 +3475,13 @@ namespace TVGet
 			string strCopy;
 			if(strViewText[2]==':')
 			{
-				int PG1 = strViewText.IndexOf("\r\n",6);
-				strCopy = strViewText.Substring(6,PG1-6);
+				int intEnd = strViewText.IndexOf("\r\n",6);
+				strCopy = strViewText.Substring(6,intEnd-6);
 			}
 			else
 			{
-				int PG1 = strViewText.IndexOf("\r\n",3);
-				strCopy = strViewText.Substring(3,PG1-3);
+				int intEnd = strViewText.IndexOf("\r\n",3);
+				strCopy = strViewText.Substring(3,intEnd-3);
 			}
 			#endregion
 			int intPos = SearchDataViewPositionFromNameTime(dataView_AllProgram,strCopy,label_Title.Text.Substring(0,16),label_Title.Text.Substring(19,16));
@@ -3537,7 +3537,7 @@ namespace TVGet
 		/// <summary>
 		/// 手動で番組追加
 		/// </summary>
-		private void menuItem18_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItem_AddPG_Click(object sender, System.EventArgs e)
 		{
 			FormAddData fad = new FormAddData(treeView1);
 			fad.ShowDialog(this);
@@ -3613,7 +3613,7 @@ namespace TVGet
 				strWords += "|";
 			}
 			strWords += strKeyName;
-			cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],12.ToString(),strWords);
+			cSearchText.SetKeyWord_Words(intPoint[0],intPoint[1],((int)SEARCH_NO.PG_CH).ToString(),strWords);
 			cSearchText.SaveFile();
 		}
 		/// <summary>
@@ -3793,11 +3793,11 @@ namespace TVGet
 			_dataViewEX.Start(RowFilter,"ID ASC");
 			for(int i=0;i<dgv.SelectCount;i++)
 			{
-				string strID = dgv.SelectRow(i).Cells[0].Value.ToString();
+				string strID = dgv.SelectRow(i).Cells[(int)GridData.ID].Value.ToString();
 				int row = _dataViewEX.Find(strID);
 				if(row != -1)
 				{
-					_dataViewEX.Edit(row,1,intValue.ToString());
+					_dataViewEX.Edit(row,(int)GridData.IMPORTANT,intValue.ToString());
 				}
 			}
 			oleDbDataAdapter_Serch.Update(dataset_Serch1,"SerchProgram");
@@ -3812,7 +3812,7 @@ namespace TVGet
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
 				FormEasyAddKeyword fek = new FormEasyAddKeyword(treeView1);
-				fek.textBox_Name.Text = new MyLib.StringEdit.StringEdit(dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString()).Divaide_One();
+				fek.textBox_Name.Text = new MyLib.StringEdit.StringEdit(dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString()).Divaide_One();
 				if(fek.ShowDialog(this) == DialogResult.OK)
 				{
 					SetEasyKeywoed(fek.textBox_Name.Text,fek.textBox_Path.Text);
@@ -3841,7 +3841,7 @@ namespace TVGet
 			_dataViewEX.Start(filter,sort);
 			foreach(DataGridViewRow dgvr in dgv.ProgramDataGridView.SelectedRows)
 			{
-				int row = _dataViewEX.Find(dgvr.Cells[0].Value.ToString());
+				int row = _dataViewEX.Find(dgvr.Cells[(int)GridData.ID].Value.ToString());
 				if(row != -1)
 				{
 					// With "全番組" selected, rows are deleted. Otherwise only the keyword entries
@@ -3853,7 +3853,7 @@ namespace TVGet
 					else
 					{
 						string strResult = " ";
-						string[] strValue = _dataViewEX.Data(row,11).Split(',');
+						string[] strValue = _dataViewEX.Data(row,(int)GridData.SEARCH).Split(',');
 						for(int i=0;i<strValue.Length;i++)
 						{
 							// Entries containing the folder path anywhere are removed, deeper
@@ -3867,7 +3867,7 @@ namespace TVGet
 								strResult = strResult + strValue[i] + ",";
 							}
 						}
-						_dataViewEX.Edit(row,11,strResult);
+						_dataViewEX.Edit(row,(int)GridData.SEARCH,strResult);
 					}
 					intCount++;
 					progressBar1.Value = intCount;
@@ -3905,7 +3905,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
-				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString();
+				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString();
 				ReportFormShow("検索 同じ番組名 ","(番組名 LIKE '%"+strName+"%')",false,"番組名",strName,true,_XML.Setting_Search_Old,false,0,0,"");
 			}
 			boolChangeDataView = false;
@@ -3918,7 +3918,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			if(dgv.ProgramDataGridView.SelectedRows.Count > 0)
 			{
-				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[7].Value.ToString();
+				string strName = dgv.ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.PGNAME].Value.ToString();
 				strName = new MyLib.StringEdit.StringEdit(strName).Divaide_One();
 				ReportFormShow("検索 似てる番組名 ","(番組名 LIKE '%"+strName+"%')",false,"番組名",strName,true,_XML.Setting_Search_Old,false,0,0,"");
 			}
@@ -3939,10 +3939,10 @@ namespace TVGet
 				DataGridViewRow dgvr = dgv.ProgramDataGridView.Rows[i];
 				// Start time plus title marks rows already reported, so each overlap group is
 				// listed once.
-				if(alChecked.IndexOf(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString()) == -1)
+				if(alChecked.IndexOf(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString()) == -1)
 				{
 					string sort = "放送開始日時 ASC";
-					string filter = "(放送開始日時 < '"+dgvr.Cells[6].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[5].Value.ToString()+"') AND "+dgv.RowFilter;
+					string filter = "(放送開始日時 < '"+dgvr.Cells[(int)GridData.END_TIME].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[(int)GridData.START_TIME].Value.ToString()+"') AND "+dgv.RowFilter;
 					_dataViewEX.Start(filter,sort);
 					int count = _dataViewEX.Count();
 					if(count > 1)
@@ -3952,16 +3952,16 @@ namespace TVGet
 						{
 							DataRowView dr = _dataViewEX.DataRow(n1);
 							// Only the first comma-separated genre is compared.
-							string[] strGenre = dr[12].ToString().Split(',');
-							if(dgvr.Cells[12].Value.ToString() == strGenre[0])
+							string[] strGenre = dr[(int)GridData.CHGENRE].ToString().Split(',');
+							if(dgvr.Cells[(int)GridData.CHGENRE].Value.ToString() == strGenre[0])
 							{
-								alChecked.Add(dr[5].ToString() + dr[7].ToString());
+								alChecked.Add(dr[(int)GridData.START_TIME].ToString() + dr[(int)GridData.PGNAME].ToString());
 								booFind = true;
 							}
 						}
 						if(booFind)
 						{
-							alChecked.Add(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString());
+							alChecked.Add(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString());
 							alFilter.Add(filter);
 						}
 					}
@@ -3989,12 +3989,12 @@ namespace TVGet
 			for(int i=0;i<intRows;i++)
 			{
 				DataGridViewRow dgvr = dgv.ProgramDataGridView.Rows[i];
-				int intImportant = Convert.ToInt32(dgvr.Cells[1].Value.ToString());
+				int intImportant = Convert.ToInt32(dgvr.Cells[(int)GridData.IMPORTANT].Value.ToString());
 				// Only importance 8 and 9 are checked.
-				if(alChecked.IndexOf(dgvr.Cells[5].Value.ToString() + dgvr.Cells[7].Value.ToString()) == -1 && 8 <= intImportant && intImportant <= 9)
+				if(alChecked.IndexOf(dgvr.Cells[(int)GridData.START_TIME].Value.ToString() + dgvr.Cells[(int)GridData.PGNAME].Value.ToString()) == -1 && 8 <= intImportant && intImportant <= 9)
 				{
 					string sort = "放送開始日時 ASC";
-					string filter = "(放送開始日時 < '"+dgvr.Cells[6].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[5].Value.ToString()+"') AND (重要度 = '"+intImportant+"')";
+					string filter = "(放送開始日時 < '"+dgvr.Cells[(int)GridData.END_TIME].Value.ToString()+"') AND (終了時刻 > '"+dgvr.Cells[(int)GridData.START_TIME].Value.ToString()+"') AND (重要度 = '"+intImportant+"')";
 					_dataViewEX.Start(filter,sort);
 					int count = _dataViewEX.Count();
 					if(count > 1)
@@ -4002,7 +4002,7 @@ namespace TVGet
 						for(int n1=0;n1<count;n1++)
 						{
 							DataRowView dr = _dataViewEX.DataRow(n1);
-							alChecked.Add(dr[5].ToString() + dr[7].ToString());
+							alChecked.Add(dr[(int)GridData.START_TIME].ToString() + dr[(int)GridData.PGNAME].ToString());
 						}
 						alFilter.Add(filter);
 					}
@@ -4037,33 +4037,33 @@ namespace TVGet
 				string[] strData = _dataViewEX.Data(i);
 				// Only CS rows are taken, and a row on the same channel as the previous one is
 				// skipped.
-				if("CS" == strData[12] && strBeforeCh != strData[4])
+				if("CS" == strData[(int)GridData.CHGENRE] && strBeforeCh != strData[(int)GridData.CH_NAME])
 				{
-					string strStart = strData[5];
+					string strStart = strData[(int)GridData.START_TIME];
 					if(strStart.CompareTo(DateTime.Now.ToString("yyyy/MM/dd HH:mm")) > 0)
 					{
-						strBeforeCh = strData[4];
-						if(strData[2] != "")
+						strBeforeCh = strData[(int)GridData.CH_NAME];
+						if(strData[(int)GridData.EXTENSION] != "")
 						{
-							int intExtend = Convert.ToInt32(strData[2]);
+							int intExtend = Convert.ToInt32(strData[(int)GridData.EXTENSION]);
 							// Extension flag 1 colours the row green and 2 red, in 文字列2.
 							if(intExtend == 1)
 							{
-								strData[17] = "Green";
+								strData[(int)GridData.FORE_COLOR] = "Green";
 							}
 							else if(intExtend == 2)
 							{
-								strData[17] = "Red";
+								strData[(int)GridData.FORE_COLOR] = "Red";
 							}
 						}
 						if(alCh.Contains(strBeforeCh))
 						{
-							strData[16] = alColor[alCh.IndexOf(strBeforeCh)+1].ToString();
+							strData[(int)GridData.BACK_COLOR] = alColor[alCh.IndexOf(strBeforeCh)+1].ToString();
 						}
 						else
 						{
 							alCh.Add(strBeforeCh);
-							strData[16] = alColor[alCh.Count].ToString();
+							strData[(int)GridData.BACK_COLOR] = alColor[alCh.Count].ToString();
 						}
 						alData.Add(DataGridViewData_StringstoString(strData));
 						intCount++;
@@ -4103,7 +4103,7 @@ namespace TVGet
 			boolChangeDataView = true;
 			// Line 0 is skipped, so row r holds line r+1. intTaskCount covers every row, including
 			// blank ones.
-			string[,] strTask = new string[strLines.Length,8];
+			string[,] strTask = new string[strLines.Length,(int)enumJob.MAX];
 			int[,] intWeek = new int[strLines.Length,7];
 			int intTaskCount = strLines.Length-1;
 			int row = 0;
@@ -4118,12 +4118,12 @@ namespace TVGet
 				// next-run field.
 				if(strValue.Length == 55)
 				{
-					strTask[row,0] = strValue[3];	//タスク名
-					strTask[row,1] = strValue[5];	//次回の実行時刻
-					strTask[row,2] = strValue[17];	//実行するタスク
-					strTask[row,3] = strValue[21];	//コメント
-					strTask[row,5] = strValue[25];	//スケジュールの種類
-					strTask[row,7] = strValue[33];	//曜日
+					strTask[row,(int)enumJob.NAME] = strValue[3];	//タスク名
+					strTask[row,(int)enumJob.NEXT_DAYTIME] = strValue[5];	//次回の実行時刻
+					strTask[row,(int)enumJob.TASK] = strValue[17];	//実行するタスク
+					strTask[row,(int)enumJob.COMMENT] = strValue[21];	//コメント
+					strTask[row,(int)enumJob.SCHEDULE_KIND] = strValue[25];	//スケジュールの種類
+					strTask[row,(int)enumJob.NEXT_DAY] = strValue[33];	//曜日
 					string[] strTime = strValue[27].Split(':');
 					int[] intTime = new int[3];
 					// The task start in minutes after midnight, shifted by intCheckCapDiff;
@@ -4143,15 +4143,15 @@ namespace TVGet
 							intHour = 0;
 							intDayOver++;
 						}
-						strTask[row,6] = intHour.ToString("00") + ":" + intMin.ToString("00");
+						strTask[row,(int)enumJob.NEXT_TIME] = intHour.ToString("00") + ":" + intMin.ToString("00");
 					}
 					else
 					{
-						strTask[row,6] = "00:00";
+						strTask[row,(int)enumJob.NEXT_TIME] = "00:00";
 					}
 					// Weekly tasks list their days in field 16. Every slot starts at -1 so the
 					// matching loop can stop at the first slot not filled.
-					if(strTask[row,5] == "毎週")
+					if(strTask[row,(int)enumJob.SCHEDULE_KIND] == "毎週")
 					{
 						for(int n2=0;n2<7;n2++)
 						{
@@ -4195,17 +4195,17 @@ namespace TVGet
 					}
 					// Every task with a next run time starts in alUnused. Matching later removes
 					// the ones that fully cover a reservation.
-					if(strTask[row,1] != "なし")
+					if(strTask[row,(int)enumJob.NEXT_DAYTIME] != "なし")
 					{
 						alUnused.Add(row);
 					}
 				}
 				else
 				{
-					strTask[row,0] = "";
-					strTask[row,1] = "";
-					strTask[row,2] = "";
-					strTask[row,3] = "";
+					strTask[row,(int)enumJob.NAME] = "";
+					strTask[row,(int)enumJob.NEXT_DAYTIME] = "";
+					strTask[row,(int)enumJob.TASK] = "";
+					strTask[row,(int)enumJob.COMMENT] = "";
 				}
 				row++;
 			}
@@ -4222,21 +4222,21 @@ namespace TVGet
 				string[] strData = _dataViewEX.Data(n1);
 				int intResult = 0;
 				string strReport = "";
-				string strName = strData[7];
-				DateTime dtStart = DateTime.Parse(strData[5]);
-				DateTime dtEnd = DateTime.Parse(strData[6]);
+				string strName = strData[(int)GridData.PGNAME];
+				DateTime dtStart = DateTime.Parse(strData[(int)GridData.START_TIME]);
+				DateTime dtEnd = DateTime.Parse(strData[(int)GridData.END_TIME]);
 				for(int n2=0;n2<intTaskCount;n2++)
 				{
 					int intCheck = -1;
 					// The task time from above is placed on the reservation's date, so only the
 					// time of day is compared.
-					DateTime dtTask = DateTime.Parse(dtStart.ToString("yyyy/MM/dd ") + strTask[n2,6]);
+					DateTime dtTask = DateTime.Parse(dtStart.ToString("yyyy/MM/dd ") + strTask[n2,(int)enumJob.NEXT_TIME]);
 					string strTaskStart = dtTask.AddMinutes(Task.intCheckCapDiff*-1).ToString("HH:mm");
 					DateTime dtStartMin = dtTask.AddMinutes(-1*Task.intCheckCapMargin);
 					DateTime dtStartMax = dtTask.AddMinutes(Task.intCheckCapMargin);
 					DateTime dtRun = new DateTime();
 					// The length read from the job file, in minutes. A missing file gives -1.
-					int intInterval = LoadJobFiles_ReadIntervalTime(strTask[n2,0],Task.strName);
+					int intInterval = LoadJobFiles_ReadIntervalTime(strTask[n2,(int)enumJob.NAME],Task.strName);
 					string strTaskEnd = dtTask.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("HH:mm");
 					// The expected end is start plus the task length minus the diff; start 21:00,
 					// length 56 and diff 2 give 21:54.
@@ -4249,7 +4249,7 @@ namespace TVGet
 					// task comment and the next run is on the same date.
 					if((DateTime.Compare(dtStartMin,dtStart) <= 0 && DateTime.Compare(dtStartMax,dtStart) >= 0) || (DateTime.Compare(dtEndMin,dtEnd) <= 0 && DateTime.Compare(dtEndMax,dtEnd) >= 0))
 					{
-						if(strTask[n2,5] == "毎週")
+						if(strTask[n2,(int)enumJob.SCHEDULE_KIND] == "毎週")
 						{
 							for(int n3=0;n3<7;n3++)
 							{
@@ -4278,14 +4278,14 @@ namespace TVGet
 							// reservation date, after shifting back by the diff.
 							dtRun = dtStart.AddMinutes(Task.intCheckCapDiff*-1);
 							string strDay = dtRun.ToString("yyyy/MM/dd");
-							if(strTask[n2,1].IndexOf(strDay) != -1)
+							if(strTask[n2,(int)enumJob.NEXT_DAYTIME].IndexOf(strDay) != -1)
 							{
 								intCheck = 9;
 								strTaskStart = dtRun.ToString("HH:mm");
 							}
 						}
 					}
-					else if(strName.IndexOf(strTask[n2,3]) != -1 && strTask[n2,1].IndexOf(dtStart.ToString("yyyy/MM/dd")) != -1)
+					else if(strName.IndexOf(strTask[n2,(int)enumJob.COMMENT]) != -1 && strTask[n2,(int)enumJob.NEXT_DAYTIME].IndexOf(dtStart.ToString("yyyy/MM/dd")) != -1)
 					{
 						dtRun = dtStart;
 						intCheck = 9;
@@ -4312,7 +4312,7 @@ namespace TVGet
 						// Both sides are converted to narrow upper-case letters before the
 						// containment test, which runs in either direction.
 						strName = Replace_Alphabet_Narrow(strName,true);
-						string strComment = strTask[n2,3];
+						string strComment = strTask[n2,(int)enumJob.COMMENT];
 						strComment = Replace_Alphabet_Narrow(strComment,true);
 						strComment = new MyLib.StringEdit.StringEdit(strComment).Divaide_One();
 						if(strComment.IndexOf(strName) == -1 && strName.IndexOf(strComment) == -1)
@@ -4323,7 +4323,7 @@ namespace TVGet
 							}
 							strReason += "名前違う  ";
 						}
-						if(strTask[n2,1] == "なし")
+						if(strTask[n2,(int)enumJob.NEXT_DAYTIME] == "なし")
 						{
 							intCheck = 5;
 							strReason += "予約無効  ";
@@ -4336,12 +4336,12 @@ namespace TVGet
 						// For tuner tasks this shows the text between "/ch:" and the next space
 						// plus "ch", so "/ch:8 " gives "8ch". The command must have a space after
 						// the number. Other tasks show external input.
-						int intChPos = strTask[n2,2].IndexOf("/tuner:tv");
+						int intChPos = strTask[n2,(int)enumJob.TASK].IndexOf("/tuner:tv");
 						if(intChPos != -1)
 						{
-							intChPos = strTask[n2,2].IndexOf("/ch:") + 4;
-							int intChEnd = strTask[n2,2].IndexOf(" ",intChPos);
-							strInput = strTask[n2,2].Substring(intChPos,intChEnd - intChPos) + "ch";
+							intChPos = strTask[n2,(int)enumJob.TASK].IndexOf("/ch:") + 4;
+							int intChEnd = strTask[n2,(int)enumJob.TASK].IndexOf(" ",intChPos);
+							strInput = strTask[n2,(int)enumJob.TASK].Substring(intChPos,intChEnd - intChPos) + "ch";
 						}
 						else
 						{
@@ -4349,7 +4349,7 @@ namespace TVGet
 						}
 						// Each new finding goes before the earlier ones, so the report lists tasks
 						// in reverse order.
-						strReport = strReason + "\r\n  " + dtRun.ToString("yyyy/MM/dd ") + strTaskStart + "～" + strTaskEnd + "  " + strTask[n2,3] + "\r\n  " + strInput + "   " + strTask[n2,5] + "  " + strTask[n2,7] + "\r\n" + strReport;
+						strReport = strReason + "\r\n  " + dtRun.ToString("yyyy/MM/dd ") + strTaskStart + "～" + strTaskEnd + "  " + strTask[n2,(int)enumJob.COMMENT] + "\r\n  " + strInput + "   " + strTask[n2,(int)enumJob.SCHEDULE_KIND] + "  " + strTask[n2,(int)enumJob.NEXT_DAY] + "\r\n" + strReport;
 						// The reservation keeps the best grade over all tasks. A task that reaches
 						// 9 is dropped from alUnused.
 						if(intResult < intCheck)
@@ -4370,27 +4370,27 @@ namespace TVGet
 				{
 					strReport += "録画予定が見つかりませんでした";
 				}
-				strData[14] = strReport;
+				strData[(int)GridData.COMMENTDATA] = strReport;
 				// The colour goes into 文字列2 (index 17). Grades 5 and 0 both end up red.
 				switch(intResult)
 				{
 					case 9:
-						strData[17] = "Black";
+						strData[(int)GridData.FORE_COLOR] = "Black";
 						break;
 					case 8:
-						strData[17] = "Blue";
+						strData[(int)GridData.FORE_COLOR] = "Blue";
 						break;
 					case 7:
-						strData[17] = "Green";
+						strData[(int)GridData.FORE_COLOR] = "Green";
 						break;
 					case 6:
-						strData[17] = "Yellow";
+						strData[(int)GridData.FORE_COLOR] = "Yellow";
 						break;
 					default:
-						strData[17] = "Red";
+						strData[(int)GridData.FORE_COLOR] = "Red";
 						break;
 				}
-				strData[16] = "";
+				strData[(int)GridData.BACK_COLOR] = "";
 				alReport.Add(DataGridViewData_StringstoString(strData));
 			}
 			_dataViewEX.End();
@@ -4404,38 +4404,38 @@ namespace TVGet
 				_dataViewEX.Start(filter,sort);
 				// This takes the end of the last reservation in the same filter; with no
 				// reservation no unused task is listed.
-				string strLast = _dataViewEX.Data(intCount-1,6);
+				string strLast = _dataViewEX.Data(intCount-1,(int)GridData.END_TIME);
 				_dataViewEX.End();
 				DateTime dtLast = DateTime.Parse(strLast);
 				ArrayList alWaste = new ArrayList();
 				for(int n1=0;n1<alUnused.Count;n1++)
 				{
 					int intRow = (int)alUnused[n1];
-					DateTime dtNext = DateTime.Parse(strTask[intRow,1]);
+					DateTime dtNext = DateTime.Parse(strTask[intRow,(int)enumJob.NEXT_DAYTIME]);
 					// Only tasks whose next run is at or before that end are listed.
 					if(DateTime.Compare(dtLast,dtNext) >= 0)
 					{
-						int intInterval = LoadJobFiles_ReadIntervalTime(strTask[intRow,0],Task.strName);
+						int intInterval = LoadJobFiles_ReadIntervalTime(strTask[intRow,(int)enumJob.NAME],Task.strName);
 						string strInput;
-						int intChPos = strTask[intRow,2].IndexOf("/tuner:tv");
+						int intChPos = strTask[intRow,(int)enumJob.TASK].IndexOf("/tuner:tv");
 						if(intChPos != -1)
 						{
-							intChPos = strTask[intRow,2].IndexOf("/ch:") + 4;
-							int intChEnd = strTask[intRow,2].IndexOf(" ",intChPos);
-							strInput = strTask[intRow,2].Substring(intChPos,intChEnd - intChPos) + "ch";
+							intChPos = strTask[intRow,(int)enumJob.TASK].IndexOf("/ch:") + 4;
+							int intChEnd = strTask[intRow,(int)enumJob.TASK].IndexOf(" ",intChPos);
+							strInput = strTask[intRow,(int)enumJob.TASK].Substring(intChPos,intChEnd - intChPos) + "ch";
 						}
 						else
 						{
 							strInput = "外部入力";
 						}
-						string[] strItem = StringInitialize(20);
-						strItem[1] = "0";
-						strItem[5] = dtNext.ToString("yyyy/MM/dd HH:mm");
+						string[] strItem = StringInitialize((int)GridData.MAX);
+						strItem[(int)GridData.IMPORTANT] = "0";
+						strItem[(int)GridData.START_TIME] = dtNext.ToString("yyyy/MM/dd HH:mm");
 						// The reported end is next run plus the task length minus the diff, the
 						// same rule used for matching.
-						strItem[6] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");
-						strItem[3] = strInput;
-						strItem[7] = strTask[intRow,3];
+						strItem[(int)GridData.END_TIME] = dtNext.AddMinutes(intInterval - Task.intCheckCapDiff).ToString("yyyy/MM/dd HH:mm");
+						strItem[(int)GridData.CH_NO] = strInput;
+						strItem[(int)GridData.PGNAME] = strTask[intRow,(int)enumJob.COMMENT];
 						alWaste.Add(DataGridViewData_StringstoString(strItem));
 					}
 				}
@@ -4465,12 +4465,12 @@ namespace TVGet
 		/// </summary>
 		private string DataGridViewData_StringstoString(string[] strData)
 		{
-			string[] strItems = new string[20];
-			for(int i=0;i<20;i++)
+			string[] strItems = new string[(int)GridData.MAX];
+			for(int i=0;i<(int)GridData.MAX;i++)
 			{
 				// Columns 5 and 6 must parse as dates; they are rewritten in the configured
 				// format.
-				if(i == 5 || i == 6)
+				if(i == (int)GridData.START_TIME || i == (int)GridData.END_TIME)
 				{
 					strItems[i] = Convert.ToDateTime(strData[i]).ToString(_XML.Setting_Format_DateTime);
 				}
