@@ -131,7 +131,7 @@ namespace TVGet
 			this.listView_Channel.TabIndex = 0;
 			this.listView_Channel.UseCompatibleStateImageBehavior = false;
 			this.listView_Channel.View = System.Windows.Forms.View.Details;
-			this.listView_Channel.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+			this.listView_Channel.SelectedIndexChanged += new System.EventHandler(this.listView_Channel_SelectedIndexChanged);
 			// 
 			// columnHeader1
 			// 
@@ -164,7 +164,7 @@ namespace TVGet
 			this.textBox_Name.Name = "textBox_Name";
 			this.textBox_Name.Size = new System.Drawing.Size(336, 23);
 			this.textBox_Name.TabIndex = 1;
-			this.textBox_Name.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+			this.textBox_Name.TextChanged += new System.EventHandler(this.textBox_Name_TextChanged);
 			// 
 			// textBox_Channel
 			// 
@@ -173,7 +173,7 @@ namespace TVGet
 			this.textBox_Channel.Name = "textBox_Channel";
 			this.textBox_Channel.Size = new System.Drawing.Size(336, 23);
 			this.textBox_Channel.TabIndex = 2;
-			this.textBox_Channel.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+			this.textBox_Channel.TextChanged += new System.EventHandler(this.textBox_Channel_TextChanged);
 			// 
 			// button_OK
 			// 
@@ -218,7 +218,7 @@ namespace TVGet
 			this.button_Del.Size = new System.Drawing.Size(72, 24);
 			this.button_Del.TabIndex = 4;
 			this.button_Del.Text = "削除";
-			this.button_Del.Click += new System.EventHandler(this.button4_Click);
+			this.button_Del.Click += new System.EventHandler(this.button_Del_Click);
 			// 
 			// label3
 			// 
@@ -384,7 +384,7 @@ namespace TVGet
 		}
 
 		//選択された
-		private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+		private void listView_Channel_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			ListView.SelectedListViewItemCollection items = this.listView_Channel.SelectedItems;
 
@@ -402,7 +402,7 @@ namespace TVGet
 		}
 
 		//変更後名前
-		private void textBox1_TextChanged(object sender, EventArgs e)
+		private void textBox_Name_TextChanged(object sender, EventArgs e)
 		{
 			ListView.SelectedListViewItemCollection items = this.listView_Channel.SelectedItems;
 			// With no row selected, for example after a delete, typed text is not stored anywhere.
@@ -413,7 +413,7 @@ namespace TVGet
 		}
 
 		//チャンネル
-		private void textBox2_TextChanged(object sender, EventArgs e)
+		private void textBox_Channel_TextChanged(object sender, EventArgs e)
 		{
 			ListView.SelectedListViewItemCollection items = this.listView_Channel.SelectedItems;
 			if( items.Count > 0 )
@@ -434,7 +434,7 @@ namespace TVGet
 
 
 		//削除ボタン
-		private void button4_Click(object sender, EventArgs e)
+		private void button_Del_Click(object sender, EventArgs e)
 		{
 			ListView.SelectedListViewItemCollection items = this.listView_Channel.SelectedItems;
 			if( items.Count > 0 )
