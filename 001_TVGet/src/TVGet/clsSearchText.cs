@@ -129,7 +129,7 @@ namespace TVGet
                     {
                         //番組名＋内容で、かつ無効でない
                         if (ObjectName(GetKeyWord_Content(l, l2)) == "番組名+内容"
-                            && (Convert.ToInt32(GetKeyWord_Content(l, l2)) & (int)0x000001) == 0)
+                            && (Convert.ToInt32(GetKeyWord_Content(l, l2)) & (int)SEARCH_NO.NOT) == 0)
                         {
                             // Code 13 also maps to "番組名+内容", so the exclude bit 0x01 is checked
                             // separately.
@@ -143,7 +143,7 @@ namespace TVGet
                     {
                         // Appends pair code 12 (title+description) with an empty word. The
                         // recursive call then finds it, so recursion ends after one level.
-                        SetKeyWord_Words(i[0], GetWordSortCount(i[0]), ((int)0x000C).ToString(), "");
+                        SetKeyWord_Words(i[0], GetWordSortCount(i[0]), ((int)SEARCH_NO.PG_CH).ToString(), "");
                         i = ProgramPos(s);
                     }
                     break;
@@ -153,7 +153,7 @@ namespace TVGet
             {
                 // A new line such as "News,0,12," has importance 0 and one empty title+description
                 // pair. Its name contains s, so the next call finds it.
-                AddLineData(s + ",0," + ((int)0x000C).ToString() + ",");
+                AddLineData(s + ",0," + ((int)SEARCH_NO.PG_CH).ToString() + ",");
                 i = ProgramPos(s);
             }
             return i;
@@ -460,26 +460,26 @@ namespace TVGet
             int i = Convert.ToInt32(str);
             // Bits 0x1E choose the field, and the exclude bit 0x01 is masked off: 13 & 0x1E = 12.
             // A code not listed returns null.
-            int i2 = i & (int)0x001E;
+            int i2 = i & (int)SEARCH_NO.ALL;
 
             switch (i2)
             {
-                case  2:
+                case (int)SEARCH_NO.CH_NAME:
                     strRtn = "放送局";
                     break;
-                case 4:
+                case (int)SEARCH_NO.PG_NAME:
                     strRtn = "番組名";
                     break;
-                case 8:
+                case (int)SEARCH_NO.CONTENTS:
                     strRtn = "番組内容";
                     break;
-                case 12:
+                case (int)SEARCH_NO.PG_CH:
                     strRtn = "番組名+内容";
                     break;
-                case 16:
+                case (int)SEARCH_NO.GENRE:
                     strRtn = "ジャンル";
                     break;
-                case 30:
+                case (int)SEARCH_NO.ALL:
                     strRtn = "全体";
                     break;
             }
@@ -499,22 +499,22 @@ namespace TVGet
             switch (str)
             {
                 case "全体":
-                    i = 30;
+                    i = (int)SEARCH_NO.ALL;
                     break;
                 case "放送局":
-                    i = 2;
+                    i = (int)SEARCH_NO.CH_NAME;
                     break;
                 case "番組名":
-                    i = 4;
+                    i = (int)SEARCH_NO.PG_NAME;
                     break;
                 case "番組内容":
-                    i = 8;
+                    i = (int)SEARCH_NO.CONTENTS;
                     break;
                 case "ジャンル":
-                    i = 16;
+                    i = (int)SEARCH_NO.GENRE;
                     break;
                 case "番組名+内容":
-                    i = 12;
+                    i = (int)SEARCH_NO.PG_CH;
                     break;
             }
 
@@ -567,34 +567,34 @@ namespace TVGet
             // throws ArgumentException.
             Regex rs = new Regex(s); 
 
-            if ((i & 0x0001) > 0)
+            if ((i & (int)SEARCH_NO.NOT) > 0)
             {
-                i = i & 0x001E;
+                i = i & (int)SEARCH_NO.ALL;
                 d = true;
             }
             // A line without pairs reads as code 0 and matches nothing.
             switch (i)
             {
-                case 2:
+                case (int)SEARCH_NO.CH_NAME:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 4));
                     break;
-                case 4:
+                case (int)SEARCH_NO.PG_NAME:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 7));
                     break;
-                case 8:
+                case (int)SEARCH_NO.CONTENTS:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 8));
                     break;
-                case 12:
+                case (int)SEARCH_NO.PG_CH:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 7));
                     if (!b)
                     {
                         b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 8));
                     }
                     break;
-                case 16:
+                case (int)SEARCH_NO.GENRE:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 9));
                     break;
-                case 30:
+                case (int)SEARCH_NO.ALL:
                     b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 4));
                     if (!b)
                     {
