@@ -466,7 +466,7 @@ namespace TVGet
 			{
 				l = new ListViewItem( cSearch.ObjectName(cSearch.GetKeyWord_Content(intWordPos,i)));
 				// An odd content code is shown as an exclude condition and an even one as include.
-				if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & 1 ) > 0 )
+				if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & (int)SEARCH_NO.NOT ) > 0 )
 					l.SubItems.Add( "含まない" );
 				else
 					l.SubItems.Add( "含む" );
@@ -521,7 +521,7 @@ namespace TVGet
 			}
 
 			comboBox1.Text =  cSearch.ObjectName(cSearch.GetKeyWord_Content(intWordPos,i));
-			if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & 1 ) > 0 )
+			if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & (int)SEARCH_NO.NOT ) > 0 )
 				radioButton2.Checked = true;
 			else
 				radioButton1.Checked = true;
@@ -549,12 +549,12 @@ namespace TVGet
 				// The field name is turned into its code, and exclude sets the bit 0x01.
 				j = cSearch.NameObject(comboBox1.Text);
 				if( radioButton2.Checked )
-					j+=1;
+					j+=(int)SEARCH_NO.NOT;
 
 				bool b =  cSearch.SetKeyWord_Words( intWordPos , i , j.ToString() , textBox_Words.Text);
 
 				SelectItem[0].SubItems[0].Text = cSearch.ObjectName(cSearch.GetKeyWord_Content(intWordPos,i));
-				if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & 1 ) > 0 )
+				if( ( Convert.ToInt32(cSearch.GetKeyWord_Content(intWordPos,i)) & (int)SEARCH_NO.NOT ) > 0 )
 					SelectItem[0].SubItems[1].Text = "含まない";
 				else
 					SelectItem[0].SubItems[1].Text = "含む";
