@@ -452,7 +452,7 @@ namespace TVGet
 				    + "') AND (放送開始日時 <= '" + timeEndTime.ToString("yyyy/MM/dd HH:mm") 
 				    + "') AND (放送局名 = '" + strChName.Replace("'", "''") + "')";
 		    //一旦チェックを外す時
-		    if((int)e.NewValue == 0) {
+		    if(e.NewValue == System.Windows.Forms.CheckState.Unchecked) {
 			    //ListViewの上から順になっているので
 			    //クリックされた所から下を全部外す
 			    for(int i = e.Index; i<listView1.Items.Count; i++) {
