@@ -62,7 +62,7 @@ namespace TVGet
             // If the file is missing or cannot be read, this empty instance is returned, because
             // the catch ignores every error. The current instance is never changed, so callers
             // must use the return value.
-            clsSetting_ChangeName clsSetting_ChangeName = new clsSetting_ChangeName();
+            clsSetting_ChangeName clsChangeName = new clsSetting_ChangeName();
 
             try
             {
@@ -73,14 +73,14 @@ namespace TVGet
                 {
                     // The serializer builds its instance through the constructor, so the current
                     // directory is set again here.
-                    clsSetting_ChangeName = (clsSetting_ChangeName)serializer.Deserialize(fs);
+                    clsChangeName = (clsSetting_ChangeName)serializer.Deserialize(fs);
                 }
             }
             catch
             {
             }
 
-            return clsSetting_ChangeName;
+            return clsChangeName;
         }
 
         /// <summary>
