@@ -1166,11 +1166,11 @@ namespace TVGet
 		//-----------------------------------
 		// アイコン優先度をセットします
 		//-----------------------------------
-		public void SetViewIconRank(bool[] strRank)
+		public void SetViewIconRank(bool[] booRank)
 		{
 			// Keeps the caller's array by reference. SetIniData later reads indices 0 to 7, so the
 			// array must have at least eight elements.
-			booView_Icon_Rank = strRank;
+			booView_Icon_Rank = booRank;
 		}
 
 		public int ViewToolTipAutoPopDelay
