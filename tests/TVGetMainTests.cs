@@ -90,12 +90,16 @@ namespace Tests
 		{
 			Reset();
 			File.Delete(Path.Combine(Bin, "TVProgram.mdb"));
-			int shown = 0;
+			int shown = 0, ticks = 0;
+			Form seen = null;
 			Timer t = new Timer { Interval = 100 };
 			t.Tick += (s, e) =>
 			{
 				Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
 				if (d == null) return;
+				// Mono の FileDialog はフォルダを別のスレッドで読む。読み終わる前に閉じるとそのスレッドが落ちるので 1 秒待つ
+				if (d != seen) { seen = d; ticks = 0; }
+				if (++ticks < 10) return;
 				// 二度目が出たら（直す前）ファイルを置いて輪を抜けさせる
 				if (++shown > 1) NewMdb(Bin);
 				d.DialogResult = DialogResult.Cancel;
