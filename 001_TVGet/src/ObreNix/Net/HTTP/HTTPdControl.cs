@@ -47,7 +47,7 @@ namespace ObreNix.Net.HTTP
         //------------------------------------------
         private void CreateServer(int port)
         {
-            this._server = new HTTPServer((IHTTPRequestHandlerFactory)this._factory, port);
+            this._server = new HTTPServer(this._factory, port);
             this._server.OnServerException += new HTTPServer.ServerCaughtException(_server_OnServerException);
         }
 
@@ -57,7 +57,7 @@ namespace ObreNix.Net.HTTP
         //-----------------------------------------------
         private void _server_OnServerException(Exception ex)
         {
-            MessageBox.Show(string.Format("Server caught exception: \"{0}\"", (object)ex.Message));
+            MessageBox.Show(string.Format("Server caught exception: \"{0}\"", ex.Message));
         }
 
         //------------------------------
