@@ -317,7 +317,6 @@ namespace ObreNix.Net.HTTP
                     while (((DateTime)_View[index]["放送開始日時"]).CompareTo(startTime) <= 0)
                     {
                         //放送開始日時と終了時間の取得
-                        System.Convert.ToDateTime(_View[index]["放送開始日時"]);
                         TimeSpan _diff = System.Convert.ToDateTime(_View[index]["終了時刻"]) - System.Convert.ToDateTime(_View[index]["放送開始日時"]);
 
                         //開始日時が指定期間外なら、指定期間の開始日時から番組終了日時(指定期間の終了日時まで)までの差分を出す
