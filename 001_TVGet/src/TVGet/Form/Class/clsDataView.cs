@@ -92,8 +92,7 @@ namespace TVGet.Form.Class
             _DataView.RowFilter = _rowFilter;
             _DataView.Sort = _sortKey;
 
-            System.Data.DataTable dt = _DataView.ToTable();
-            return dt;
+            return _DataView.ToTable();
         }
         /// <summary>
         /// Any exception, such as a bad index or a value that cannot be converted, returns false
@@ -122,15 +121,13 @@ namespace TVGet.Form.Class
         {
             _DataView.RowFilter = _rowFilter;
             _DataView.Sort = _sortKey;
-            int intIndex = _DataView.Find(FindKey);
-            return intIndex;
+            return _DataView.Find(FindKey);
         }
         public int Find(string FindKey)
         {
             _DataView.RowFilter = _rowFilter;
             _DataView.Sort = _sortKey;
-            int intIndex = _DataView.Find(FindKey);
-            return intIndex;
+            return _DataView.Find(FindKey);
         }
 
         /// <summary>
@@ -139,8 +136,7 @@ namespace TVGet.Form.Class
         public int Count()
         {
             _DataView.RowFilter = _rowFilter;
-            int intCount = _DataView.Count;
-            return intCount;
+            return _DataView.Count;
         }
 
 
@@ -178,8 +174,7 @@ namespace TVGet.Form.Class
         {
             _DataView.RowFilter = _rowFilter;
             _DataView.Sort = _sortKey;
-            string cell =  _DataView[RowIndex][CellIndex].ToString();
-            return cell;
+            return _DataView[RowIndex][CellIndex].ToString();
         }
         /// <summary>
         /// This overload calls Start and End itself. Called between another Start and End, it would
