@@ -244,7 +244,7 @@ namespace TVGet.Form.Class
         /// In lump mode the whole list is walked three times. In each pass a row is set only when
         /// its column 1 equals its position in idlist, and Exe runs once per pass.
         /// </summary>
-        public void Rec_(System.Collections.Generic.List<int> idlist)
+        public void Rec(System.Collections.Generic.List<int> idlist)
         {
             if (_xml.Setting_iEPG_Lump)
             {
