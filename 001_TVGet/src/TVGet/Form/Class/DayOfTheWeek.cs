@@ -79,31 +79,31 @@ namespace TVGet.Form.Class
         {
             // Bits above 0x40 are ignored.
             bool[] week_day = new bool[7];
-            if ((week & 1) == 1)
+            if ((week & (int)WEEKS.Sunday) == (int)WEEKS.Sunday)
             {
                 week_day[0] = true;
             }
-            if ((week & 2) == 2)
+            if ((week & (int)WEEKS.Monday) == (int)WEEKS.Monday)
             {
                 week_day[1] = true;
             }
-            if ((week & 4) == 4)
+            if ((week & (int)WEEKS.Tuesday) == (int)WEEKS.Tuesday)
             {
                 week_day[2] = true;
             }
-            if ((week & 8) == 8)
+            if ((week & (int)WEEKS.Wednesday) == (int)WEEKS.Wednesday)
             {
                 week_day[3] = true;
             }
-            if ((week & 16) == 16)
+            if ((week & (int)WEEKS.Thursday) == (int)WEEKS.Thursday)
             {
                 week_day[4] = true;
             }
-            if ((week & 32) == 32)
+            if ((week & (int)WEEKS.Friday) == (int)WEEKS.Friday)
             {
                 week_day[5] = true;
             }
-            if ((week & 64) == 64)
+            if ((week & (int)WEEKS.Saturday) == (int)WEEKS.Saturday)
             {
                 week_day[6] = true;
             }
@@ -190,31 +190,31 @@ namespace TVGet.Form.Class
             // The output is always in Sunday-first order, whatever order was used as input.
             // Example: 42 gives "月水金", and 0 gives an empty string.
             string week_s = "";
-            if ((week & 1) == 1)
+            if ((week & (int)WEEKS.Sunday) == (int)WEEKS.Sunday)
             {
                 week_s += "日";
             }
-            if ((week & 2) == 2)
+            if ((week & (int)WEEKS.Monday) == (int)WEEKS.Monday)
             {
                 week_s += "月";
             }
-            if ((week & 4) == 4)
+            if ((week & (int)WEEKS.Tuesday) == (int)WEEKS.Tuesday)
             {
                 week_s += "火";
             }
-            if ((week & 8) == 8)
+            if ((week & (int)WEEKS.Wednesday) == (int)WEEKS.Wednesday)
             {
                 week_s += "水";
             }
-            if ((week & 16) == 16)
+            if ((week & (int)WEEKS.Thursday) == (int)WEEKS.Thursday)
             {
                 week_s += "木";
             }
-            if ((week & 32) == 32)
+            if ((week & (int)WEEKS.Friday) == (int)WEEKS.Friday)
             {
                 week_s += "金";
             }
-            if ((week & 64) == 64)
+            if ((week & (int)WEEKS.Saturday) == (int)WEEKS.Saturday)
             {
                 week_s += "土";
             }
