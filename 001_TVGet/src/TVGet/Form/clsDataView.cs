@@ -99,10 +99,7 @@ namespace TVGet.Form
 			_DataView.RowFilter = _rowFilter;
 			_DataView.Sort = _sortKey;
 
-			DataTable dt;
-			dt = _DataView.ToTable();
-
-			return dt;
+			return _DataView.ToTable();
 		}
 
 		public bool Edit(int Index, int Key, string EditValue)
@@ -143,9 +140,7 @@ namespace TVGet.Form
         {
 			_DataView.RowFilter = _rowFilter;
 
-			int ret = _DataView.Count;
-
-			return ret;
+			return _DataView.Count;
 		}
 
 		public DataRowView DataRow(int Index)
@@ -194,9 +189,7 @@ namespace TVGet.Form
 			_DataView.RowFilter = _rowFilter;
 			_DataView.Sort = _sortKey;
 
-            string _str_Data = _DataView[RowIndex][CellIndex].ToString();
-
-			return _str_Data;
+			return _DataView[RowIndex][CellIndex].ToString();
 		}
 
 		public DataRowView AddNew()
@@ -214,7 +207,7 @@ namespace TVGet.Form
         private void _Change_Important(int index, int important, string keyword)
         {
             Edit(index, 1, important.ToString());
-			if ((keyword == null | keyword == "")) {
+			if (keyword == null | keyword == "") {
 				Edit(index, 11, "キーワード");
 			}
         }
@@ -229,12 +222,12 @@ namespace TVGet.Form
             try
             {
 				for (int i = 0; i <= idlist.Count - 1; i++) {
-                    long _long_ID = (long)idlist[i];
+                    long _long_ID = idlist[i];
 
                     // An ID with no matching row is skipped silently.
                     int _int_Index = Find(_long_ID.ToString());
 
-                    if ((_int_Index != -1))
+                    if (_int_Index != -1)
                     {
                         string[] _str_Data = Data(_int_Index);
 
@@ -244,13 +237,13 @@ namespace TVGet.Form
                         if (_int_Proc < 7)
                         {
                             _int_Proc = _xml.Rec_Change_Import;
-                            _Change_Important(_int_Index, _int_Proc, _str_Data[11].ToString());
+                            _Change_Important(_int_Index, _int_Proc, _str_Data[11]);
                         }
 
                         // Recに送るため録画動作を変更
-                        if ((_iepg.Set(_str_Data[3], _str_Data[4], _str_Data[7], _str_Data[8], _str_Data[5], _str_Data[6], _int_Proc, cancel)))
+                        if (_iepg.Set(_str_Data[3], _str_Data[4], _str_Data[7], _str_Data[8], _str_Data[5], _str_Data[6], _int_Proc, cancel))
                         {
-                            if ((cancel))
+                            if (cancel)
                             {
                                 Edit(_int_Index, 18, (_int_Proc * -1).ToString());
                             }
