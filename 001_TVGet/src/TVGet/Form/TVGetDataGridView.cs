@@ -182,7 +182,7 @@ namespace TVGet.Form{
                 // The column layout is re-applied after every added row.
                 for (int i = 0; i < 20; i++)
                 {
-                    SetColumnsDisplayIndex(i, (int)_formMain._XML.Form_Column_Order[i], (int)_formMain._XML.Form_Column_Width[i]);
+                    SetColumnsDisplayIndex(i, _formMain._XML.Form_Column_Order[i], _formMain._XML.Form_Column_Width[i]);
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace TVGet.Form{
             ProgramDataGridView.DataSource = DataGridViewSource;
             for (int i = 0; i < 20; i++)
             {
-                SetColumnsDisplayIndex(i, (int)_formMain._XML.Form_Column_Order[i], (int)_formMain._XML.Form_Column_Width[i]);
+                SetColumnsDisplayIndex(i, _formMain._XML.Form_Column_Order[i], _formMain._XML.Form_Column_Width[i]);
             }
             try
             {
