@@ -1,7 +1,7 @@
 namespace TVGet.Form
 {
 	/// <summary>
-	/// BACK_COLOR = 16 and FORE_COLOR = 17 share values with CH_REAL_NAME and DOWNLOADER.
+	/// BACK_COLOR = 16 and FORE_COLOR = 17 share values with DOWNLOADER and WORD2.
 	/// </summary>
 	public enum GridData { ID, IMPORTANT, EXTENSION, CH_NO, CH_NAME, START_TIME, END_TIME, PGNAME, CONTENTS,
 		GENRE, URL, SEARCH, CHGENRE, RESULT, COMMENTDATA, CH_REAL_NAME, DOWNLOADER, WORD2, INT1,
