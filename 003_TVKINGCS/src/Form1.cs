@@ -27,8 +27,7 @@ namespace TVKING_CS
         //ダウンロードしたデータのファイル名
         private const string strSetFileName = "DL_DATA.txt";
         /// <summary>
-        /// Same file name as the copy written under the download folder by button3_Click, which
-        /// builds its paths from literals rather than these constants.
+        /// Name of the copy of DL_DATA.txt that button3_Click writes under the download folder.
         /// </summary>
         private const string strSetETCFileName = "TVKINGDAM_DIGITAL.txt";
         
@@ -633,8 +632,8 @@ namespace TVKING_CS
             // Indexes here match the ones stored in que2 because the PS records were appended
             // after every original item of que.
             Object[] objArKomori = que.ToArray();
-            string strFileName1 = Environment.CurrentDirectory + "\\DL_DATA.txt";
-            string strFileName2 = Environment.CurrentDirectory + "\\Download\\TVKINGDAM_DIGITAL.txt";
+            string strFileName1 = Environment.CurrentDirectory + "\\" + strSetFileName;
+            string strFileName2 = Environment.CurrentDirectory + strSetDirName + strSetETCFileName;
 
             //ディレクトリの存在確認（ダウンロードせずに整形したとき）
             if (! Directory.Exists(Environment.CurrentDirectory + strSetDirName))
