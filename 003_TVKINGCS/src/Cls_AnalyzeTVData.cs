@@ -128,19 +128,19 @@ namespace TVKING_CS
             int intStart = 0;
             // The genre code is everything before the rowSpan attribute.
             int intEnd = strProgram[i].IndexOf("\" rowSpan") - intStart;
-            string strRetunoru = "";
+            string strGenreCode = "";
             try
             {
-                strRetunoru = strProgram[i].Substring(intStart, intEnd);
+                strGenreCode = strProgram[i].Substring(intStart, intEnd);
             }
             catch
             {
-                strRetunoru = "";
+                strGenreCode = "";
                 MessageBox.Show(strProgram[i], "番組ジャンル取得エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             string strReturn;
             // Numeric codes that are not in this list map to "".
-            switch (strRetunoru)
+            switch (strGenreCode)
             {
                 case "80000":
                         strReturn="映画";
