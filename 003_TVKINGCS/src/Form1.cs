@@ -359,7 +359,7 @@ namespace TVKING_CS
             string strName;
             string strContents;
             string strGenre;
-            string bangumi;
+            string strStationUrl;
             string strBangumiId;
 
             int intStart;
@@ -369,10 +369,10 @@ namespace TVKING_CS
             string strPsDate;
             string[] arrTVData;
             string[] arrBangumiData;
-            ArrayList arrLstRQ;
-            ArrayList arrLstRQ2;
-            ArrayList arrLstRQ3;
-            int intBangumiRQ;
+            ArrayList arrLstStationId;
+            ArrayList arrLstStationName;
+            ArrayList arrLstStationUrl;
+            int intStationId;
             int intLoop;
             string tmpStr1;
             string strSearh;
@@ -409,9 +409,9 @@ namespace TVKING_CS
                     // Splits the header cell into one piece per station header.
                     TmpStr = arrTVData[intTopIdx].Replace("<th id=\"station-top-", "}");
                     arrBangumiData = TmpStr.Split('}');
-                    arrLstRQ = new ArrayList();
-                    arrLstRQ2 = new ArrayList();
-                    arrLstRQ3 = new ArrayList();
+                    arrLstStationId = new ArrayList();
+                    arrLstStationName = new ArrayList();
+                    arrLstStationUrl = new ArrayList();
 
                     // Builds three lists kept in step: station id, station name and link. Each one
                     // falls back to "" when its markers are missing.
@@ -430,7 +430,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ.Add(tmpStr);
+                            arrLstStationId.Add(tmpStr);
 
                             // If the marker is absent, IndexOf gives -1 and the start becomes the
                             // marker length minus one, so the fallback in the catch usually
@@ -445,7 +445,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ2.Add(tmpStr);
+                            arrLstStationName.Add(tmpStr);
 
                             intStart = arrBangumiData[i].IndexOf("<a href=\"") + "<a href=\"".Length;
                             intEnd = arrBangumiData[i].IndexOf("\" target=", intStart);
@@ -457,7 +457,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ3.Add(tmpStr);
+                            arrLstStationUrl.Add(tmpStr);
                         }
                     }
                     // Only cells holding a time-range span are programmes. Any cell that fails to
@@ -485,18 +485,18 @@ namespace TVKING_CS
                                 // The first six characters of the id are the station number used
                                 // to look up the name; a leading zero is lost by the int round
                                 // trip, so the lookup fails.
-                                intBangumiRQ = Convert.ToInt32(strBangumiId.Substring(0, 6));
+                                intStationId = Convert.ToInt32(strBangumiId.Substring(0, 6));
 
-                                intLoop = arrLstRQ.IndexOf(intBangumiRQ.ToString());
+                                intLoop = arrLstStationId.IndexOf(intStationId.ToString());
                                 if (intLoop > (-1))
                                 {
-                                    tmpStr = arrLstRQ2[intLoop].ToString();
-                                    bangumi = arrLstRQ3[intLoop].ToString();
+                                    tmpStr = arrLstStationName[intLoop].ToString();
+                                    strStationUrl = arrLstStationUrl[intLoop].ToString();
                                 }
                                 else
                                 {
                                     tmpStr = "取得失敗";
-                                    bangumi = "";
+                                    strStationUrl = "";
                                 }
                                 tmpStr = ReplaceWords(tmpStr);
                                 // Id characters 6–13 are yyyyMMdd and 14–17 are HHmm, e.g.
@@ -579,7 +579,7 @@ namespace TVKING_CS
                                 // Twelve comma-separated fields; ReplaceWords has already turned
                                 // commas inside text into full-width ones so the field count
                                 // holds.
-                                string strRec = dtStime.ToString("yyyy/MM/dd HH:mm") + "," + dtEtime.ToString("yyyy/MM/dd HH:mm") + "," + tmpStr + ",," + strName + "," + strContents + "," + strGenre + "," + cSet.GENRE + "," + bangumi + ",0,,TVKINGDAM_DIGITAL";
+                                string strRec = dtStime.ToString("yyyy/MM/dd HH:mm") + "," + dtEtime.ToString("yyyy/MM/dd HH:mm") + "," + tmpStr + ",," + strName + "," + strContents + "," + strGenre + "," + cSet.GENRE + "," + strStationUrl + ",0,,TVKINGDAM_DIGITAL";
                                 // Programmes flagged PS are kept in a separate queue so they are
                                 // written after all the others.
                                 if (PS)
