@@ -341,16 +341,16 @@ namespace TVKING_CS
             char[] delimiter = { ',' };
             string tmpStr;
             Queue que;
-            Queue que1;
-            Queue que2;
+            Queue quePS;
+            Queue queDupIdx;
 
             // File paths below are built from the current directory, so it is pinned to the
             // program folder first.
             Directory.SetCurrentDirectory(Application.StartupPath);
 
             que = new Queue();
-            que1 = new Queue();
-            que2 = new Queue();
+            quePS = new Queue();
+            queDupIdx = new Queue();
 
             DateTime now;
             DateTime dtStime;
@@ -585,7 +585,7 @@ namespace TVKING_CS
                                 if (PS)
                                 {
                                     //深夜の番組は最後
-                                    que1.Enqueue(strRec);
+                                    quePS.Enqueue(strRec);
                                 }
                                 else
                                 {
@@ -603,9 +603,9 @@ namespace TVKING_CS
             }
             //重複整理する
             int tmpCntA = que.Count;
-            int tmpCntB = que1.Count;
+            int tmpCntB = quePS.Count;
 
-            Object[] objQAr = que1.ToArray();
+            Object[] objQAr = quePS.ToArray();
             Object[] objQArTo = que.ToArray();
 
             // For each PS record, the first normal record holding the same start, end and station
@@ -621,7 +621,7 @@ namespace TVKING_CS
                     tmpStr1 = objQArTo[y].ToString();
                     if (tmpStr1.IndexOf(strSearh) > (-1))
                     {
-                        que2.Enqueue(y);
+                        queDupIdx.Enqueue(y);
                         break;
                     }
                 }
@@ -629,7 +629,7 @@ namespace TVKING_CS
                 que.Enqueue(objQAr[x]);
             }
 
-            // Indexes here match the ones stored in que2 because the PS records were appended
+            // Indexes here match the ones stored in queDupIdx because the PS records were appended
             // after every original item of que.
             Object[] objArKomori = que.ToArray();
             string strFileName1 = Environment.CurrentDirectory + "\\" + strSetFileName;
@@ -646,7 +646,7 @@ namespace TVKING_CS
             StreamWriter sw2 = new StreamWriter(strFileName2, false, System.Text.Encoding.Default);
             for (int x = 0; x < objArKomori.Length; x++)
             {
-                if (!(que2.Contains(x)))
+                if (!(queDupIdx.Contains(x)))
                 {
                     sw1.WriteLine(objArKomori[x].ToString());
                     sw2.WriteLine(objArKomori[x].ToString());
