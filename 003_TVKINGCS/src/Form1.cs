@@ -291,21 +291,21 @@ namespace TVKING_CS
                 String sjisStr = sjisEnc.GetString(b);
 
                 //文字コードをSJISに変換
-                byte[] sjisJp = new byte[3];
+                byte[] bytWaveDash = new byte[3];
                 // These three bytes are the UTF-8 encoding of the wave dash U+301C, which has no
                 // direct Shift_JIS mapping.
-                sjisJp[0] = 227;
-                sjisJp[1] = 128;
-                sjisJp[2] = 156;
-                string strD = "x波ダッシュ変換x";
+                bytWaveDash[0] = 227;
+                bytWaveDash[1] = 128;
+                bytWaveDash[2] = 156;
+                string strWaveDashMark = "x波ダッシュ変換x";
                 // Step one swaps the wave dash for a plain placeholder string, so the character
                 // survives the change of encoding.
-                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisJp), sjisEnc.GetString(sjisEnc.GetBytes(strD))); // ～を変換
+                sjisStr = sjisStr.Replace(sjisEnc.GetString(bytWaveDash), sjisEnc.GetString(sjisEnc.GetBytes(strWaveDashMark))); // ～を変換
 
                 sjisEnc = System.Text.Encoding.GetEncoding("shift_jis");
                 // Step two turns the placeholder into a full-width tilde, which Shift_JIS can
                 // hold. Keep both steps in this order.
-                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisEnc.GetBytes(strD)), sjisEnc.GetString(sjisEnc.GetBytes("～"))); // ～を変換
+                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisEnc.GetBytes(strWaveDashMark)), sjisEnc.GetString(sjisEnc.GetBytes("～"))); // ～を変換
 
                 //HTML出力
                 string fn = Environment.CurrentDirectory + strSetDirName + dtiDateStr + ".html";
