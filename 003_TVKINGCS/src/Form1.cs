@@ -352,7 +352,7 @@ namespace TVKING_CS
             quePS = new Queue();
             queDupIdx = new Queue();
 
-            DateTime now;
+            DateTime dtiDate;
             DateTime dtStime;
             DateTime dtEtime;
             string strStime;
@@ -384,13 +384,13 @@ namespace TVKING_CS
             {
                 try
                 {
-                    now = new DateTime();
-                    now = dtStartTime.AddDays(lngI);
+                    dtiDate = new DateTime();
+                    dtiDate = dtStartTime.AddDays(lngI);
 
-                    strPsDate = now.ToString("yyyy/MM/dd");
+                    strPsDate = dtiDate.ToString("yyyy/MM/dd");
 
 
-                    StreamReader harie = new StreamReader(Environment.CurrentDirectory + strSetDirName + now.ToString("yyyyMMdd") + ".html", System.Text.Encoding.Default);
+                    StreamReader harie = new StreamReader(Environment.CurrentDirectory + strSetDirName + dtiDate.ToString("yyyyMMdd") + ".html", System.Text.Encoding.Default);
                     //番組HTMLブロック取得
                     string TmpStr = harie.ReadToEnd().Replace("<td", "}");
                     arrTVData = TmpStr.Split('}');//文字列の切り出し
