@@ -27,8 +27,7 @@ namespace TVKING_CS
         //ダウンロードしたデータのファイル名
         private const string strSetFileName = "DL_DATA.txt";
         /// <summary>
-        /// Same file name as the copy written under the download folder by button3_Click, which
-        /// builds its paths from literals rather than these constants.
+        /// Name of the copy of DL_DATA.txt that button3_Click writes under the download folder.
         /// </summary>
         private const string strSetETCFileName = "TVKINGDAM_DIGITAL.txt";
         
@@ -292,21 +291,21 @@ namespace TVKING_CS
                 String sjisStr = sjisEnc.GetString(b);
 
                 //文字コードをSJISに変換
-                byte[] sjisJp = new byte[3];
+                byte[] bytWaveDash = new byte[3];
                 // These three bytes are the UTF-8 encoding of the wave dash U+301C, which has no
                 // direct Shift_JIS mapping.
-                sjisJp[0] = 227;
-                sjisJp[1] = 128;
-                sjisJp[2] = 156;
-                string strD = "x波ダッシュ変換x";
+                bytWaveDash[0] = 227;
+                bytWaveDash[1] = 128;
+                bytWaveDash[2] = 156;
+                string strWaveDashMark = "x波ダッシュ変換x";
                 // Step one swaps the wave dash for a plain placeholder string, so the character
                 // survives the change of encoding.
-                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisJp), sjisEnc.GetString(sjisEnc.GetBytes(strD))); // ～を変換
+                sjisStr = sjisStr.Replace(sjisEnc.GetString(bytWaveDash), sjisEnc.GetString(sjisEnc.GetBytes(strWaveDashMark))); // ～を変換
 
                 sjisEnc = System.Text.Encoding.GetEncoding("shift_jis");
                 // Step two turns the placeholder into a full-width tilde, which Shift_JIS can
                 // hold. Keep both steps in this order.
-                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisEnc.GetBytes(strD)), sjisEnc.GetString(sjisEnc.GetBytes("～"))); // ～を変換
+                sjisStr = sjisStr.Replace(sjisEnc.GetString(sjisEnc.GetBytes(strWaveDashMark)), sjisEnc.GetString(sjisEnc.GetBytes("～"))); // ～を変換
 
                 //HTML出力
                 string fn = Environment.CurrentDirectory + strSetDirName + dtiDateStr + ".html";
@@ -342,25 +341,25 @@ namespace TVKING_CS
             char[] delimiter = { ',' };
             string tmpStr;
             Queue que;
-            Queue que1;
-            Queue que2;
+            Queue quePS;
+            Queue queDupIdx;
 
             // File paths below are built from the current directory, so it is pinned to the
             // program folder first.
             Directory.SetCurrentDirectory(Application.StartupPath);
 
             que = new Queue();
-            que1 = new Queue();
-            que2 = new Queue();
+            quePS = new Queue();
+            queDupIdx = new Queue();
 
-            DateTime now;
+            DateTime dtiDate;
             DateTime dtStime;
             DateTime dtEtime;
             string strStime;
             string strName;
             string strContents;
             string strGenre;
-            string bangumi;
+            string strStationUrl;
             string strBangumiId;
 
             int intStart;
@@ -370,10 +369,10 @@ namespace TVKING_CS
             string strPsDate;
             string[] arrTVData;
             string[] arrBangumiData;
-            ArrayList arrLstRQ;
-            ArrayList arrLstRQ2;
-            ArrayList arrLstRQ3;
-            int intBangumiRQ;
+            ArrayList arrLstStationId;
+            ArrayList arrLstStationName;
+            ArrayList arrLstStationUrl;
+            int intStationId;
             int intLoop;
             string tmpStr1;
             string strSearh;
@@ -385,13 +384,13 @@ namespace TVKING_CS
             {
                 try
                 {
-                    now = new DateTime();
-                    now = dtStartTime.AddDays(lngI);
+                    dtiDate = new DateTime();
+                    dtiDate = dtStartTime.AddDays(lngI);
 
-                    strPsDate = now.ToString("yyyy/MM/dd");
+                    strPsDate = dtiDate.ToString("yyyy/MM/dd");
 
 
-                    StreamReader harie = new StreamReader(Environment.CurrentDirectory + strSetDirName + now.ToString("yyyyMMdd") + ".html", System.Text.Encoding.Default);
+                    StreamReader harie = new StreamReader(Environment.CurrentDirectory + strSetDirName + dtiDate.ToString("yyyyMMdd") + ".html", System.Text.Encoding.Default);
                     //番組HTMLブロック取得
                     string TmpStr = harie.ReadToEnd().Replace("<td", "}");
                     arrTVData = TmpStr.Split('}');//文字列の切り出し
@@ -410,9 +409,9 @@ namespace TVKING_CS
                     // Splits the header cell into one piece per station header.
                     TmpStr = arrTVData[intTopIdx].Replace("<th id=\"station-top-", "}");
                     arrBangumiData = TmpStr.Split('}');
-                    arrLstRQ = new ArrayList();
-                    arrLstRQ2 = new ArrayList();
-                    arrLstRQ3 = new ArrayList();
+                    arrLstStationId = new ArrayList();
+                    arrLstStationName = new ArrayList();
+                    arrLstStationUrl = new ArrayList();
 
                     // Builds three lists kept in step: station id, station name and link. Each one
                     // falls back to "" when its markers are missing.
@@ -431,7 +430,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ.Add(tmpStr);
+                            arrLstStationId.Add(tmpStr);
 
                             // If the marker is absent, IndexOf gives -1 and the start becomes the
                             // marker length minus one, so the fallback in the catch usually
@@ -446,7 +445,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ2.Add(tmpStr);
+                            arrLstStationName.Add(tmpStr);
 
                             intStart = arrBangumiData[i].IndexOf("<a href=\"") + "<a href=\"".Length;
                             intEnd = arrBangumiData[i].IndexOf("\" target=", intStart);
@@ -458,7 +457,7 @@ namespace TVKING_CS
                             {
                                 tmpStr = "";
                             }
-                            arrLstRQ3.Add(tmpStr);
+                            arrLstStationUrl.Add(tmpStr);
                         }
                     }
                     // Only cells holding a time-range span are programmes. Any cell that fails to
@@ -486,18 +485,18 @@ namespace TVKING_CS
                                 // The first six characters of the id are the station number used
                                 // to look up the name; a leading zero is lost by the int round
                                 // trip, so the lookup fails.
-                                intBangumiRQ = Convert.ToInt32(strBangumiId.Substring(0, 6));
+                                intStationId = Convert.ToInt32(strBangumiId.Substring(0, 6));
 
-                                intLoop = arrLstRQ.IndexOf(intBangumiRQ.ToString());
+                                intLoop = arrLstStationId.IndexOf(intStationId.ToString());
                                 if (intLoop > (-1))
                                 {
-                                    tmpStr = arrLstRQ2[intLoop].ToString();
-                                    bangumi = arrLstRQ3[intLoop].ToString();
+                                    tmpStr = arrLstStationName[intLoop].ToString();
+                                    strStationUrl = arrLstStationUrl[intLoop].ToString();
                                 }
                                 else
                                 {
                                     tmpStr = "取得失敗";
-                                    bangumi = "";
+                                    strStationUrl = "";
                                 }
                                 tmpStr = ReplaceWords(tmpStr);
                                 // Id characters 6–13 are yyyyMMdd and 14–17 are HHmm, e.g.
@@ -580,13 +579,13 @@ namespace TVKING_CS
                                 // Twelve comma-separated fields; ReplaceWords has already turned
                                 // commas inside text into full-width ones so the field count
                                 // holds.
-                                string strRec = dtStime.ToString("yyyy/MM/dd HH:mm") + "," + dtEtime.ToString("yyyy/MM/dd HH:mm") + "," + tmpStr + ",," + strName + "," + strContents + "," + strGenre + "," + cSet.GENRE + "," + bangumi + ",0,,TVKINGDAM_DIGITAL";
+                                string strRec = dtStime.ToString("yyyy/MM/dd HH:mm") + "," + dtEtime.ToString("yyyy/MM/dd HH:mm") + "," + tmpStr + ",," + strName + "," + strContents + "," + strGenre + "," + cSet.GENRE + "," + strStationUrl + ",0,,TVKINGDAM_DIGITAL";
                                 // Programmes flagged PS are kept in a separate queue so they are
                                 // written after all the others.
                                 if (PS)
                                 {
                                     //深夜の番組は最後
-                                    que1.Enqueue(strRec);
+                                    quePS.Enqueue(strRec);
                                 }
                                 else
                                 {
@@ -604,9 +603,9 @@ namespace TVKING_CS
             }
             //重複整理する
             int tmpCntA = que.Count;
-            int tmpCntB = que1.Count;
+            int tmpCntB = quePS.Count;
 
-            Object[] objQAr = que1.ToArray();
+            Object[] objQAr = quePS.ToArray();
             Object[] objQArTo = que.ToArray();
 
             // For each PS record, the first normal record holding the same start, end and station
@@ -622,7 +621,7 @@ namespace TVKING_CS
                     tmpStr1 = objQArTo[y].ToString();
                     if (tmpStr1.IndexOf(strSearh) > (-1))
                     {
-                        que2.Enqueue(y);
+                        queDupIdx.Enqueue(y);
                         break;
                     }
                 }
@@ -630,11 +629,11 @@ namespace TVKING_CS
                 que.Enqueue(objQAr[x]);
             }
 
-            // Indexes here match the ones stored in que2 because the PS records were appended
+            // Indexes here match the ones stored in queDupIdx because the PS records were appended
             // after every original item of que.
             Object[] objArKomori = que.ToArray();
-            string strFileName1 = Environment.CurrentDirectory + "\\DL_DATA.txt";
-            string strFileName2 = Environment.CurrentDirectory + "\\Download\\TVKINGDAM_DIGITAL.txt";
+            string strFileName1 = Environment.CurrentDirectory + "\\" + strSetFileName;
+            string strFileName2 = Environment.CurrentDirectory + strSetDirName + strSetETCFileName;
 
             //ディレクトリの存在確認（ダウンロードせずに整形したとき）
             if (! Directory.Exists(Environment.CurrentDirectory + strSetDirName))
@@ -647,7 +646,7 @@ namespace TVKING_CS
             StreamWriter sw2 = new StreamWriter(strFileName2, false, System.Text.Encoding.Default);
             for (int x = 0; x < objArKomori.Length; x++)
             {
-                if (!(que2.Contains(x)))
+                if (!(queDupIdx.Contains(x)))
                 {
                     sw1.WriteLine(objArKomori[x].ToString());
                     sw2.WriteLine(objArKomori[x].ToString());
