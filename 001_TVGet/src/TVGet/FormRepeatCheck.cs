@@ -187,7 +187,7 @@ namespace TVGet
 		{
 			if(tvGetDataGridView1.SelectCount > 0)
 			{
-				textBoxStatus.Text = tvGetDataGridView1.SelectRow(0).Cells[14].Value.ToString();
+				textBoxStatus.Text = tvGetDataGridView1.SelectRow(0).Cells[(int)GridData.COMMENTDATA].Value.ToString();
 			}
 		}
 	}

@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using System.Xml.Schema;
+using TVGet.Form;
 using TVGet.Form.Class;
 
 namespace TVGet
@@ -576,37 +577,37 @@ namespace TVGet
             switch (i)
             {
                 case (int)SEARCH_NO.CH_NAME:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 4));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.CH_NAME));
                     break;
                 case (int)SEARCH_NO.PG_NAME:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 7));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.PGNAME));
                     break;
                 case (int)SEARCH_NO.CONTENTS:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 8));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.CONTENTS));
                     break;
                 case (int)SEARCH_NO.PG_CH:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 7));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.PGNAME));
                     if (!b)
                     {
-                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 8));
+                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.CONTENTS));
                     }
                     break;
                 case (int)SEARCH_NO.GENRE:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 9));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.GENRE));
                     break;
                 case (int)SEARCH_NO.ALL:
-                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 4));
+                    b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.CH_NAME));
                     if (!b)
                     {
-                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 7));
+                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.PGNAME));
                     }
                     if (!b)
                     {
-                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 8));
+                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.CONTENTS));
                     }
                     if (!b)
                     {
-                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, 9));
+                        b = rs.IsMatch(dataViewEx.Data(intDataViewPos, (int)GridData.GENRE));
                     }
                     break;
             }

@@ -369,19 +369,19 @@ namespace TVGet.Form{
             // Sort keys 7, 4 and 3 are column indexes (番組名, 放送局名 and チャンネル番号) and get multi-column
             // tie-breaking sorts on the DataView. Any other key keeps the grid's single-column
             // sort. The direction applies only to the last field of each sort string.
-            if (_Sort == 7)//++Column++
+            if (_Sort == (int)GridData.PGNAME)//++Column++
             {
                 DataGridViewSource.Sort = "番組名,チャンネル番号,放送開始日時 " + so;
                 ProgramDataGridView.Columns["ColumPGName"].HeaderCell.SortGlyphDirection = o;//++Column++
             }
             else
-                if (_Sort == 4)//++Column++
+                if (_Sort == (int)GridData.CH_NAME)//++Column++
                 {
                     DataGridViewSource.Sort = "放送局名,番組名,放送開始日時 " + so;
                     ProgramDataGridView.Columns["ColumChName"].HeaderCell.SortGlyphDirection = o;//++Column++
                 }
                 else
-                    if (_Sort == 3)//++Column++
+                    if (_Sort == (int)GridData.CH_NO)//++Column++
                     {
                         DataGridViewSource.Sort = "チャンネル番号,放送開始日時,番組名 " + so;
                         ProgramDataGridView.Columns["ColumChannel"].HeaderCell.SortGlyphDirection = o;//++Column++
@@ -587,7 +587,7 @@ namespace TVGet.Form{
             DataGridViewSelectedRowCollection dg = ProgramDataGridView.SelectedRows;
             if (dg.Count > 0)
             {
-                Filter.Search_SameName(dg[0].Cells[7].Value.ToString());//++Column++
+                Filter.Search_SameName(dg[0].Cells[(int)GridData.PGNAME].Value.ToString());//++Column++
             }
         }
         /// <summary>表示項目のフィルター(類似項目を表示)</summary>
@@ -596,7 +596,7 @@ namespace TVGet.Form{
             DataGridViewSelectedRowCollection dg = ProgramDataGridView.SelectedRows;
             if (dg.Count > 0)
             {
-                StringEdit se = new StringEdit(dg[0].Cells[7].Value.ToString());//++Column++
+                StringEdit se = new StringEdit(dg[0].Cells[(int)GridData.PGNAME].Value.ToString());//++Column++
                 Filter.Search_SameName(se.Divaide_One());
             }
         }
@@ -606,7 +606,7 @@ namespace TVGet.Form{
             DataGridViewSelectedRowCollection dg = ProgramDataGridView.SelectedRows;
             if (dg.Count > 0)
             {
-                Filter.Search_CH(dg[0].Cells[4].Value.ToString());//++Column++
+                Filter.Search_CH(dg[0].Cells[(int)GridData.CH_NAME].Value.ToString());//++Column++
             }
         }
         /// <summary>表示項目のフィルター(同じ放送時間を表示)</summary>
@@ -616,7 +616,7 @@ namespace TVGet.Form{
             if (dg.Count > 0)
             {
                 // Start is column 5 and end is column 6.
-                Filter.Search_SameTime(dg[0].Cells[5].Value.ToString(), ProgramDataGridView.SelectedRows[0].Cells[6].Value.ToString());//++Column++両方
+                Filter.Search_SameTime(dg[0].Cells[(int)GridData.START_TIME].Value.ToString(), ProgramDataGridView.SelectedRows[0].Cells[(int)GridData.END_TIME].Value.ToString());//++Column++両方
             }
         }
 
@@ -646,7 +646,7 @@ namespace TVGet.Form{
                 TVGet.Form.Class.clsIEPG iEPG = new TVGet.Form.Class.clsIEPG(dg.Count);
                 for (int i = 0; i < dg.Count; i++)
                 {
-                    iEPG.Set(i, dg[i].Cells[4].Value.ToString(), dg[i].Cells[7].Value.ToString(), dg[i].Cells[8].Value.ToString(), dg[i].Cells[5].Value.ToString(), dg[i].Cells[6].Value.ToString());//++Column++4-8
+                    iEPG.Set(i, dg[i].Cells[(int)GridData.CH_NAME].Value.ToString(), dg[i].Cells[(int)GridData.PGNAME].Value.ToString(), dg[i].Cells[(int)GridData.CONTENTS].Value.ToString(), dg[i].Cells[(int)GridData.START_TIME].Value.ToString(), dg[i].Cells[(int)GridData.END_TIME].Value.ToString());//++Column++4-8
                 }
                 // With Setting_iEPG_Lump on, all selected rows are made as one batch. Otherwise
                 // the argument is 1.
@@ -675,8 +675,8 @@ namespace TVGet.Form{
                     // Each row is prepended rather than appended, so the clipboard text lists the
                     // selected rows in the reverse of their SelectedRows order. Each line is
                     // start～end, then columns 3, 4, 7 and 8 separated by tabs, ending in CRLF.
-                    s = Convert.ToDateTime(dg[i].Cells[5].Value).ToString(_formMain._XML.Setting_Format_DateTime)
-                    + "～" + Convert.ToDateTime(dg[i].Cells[6].Value).ToString(_formMain._XML.Setting_Format_DateTime) + "\t" + dg[i].Cells[3].Value.ToString() + "\t" + dg[i].Cells[4].Value.ToString() + "\t" + dg[i].Cells[7].Value.ToString() + "\t" + dg[i].Cells[8].Value.ToString() + "\r\n" + s;//++Column++
+                    s = Convert.ToDateTime(dg[i].Cells[(int)GridData.START_TIME].Value).ToString(_formMain._XML.Setting_Format_DateTime)
+                    + "～" + Convert.ToDateTime(dg[i].Cells[(int)GridData.END_TIME].Value).ToString(_formMain._XML.Setting_Format_DateTime) + "\t" + dg[i].Cells[(int)GridData.CH_NO].Value.ToString() + "\t" + dg[i].Cells[(int)GridData.CH_NAME].Value.ToString() + "\t" + dg[i].Cells[(int)GridData.PGNAME].Value.ToString() + "\t" + dg[i].Cells[(int)GridData.CONTENTS].Value.ToString() + "\r\n" + s;//++Column++
                 }
                 Clipboard.SetDataObject(s);
             }
@@ -688,7 +688,7 @@ namespace TVGet.Form{
             DataGridViewSelectedRowCollection dg = ProgramDataGridView.SelectedRows;
             if (dg.Count > 0)
             {
-                string u = dg[0].Cells[7].Value.ToString();//++Column++
+                string u = dg[0].Cells[(int)GridData.PGNAME].Value.ToString();//++Column++
                 // The programme name is percent-encoded before it is appended as the query value.
                 System.Diagnostics.Process.Start(cstrGOOGLEURL + Uri.EscapeDataString(u));
             }
@@ -700,12 +700,12 @@ namespace TVGet.Form{
             DataGridViewSelectedRowCollection dg = ProgramDataGridView.SelectedRows;
             if (dg.Count > 0)
             {
-                string u = dg[0].Cells[10].Value.ToString();//++Column++
+                string u = dg[0].Cells[(int)GridData.URL].Value.ToString();//++Column++
                 // An empty URL falls back to a channel URL looked up from column 15. Nothing opens
                 // if both are empty.
                 if (u == "")
                 {
-                    string o = dg[0].Cells[15].Value.ToString();//++Column++
+                    string o = dg[0].Cells[(int)GridData.CH_REAL_NAME].Value.ToString();//++Column++
                     if (o != "")
                     {
                         u = _formMain._XML.Channel_Change_URL(o);

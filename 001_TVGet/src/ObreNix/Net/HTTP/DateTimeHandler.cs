@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Web;
 using System.Web.UI.WebControls;
+using TVGet.Form;
 
 namespace ObreNix.Net.HTTP
 {
@@ -118,47 +119,47 @@ namespace ObreNix.Net.HTTP
                         if (j > 0)
                         {
                             //前の番組との間が抜けていないかを判定
-                            if (((DateTime)_Row[5]).CompareTo(tmpTime) != 0)
+                            if (((DateTime)_Row[(int)GridData.START_TIME]).CompareTo(tmpTime) != 0)
                             {
                                 //待ち時間発生
-                                _Table = Create_Time_Table_Nothing(tmpTime, (DateTime)_Row[5], _Row[4].ToString(), i, _Table);
+                                _Table = Create_Time_Table_Nothing(tmpTime, (DateTime)_Row[(int)GridData.START_TIME], _Row[(int)GridData.CH_NAME].ToString(), i, _Table);
                             }
                         }
 
                         //情報を行ごとテーブルを登録
-                        _New["ID"] = _Row[0];
-                        _New["重要度"] = _Row[1];
-                        _New["放送開始日時"] = _Row[5];
-                        _New["終了時刻"] = _Row[6];
-                        _New["放送局名"] = _Row[4];
-                        _New["番組名"] = _Row[7];
-                        _New["内容"] = _Row[8];
+                        _New["ID"] = _Row[(int)GridData.ID];
+                        _New["重要度"] = _Row[(int)GridData.IMPORTANT];
+                        _New["放送開始日時"] = _Row[(int)GridData.START_TIME];
+                        _New["終了時刻"] = _Row[(int)GridData.END_TIME];
+                        _New["放送局名"] = _Row[(int)GridData.CH_NAME];
+                        _New["番組名"] = _Row[(int)GridData.PGNAME];
+                        _New["内容"] = _Row[(int)GridData.CONTENTS];
                         _New["放送局名番号"] = i;
 
                         //各放送局の開始日時揃い
                         if (j == 0)
                         {
 
-                            if (((DateTime)_Row[5]).CompareTo(startTime) < 0)
+                            if (((DateTime)_Row[(int)GridData.START_TIME]).CompareTo(startTime) < 0)
                             {
                                 _New["放送開始日時_揃"] = startTime;
                             }
                             else
                             {
-                                _New["放送開始日時_揃"] = _Row[5];
+                                _New["放送開始日時_揃"] = _Row[(int)GridData.START_TIME];
                             }
                         }
                         else
                         {
-                            _New["放送開始日時_揃"] = _Row[5];
+                            _New["放送開始日時_揃"] = _Row[(int)GridData.START_TIME];
                         }
 
-                        _New["ジャンル"] = _Row[9];
+                        _New["ジャンル"] = _Row[(int)GridData.GENRE];
                        
                         _Table.Rows.Add(_New);
 
                         //抽出したデータの終了日時
-                        tmpTime = (DateTime)_Row[6];
+                        tmpTime = (DateTime)_Row[(int)GridData.END_TIME];
                     }
 
                     //最後の番組の終了から指定期間の終了までをデータ無しで埋める
@@ -587,16 +588,16 @@ namespace ObreNix.Net.HTTP
                 DataRowView _Row = _MainView.DataRow(i);
                 DataRow _New = _Table.NewRow();
 
-                _New["ID"] = _Row[0];
-                _New["重要度"] = _Row[1];
-                _New["放送開始日時"] = _Row[5];
-                _New["終了時刻"] = _Row[6];
-                _New["放送局番号"] = _Row[3];
-                _New["放送局名"] = _Row[4];
-                _New["番組名"] = _Row[7];
-                _New["内容"] = _Row[8];
-                _New["ジャンル"] = _Row[9];
-                _New["放送ジャンル"] = _Row[12];
+                _New["ID"] = _Row[(int)GridData.ID];
+                _New["重要度"] = _Row[(int)GridData.IMPORTANT];
+                _New["放送開始日時"] = _Row[(int)GridData.START_TIME];
+                _New["終了時刻"] = _Row[(int)GridData.END_TIME];
+                _New["放送局番号"] = _Row[(int)GridData.CH_NO];
+                _New["放送局名"] = _Row[(int)GridData.CH_NAME];
+                _New["番組名"] = _Row[(int)GridData.PGNAME];
+                _New["内容"] = _Row[(int)GridData.CONTENTS];
+                _New["ジャンル"] = _Row[(int)GridData.GENRE];
+                _New["放送ジャンル"] = _Row[(int)GridData.CHGENRE];
 
                 _Table.Rows.Add(_New);
             }

@@ -225,13 +225,13 @@ namespace TVGet.Form.Class
                 if (intD != -1)
                 {
                     clsIEPG cIepg = new clsIEPG(1);
-                    if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                    if (cIepg.Set(0, d[(int)GridData.CH_NAME], d[(int)GridData.PGNAME], d[(int)GridData.CONTENTS], d[(int)GridData.START_TIME], d[(int)GridData.END_TIME]))
                     {
                         //録画完了
                         cIepg.Make(1);
                         cIepg.Exe();
                         //ダブる処理をしたよフラグ
-                        Edit(intD, 18, "1");
+                        Edit(intD, (int)GridData.INT1, "1");
                     }
                 }
             }
@@ -263,13 +263,13 @@ namespace TVGet.Form.Class
                             if (intD != -1)
                             {
                                 string[] d = Data(intD);
-                                if (d[1] == Loop.ToString() && cIepg.Set(Loop, d[4], d[7], d[8], d[5], d[6]))
+                                if (d[(int)GridData.IMPORTANT] == Loop.ToString() && cIepg.Set(Loop, d[(int)GridData.CH_NAME], d[(int)GridData.PGNAME], d[(int)GridData.CONTENTS], d[(int)GridData.START_TIME], d[(int)GridData.END_TIME]))
                                 {
                                     //録画完了
                                     cIepg.Make(idlist.Count);
 
                                     //ダブる処理をしたよフラグ
-                                    Edit(intD, 18, "1");
+                                    Edit(intD, (int)GridData.INT1, "1");
                                 }
                             }
                         }
@@ -299,13 +299,13 @@ namespace TVGet.Form.Class
                             string[] d = Data(intD);
                             clsIEPG cIepg = new clsIEPG(1);
 
-                            if (cIepg.Set(0, d[4], d[7], d[8], d[5], d[6]))
+                            if (cIepg.Set(0, d[(int)GridData.CH_NAME], d[(int)GridData.PGNAME], d[(int)GridData.CONTENTS], d[(int)GridData.START_TIME], d[(int)GridData.END_TIME]))
                             {
                                 //録画完了
                                 cIepg.Make(1);
                                 cIepg.Exe();
                                 //ダブる処理をしたよフラグ
-                                Edit(intD, 18, "1");
+                                Edit(intD, (int)GridData.INT1, "1");
                             }
                         }
                     }
