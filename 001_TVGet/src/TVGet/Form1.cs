@@ -4039,7 +4039,7 @@ namespace TVGet
 				// skipped.
 				if("CS" == strData[(int)GridData.CHGENRE] && strBeforeCh != strData[(int)GridData.CH_NAME])
 				{
-					string strStart = strData[(int)GridData.START_TIME];
+					string strStart = Convert.ToDateTime(strData[(int)GridData.START_TIME]).ToString("yyyy/MM/dd HH:mm:ss");
 					if(strStart.CompareTo(DateTime.Now.ToString("yyyy/MM/dd HH:mm")) > 0)
 					{
 						strBeforeCh = strData[(int)GridData.CH_NAME];
