@@ -290,29 +290,7 @@ namespace TVGet.Form.Class
                 foreach (int id in idlist)
                 {
                     //予約日時毎に
-                    Start("(ID = '" + id + "')", "ID ASC");
-                    try
-                    {
-                        int intD = Find(id.ToString());
-                        if (intD != -1)
-                        {
-                            string[] d = Data(intD);
-                            clsIEPG cIepg = new clsIEPG(1);
-
-                            if (cIepg.Set(0, d[(int)GridData.CH_NAME], d[(int)GridData.PGNAME], d[(int)GridData.CONTENTS], d[(int)GridData.START_TIME], d[(int)GridData.END_TIME]))
-                            {
-                                //録画完了
-                                cIepg.Make(1);
-                                cIepg.Exe();
-                                //ダブる処理をしたよフラグ
-                                Edit(intD, (int)GridData.INT1, "1");
-                            }
-                        }
-                    }
-                    finally
-                    {
-                        End();
-                    }
+                    Rec(id);
                 }
             }
         }
